@@ -1,0 +1,9 @@
+using System.Data.SqlClient;
+
+namespace PzryeriLib
+{
+    public class Libary
+    {
+
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel.DataAnnotations;
+using System.Data;
+using System.Net.Sockets;
+using System.Text;
+
+namespace PzryeriLib
+{
+    public static class Uzanti
+    { 
+        public static string Sifrele(this string veri)
+        {
+            byte[] encbuff = System.Text.Encoding.ASCII.GetBytes(veri);
+            string return_veri = System.Convert.ToBase64String(encbuff);
+            return return_veri;
+        }
+
+        public static string Coz(this string veri)
+        {
+            byte[] decbuff = System.Convert.FromBase64String(veri);
+            string return_data = System.Text.Encoding.ASCII.GetString(decbuff);
+            return return_data;
+        }
+    }
+}

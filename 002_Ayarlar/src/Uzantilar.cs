@@ -1,0 +1,182 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Data;
+using System.IO;
+using DevExpress.Data.Extensions;
+using CekirdekLib;
+using CekirdekLib.Classes;
+using System.Net.Sockets;
+using System.IO.Ports;
+using System.Globalization;
+
+namespace Ayarlar
+{
+    public static class Uzantilar
+    {
+        public static string SqlFormat(this string YazilanSql, int FirmaId, string Donem = "", string Sql = "", string arg1 = "")
+        {
+            string Format1 = string.Format(Sql, FirmaId, Donem);
+            string Format2 = string.Format(arg1, FirmaId, Donem);
+
+            return string.Format(YazilanSql, FirmaId, Donem, Format1, Format2);
+        }
+        public static double YuzdeBul(this double selfVal, double yuzdesialinacaksayi)
+        {
+            return (selfVal / yuzdesialinacaksayi) * 100;
+        }
+        public static int GunFarki(this DateTime ilkTarih, DateTime sonTarih)
+        {
+            TimeSpan vade = new TimeSpan();
+            vade = ilkTarih - sonTarih;
+            return Math.Abs(vade.Days);
+        }
+        public static double KatlarinaYuvarla(this double selfVal, double kriter = 0.1)
+        {
+            var temp = ((selfVal / kriter) + 1) * kriter;
+            return temp - (selfVal % kriter);
+        }
+        public static string Get_Yeni_SeriNo(this string veri)
+        { 
+            char[] charArray = veri.ToCharArray();
+            Array.Reverse(charArray);
+            string tersVeri = new string(charArray);
+            var s = tersVeri.ToCharArray();
+
+            int adet = 0;
+            foreach (var chr in s)
+            {
+                if (int.TryParse(chr.ToString(), out _)) adet++;
+                else
+                {
+                    break;
+                }
+            }
+            string sonuc = "";
+            string r1 = "";
+            string r2 = "1";
+            if (adet > 0)
+            {
+                r1 = veri.Substring(0, (veri.Length - adet));
+                int r0 = 0;
+                if (r1 == "") r0 = int.Parse(veri) + 1;
+                else
+                    r0 = int.Parse(veri.Replace(r1, string.Empty)) + 1;
+                if (r0.ToString().Length < adet)
+                    sonuc = r1 + new string('0', (adet - r0.ToString().Length)) + r0.ToString();
+                else
+                    sonuc = r1 + r0.ToString();
+            }
+            else
+                sonuc = veri + r2;
+
+            return sonuc;
+        }
+        public static bool Numaramı(this string metin)
+        {
+            float etiket;
+            return float.TryParse(metin, out etiket);
+        }
+        public static string SqlTarihFormat(this DateTime dt)
+        {
+            CultureInfo Culture = CultureInfo.CreateSpecificCulture("en-US");
+            return Convert.ToString(dt, Culture);
+        }
+        public static string SqlStringFormat(this string dt)
+        {
+            return Regex.Replace(dt==null? "" : dt, "'", "''");
+        }
+        public static string SqlDecimalFormat(this double dt)
+        {
+            CultureInfo Culture = CultureInfo.CreateSpecificCulture("en-US");
+            return Convert.ToString(dt, Culture);
+        }
+        public static bool Esitse(this string s,params string[] icerik)
+        {
+            bool esit = false; 
+            foreach (var item in icerik)
+                if (s==item) esit=true;
+            return esit;
+        }
+        public static string Sifrele(this string veri)
+        {
+            byte[] encbuff = System.Text.Encoding.ASCII.GetBytes(veri);
+            string encryptedbase64string = Convert.ToBase64String(encbuff);
+            return encryptedbase64string;
+        }
+        public static string Coz(this string veri)
+        {
+            byte[] encbuff = Convert.FromBase64String(veri);
+            string ortaledata = System.Text.Encoding.ASCII.GetString(encbuff);
+            return ortaledata;
+        }
+        public static string Get_Format(this double veri, int ondalik = 2)
+        {
+            return string.Format("{0:n" + ondalik.ToString() + "}", veri);
+        }
+        public static double Get_OndalikSayi(this string veri, double varsayilan = 0)
+        {
+            double d = varsayilan;
+            if (!double.TryParse(veri, out d)) d = varsayilan;
+
+            return d;
+        }
+        public static string ObjectToString(this object veri)
+        {
+            if (veri != null)
+                return veri.ToString();
+            else return "";
+        }
+        public static int ObjectToInt(this object veri, int varsayilan = -1)
+        {
+            if (veri != null)
+            { 
+                int d = -1;
+                int.TryParse(veri.ToString(), out d);
+                return d; 
+            }
+            else
+                return varsayilan;
+        }
+        public static double ObjectToDouble(this object veri, double varsayilan = 0)
+        {
+            if (veri != null && (veri is double || veri is decimal ))
+            {
+                return Convert.ToDouble(veri); 
+            }
+            else
+                return varsayilan;
+        }
+        public static DateTime ObjectToDateTime(this object veri)
+        {
+            if (veri is DateTime) return (DateTime)veri;
+            else return DateTime.Parse("01.01.1900");
+        }
+        public static bool ObjectToBool(this object veri,bool varsayilan=false)
+        {
+            if (veri is bool) return (bool)veri;
+            else return varsayilan;
+        }
+        public static System.Drawing.Image ObjectToImage(this object veri)
+        {
+            if (veri is byte[]) return System.Drawing.Image.FromStream(new MemoryStream((byte[])veri)); 
+            return null;
+        }
+        public static string CevirTurkceKarekter(this string veri, char BOS='_')
+        {
+            char[] Eskiler = { 'ğ', 'ü', 'ş', 'ı', 'ö', 'ç', 'İ', 'Ş', 'Ğ', 'Ü', 'Ö', 'Ç' };
+            char[] Yeniler = { 'g', 'u', 's', 'i', 'o', 'c', 'I', 'S', 'G', 'U', 'O', 'C' };
+            string yeni = "";
+            var liste = veri.Replace(" ",BOS.ToString()).ToCharArray();
+            foreach (var chr in liste)
+            {
+                int idx = Eskiler.FindIndex(s => s == chr);
+                if (idx >= 0)
+                    yeni += Yeniler[idx];
+                    else yeni += chr;
+            }
+            return yeni;
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using Teknik.Properties;
+
+namespace Teknik.Controllers
+{
+    public class Sms
+    {
+        private string UserName = "";
+        private string UserPass = "";
+        private bool Union = false;
+        private bool International = false;
+
+        public static string UserInfoUrl = "http://panel.ankaratoplusms.net/xmlapi/userinfo ";
+        public static string SendSmsUrl = "http://panel.ankaratoplusms.net/xmlapi/sendsms ";
+
+        public string XmlUserInfo(string UserName, string UserPass)
+        {
+            string Xml = string.Format(@"XML=
+                        <?xml version=""1.0""?>
+                        <INFO>
+                        <authentication>
+                        <username>{0}</username>
+                        <password>{1}</password>
+                        </authentication>
+                        </INFO> ", SecurityElement.Escape(UserName), SecurityElement.Escape(UserPass));
+            return GetPostData(UserInfoUrl, Xml);
+        }
+        public string SendSms(string Text, string Number, string Orgin)
+        {
+            UserName = Settings.Default.SmsKullanici;
+            UserPass = Uzantilar.Coz(Settings.Default.SmsSifre);
+            Union = Settings.Default.Union;
+            International = Settings.Default.Yurtdisi;
+
+            string Xml = string.Format(@"XML=
+                        <?xml version=""1.0""?>
+                        <SMS>
+                        <authentication >
+                        <username>{0}</username>
+                        <password>{1}</password>
+                        </authentication>
+                        <message>
+                        <originator>{2}</originator>
+                        <text>{5}</text>
+                        <unicode>{3}</unicode>
+						<international>{4}</international>
+                        </message>
+                        <receivers>
+                        <receiver>{6}</receiver>
+                        </receivers>
+                        </SMS> ", SecurityElement.Escape(UserName), SecurityElement.Escape(UserPass), SecurityElement.Escape(Orgin), Union ? "1" : "", International ? "1" : "", SecurityElement.Escape(Text), SecurityElement.Escape(Number));
+
+            return GetPostData(SendSmsUrl, Xml);
+        }
+        public string GetPostData(string Url, string Xml)
+        {
+            try
+            {
+                WebRequest Wr = WebRequest.Create(Url);
+                Wr.Method = "POST";
+                string Postdata;
+                Postdata = Xml;
+                byte[] bytedata = Encoding.UTF8.GetBytes(Postdata);
+                Wr.ContentType = "application/x-www-form-urlencoded";
+                Wr.ContentLength = bytedata.Length;
+
+                System.IO.Stream Stre = Wr.GetRequestStream();
+                Stre.Write(bytedata, 0, bytedata.Length);
+                Stre.Close();
+
+                WebResponse Wrz = Wr.GetResponse();
+                Console.WriteLine(((HttpWebResponse)Wrz).StatusDescription);
+
+                Stre = Wrz.GetResponseStream();
+                StreamReader Strm = new StreamReader(Stre);
+                string pageContent = Strm.ReadToEnd();
+                Strm.Close();
+                Stre.Close();
+                Wrz.Close();
+                return pageContent;
+            }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Message, "Hata!");
+                return "";
+            }
+        }
+    }
+}
