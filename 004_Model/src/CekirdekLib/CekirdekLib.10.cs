@@ -410,7 +410,7 @@ namespace CekirdekLib
             }
             return table;
         }
-        public string Son_Kod(string TabloAdi, string AlanAdi, string Deger)
+        public string Son_Kod(string TabloAdi, string AlanAdi, string Deger = "")
         {
             try
             {

@@ -1,5 +1,3 @@
-using CekirdekLib.Hasar_Kart;
-using CekirdekLib.Cekirdek_Object;
 using FastReport;
 using FastReport.Data;
 using NReco.PdfGenerator;
@@ -8,7 +6,6 @@ using System.Data.SqlClient;
 using Dapper;
 using System.Data.Common;
 using System.Data.SQLite;
-using CekirdekLib.DataAclari;
 using System.Management;
 
 namespace CekirdekLib
@@ -18,7 +15,7 @@ namespace CekirdekLib
     /// Holds SQL templates whose {0} and {1} placeholders are filled by string.Format before use;
     /// table names cannot be passed as SQL parameters.
     /// </summary>
-    public class CekirdekLib
+    public partial class CekirdekLib
     {
 
         public string Sql_Stok_Veri_Guncelle()

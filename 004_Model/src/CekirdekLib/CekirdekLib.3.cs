@@ -1,4 +1,6 @@
 using System;
+using Model;
+using Tab_Stok_Hareket = Model.Tab_Stok_Hareket;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -346,7 +348,7 @@ namespace CekirdekLib
             return Stoklar;
         }
 
-        public Model.FaturaToplam Get_Fatura_Toplam(object veri, bool KdvDahil = false, double stopaj = 0, double HalRusum = 0, int ParaBirimi = 1)
+        public global::Model.FaturaToplam Get_Fatura_Toplam(object veri, bool KdvDahil = false, double stopaj = 0, double HalRusum = 0, int ParaBirimi = 1)
         {
             FaturaToplam faturaToplam = new FaturaToplam();
             if (veri != null)

@@ -1,6 +1,8 @@
 using DevExpress.XtraEditors;
 using CekirdekLib.Model;
 using System;
+using Model;
+using Tab_Stok_Hareket_Baslik = Model.Tab_Stok_Hareket_Baslik;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -23,7 +25,6 @@ using System.Net;
 using System.Security.Cryptography;
 
 using System.Collections.Specialized;
-using DevExpress.XtraEditors.Serializing;
 
 namespace CekirdekLib
 {
@@ -382,7 +383,7 @@ namespace CekirdekLib
                 }
                 catch (Exception ex)
                 {
-                    CekirdekLib.Ekran_Hata_Mesaji(ex.Message, "HTML TRANSFER");
+                    Ekran_Hata_Mesaji(ex.Message, "HTML TRANSFER");
 
                 }
 
@@ -421,7 +422,7 @@ namespace CekirdekLib
                             }
 
                         }
-                        else CekirdekLib.Ekran_Hata_Mesaji("Eposta Adresi Girilmedi!", "Bilgi");
+                        else Ekran_Hata_Mesaji("Eposta Adresi Girilmedi!", "Bilgi");
                     }
                 }
             }
@@ -452,7 +453,7 @@ namespace CekirdekLib
                 }
                 catch (Exception ex)
                 {
-                    CekirdekLib.Ekran_Hata_Mesaji(ex.Message, "HTML TRANSFER");
+                    Ekran_Hata_Mesaji(ex.Message, "HTML TRANSFER");
                 }
 
                 if (pdfsource.Length > 0)

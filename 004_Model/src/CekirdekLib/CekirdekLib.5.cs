@@ -28,10 +28,10 @@ namespace CekirdekLib
             return CariKart_SonIslemTarihiSQL;
         }
 
-        public List<Model.Cari_Kart> Get_Cari_Kart(int FirmaId, string Sql = "")
+        public List<global::Model.Cari_Kart> Get_Cari_Kart(int FirmaId, string Sql = "")
         {
 
-            List<Model.Cari_Kart> sonuc = new List<Model.Cari_Kart>();
+            List<global::Model.Cari_Kart> sonuc = new List<global::Model.Cari_Kart>();
             try
             {
                 string sql = string.Format(@"SELECT * FROM F{0}_Cari_Kart {1}", FirmaId, Sql);
@@ -99,17 +99,17 @@ namespace CekirdekLib
             }
             return sonuc;
         }
-        public List<Model.FiyatAnlasma_Turu> Get_FiyatAnlasma_Turu()
+        public List<global::Model.FiyatAnlasma_Turu> Get_FiyatAnlasma_Turu()
         {
-            List<Model.FiyatAnlasma_Turu> sonuc = new List<Model.FiyatAnlasma_Turu>();
-            sonuc.Add(new Model.FiyatAnlasma_Turu { Id = 1, Adi = "Satış" });
-            sonuc.Add(new Model.FiyatAnlasma_Turu { Id = 2, Adi = "Alış" });
+            List<global::Model.FiyatAnlasma_Turu> sonuc = new List<global::Model.FiyatAnlasma_Turu>();
+            sonuc.Add(new global::Model.FiyatAnlasma_Turu { Id = 1, Adi = "Satış" });
+            sonuc.Add(new global::Model.FiyatAnlasma_Turu { Id = 2, Adi = "Alış" });
             return sonuc;
         }
-        public List<Model.FiyatAnlasma> Get_FiyatAnlasma(string Sql = "")
+        public List<global::Model.FiyatAnlasma> Get_FiyatAnlasma(string Sql = "")
         {
 
-            List<Model.FiyatAnlasma> sonuc = new List<Model.FiyatAnlasma>();
+            List<global::Model.FiyatAnlasma> sonuc = new List<global::Model.FiyatAnlasma>();
 
             try
             {
@@ -146,17 +146,17 @@ namespace CekirdekLib
 
             return sonuc;
         }
-        public List<Model.Tab_Cari_Hareket_Baslik> Get_Cari_Hareket_Baslik(int FirmaId, string Donem, string Sql = "", string LimitAlan = "")
+        public List<global::Model.Tab_Cari_Hareket_Baslik> Get_Cari_Hareket_Baslik(int FirmaId, string Donem, string Sql = "", string LimitAlan = "")
         {
 
-            List<Model.Tab_Cari_Hareket_Baslik> sonuc = new List<Model.Tab_Cari_Hareket_Baslik>();
+            List<global::Model.Tab_Cari_Hareket_Baslik> sonuc = new List<global::Model.Tab_Cari_Hareket_Baslik>();
             try
             {
                 string sql = string.Format(@"SELECT {2} *,(SELECT KullaniciKodu FROM Sys_Kullanici where Id=F{0}_{1}_Cari_Hareket_Baslik.KullaniciId) KullaniciKodu FROM F{0}_{1}_Cari_Hareket_Baslik " + Sql, FirmaId, Donem, LimitAlan);
                 DataTable dt = Sql_Tablo_Getir(sql);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    sonuc.Add(new Model.Tab_Cari_Hareket_Baslik
+                    sonuc.Add(new global::Model.Tab_Cari_Hareket_Baslik
                     {
                         Id = Uzantilar.ObjectToInt(dt.Rows[i]["Id"]),
                         CariId = Uzantilar.ObjectToInt(dt.Rows[i]["Cari_Id"]),
@@ -205,10 +205,10 @@ namespace CekirdekLib
             }
             return sonuc;
         }
-        public List<Model.Tab_Cari_Hareket> Get_Cari_Hareket(int FirmaId, string Donem, string Sql = "", string limitvealan = "")
+        public List<global::Model.Tab_Cari_Hareket> Get_Cari_Hareket(int FirmaId, string Donem, string Sql = "", string limitvealan = "")
         {
 
-            List<Model.Tab_Cari_Hareket> sonuc = new List<Model.Tab_Cari_Hareket>();
+            List<global::Model.Tab_Cari_Hareket> sonuc = new List<global::Model.Tab_Cari_Hareket>();
             try
             {
                 string sql = string.Format(@"SELECT {2} * FROM (select A.Id,A.BelgeId,A.BankaId,A.HesapId,A.KasaId, A.Islem, A.Aciklama, A.Tutar, A.Vade_Tarihi, B.GC_Kodu, B.Cari_Id CariId
@@ -223,7 +223,7 @@ namespace CekirdekLib
                 DataTable dt = Sql_Tablo_Getir(sql);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    sonuc.Add(new Model.Tab_Cari_Hareket
+                    sonuc.Add(new global::Model.Tab_Cari_Hareket
                     {
                         Id = Uzantilar.ObjectToInt(dt.Rows[i]["Id"]),
                         BelgeId = Uzantilar.ObjectToInt(dt.Rows[i]["BelgeId"]),
@@ -252,9 +252,9 @@ namespace CekirdekLib
 
             return sonuc;
         }
-        public List<Model.Cari_Kart> Get_Cari_Devir_Bakiye(int FirmaId, string Donem)
+        public List<global::Model.Cari_Kart> Get_Cari_Devir_Bakiye(int FirmaId, string Donem)
         {
-            List<Model.Cari_Kart> sonuc = new List<Model.Cari_Kart>();
+            List<global::Model.Cari_Kart> sonuc = new List<global::Model.Cari_Kart>();
 
             try
             {
@@ -331,9 +331,9 @@ namespace CekirdekLib
 
             return sonuc;
         }
-        public List<Model.Evrak_Devir> Get_Evrak_Devir(int FirmaId, string Donem, int CariId)
+        public List<global::Model.Evrak_Devir> Get_Evrak_Devir(int FirmaId, string Donem, int CariId)
         {
-            List<Model.Evrak_Devir> sonuc = new List<Model.Evrak_Devir>();
+            List<global::Model.Evrak_Devir> sonuc = new List<global::Model.Evrak_Devir>();
 
             try
             {
@@ -368,10 +368,10 @@ namespace CekirdekLib
 
             return sonuc;
         }
-        public List<Model.KdvToplam> Get_Fatura_Kdv(object veri)
+        public List<global::Model.KdvToplam> Get_Fatura_Kdv(object veri)
         {
-            List<Model.KdvToplam> sonuc = new List<Model.KdvToplam>();
-            List<Model.Tab_Stok_Hareket> data = (List<Model.Tab_Stok_Hareket>)veri;
+            List<global::Model.KdvToplam> sonuc = new List<global::Model.KdvToplam>();
+            List<global::Model.Tab_Stok_Hareket> data = (List<global::Model.Tab_Stok_Hareket>)veri;
             double total = 0;
             double kdv = 0;
             double matrah = 0;
@@ -399,9 +399,9 @@ namespace CekirdekLib
 
             return sonuc;
         }
-        public List<Model.OdemeSekli> Get_OdemeSekli()
+        public List<global::Model.OdemeSekli> Get_OdemeSekli()
         {
-            List<Model.OdemeSekli> sonuc = new List<Model.OdemeSekli>();
+            List<global::Model.OdemeSekli> sonuc = new List<global::Model.OdemeSekli>();
 
             sonuc.Add(new OdemeSekli { Id = "20", OdemeTuru = "Çek" });
             sonuc.Add(new OdemeSekli { Id = "42", OdemeTuru = "Havale" });
@@ -415,9 +415,9 @@ namespace CekirdekLib
 
             return sonuc;
         }
-        public List<Model.Views_Cari_Evrak_Hareket> GetCari_Evrak_Hareket(string Sql = "")
+        public List<global::Model.Views_Cari_Evrak_Hareket> GetCari_Evrak_Hareket(string Sql = "")
         {
-            List<Model.Views_Cari_Evrak_Hareket> sonuc = new List<Model.Views_Cari_Evrak_Hareket>();
+            List<global::Model.Views_Cari_Evrak_Hareket> sonuc = new List<global::Model.Views_Cari_Evrak_Hareket>();
 
             try
             {

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.DXErrorProvider;
 using Dapper;
 using Model;
 using System;

@@ -9,7 +9,6 @@ using FastReport;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
-using CekirdekLib.LPR_Ports;
 using System.Data.SQLite;
 using System.Management;
 using DevExpress.XtraEditors;
@@ -162,24 +161,24 @@ namespace CekirdekLib
             return Gruplar;
         }
 
-        public Model.ENPOS_URUNLERI_GONDER ENPOS_SET_URUNLER(string Vt = "INTER_BOS")
+        public global::Model.ENPOS_URUNLERI_GONDER ENPOS_SET_URUNLER(string Vt = "INTER_BOS")
         {
             try
             {
-                List<Model.ENPOS_Vergi> vergiler = Get_ENPOS_Vergi(Vt);
-                List<Model.Stoklar> StoklarListem = Get_Stok_Listesi(CekirdekLib.FirmaId, CekirdekLib.Donem, "where Durum='True'", "");
-                List<Model.Terazi_Gramaj_Kodu> barkodlar = Barkod_Gramaj(CekirdekLib.FirmaId, "");
+                List<global::Model.ENPOS_Vergi> vergiler = Get_ENPOS_Vergi(Vt);
+                List<global::Model.Stoklar> StoklarListem = Get_Stok_Listesi(CekirdekLib.FirmaId, CekirdekLib.Donem, "where Durum='True'", "");
+                List<global::Model.Terazi_Gramaj_Kodu> barkodlar = Barkod_Gramaj(CekirdekLib.FirmaId, "");
 
-                List<Model.ENPOS_Birim> birimler = new List<Model.ENPOS_Birim>();
-                List<Model.ENPOS_Urunler> urunler = new List<Model.ENPOS_Urunler>();
-                List<Model.ENPOS_Barkod> barkodlarx = new List<Model.ENPOS_Barkod>();
-                List<Model.ENPOS_UrunFiyat> urunfiyat = new List<Model.ENPOS_UrunFiyat>();
+                List<global::Model.ENPOS_Birim> birimler = new List<global::Model.ENPOS_Birim>();
+                List<global::Model.ENPOS_Urunler> urunler = new List<global::Model.ENPOS_Urunler>();
+                List<global::Model.ENPOS_Barkod> barkodlarx = new List<global::Model.ENPOS_Barkod>();
+                List<global::Model.ENPOS_UrunFiyat> urunfiyat = new List<global::Model.ENPOS_UrunFiyat>();
 
                 int BirimNo = 1;
                 // set Birimler.
                 foreach (var item in StoklarListem.GroupBy(s => s.BirimAdi))
                 {
-                    birimler.Add(new Model.ENPOS_Birim
+                    birimler.Add(new global::Model.ENPOS_Birim
                     {
                         Birim_No = BirimNo,
                         Kayit_Tarihi = DateTime.Now,
@@ -190,7 +189,7 @@ namespace CekirdekLib
                     BirimNo++;
                 }
 
-                return new Model.ENPOS_URUNLERI_GONDER
+                return new global::Model.ENPOS_URUNLERI_GONDER
                 {
 
                     POS_BARKOD = barkodlarx,
@@ -208,7 +207,7 @@ namespace CekirdekLib
 
         public List<ENPOS_BELGE> Get_ENPOS_BELGE(string sqlQuery = "", string Vt = "INTER_BOS")
         {
-            List<Model.ENPOS_BELGE> result = new List<Model.ENPOS_BELGE>();
+            List<global::Model.ENPOS_BELGE> result = new List<global::Model.ENPOS_BELGE>();
             try
             {
                 using (SqlConnection con = new SqlConnection(CekirdekLib.BaglantiCumlesi("INTER_BOS")))
@@ -218,7 +217,7 @@ namespace CekirdekLib
                     p.Add("@whereSql", (sqlQuery == "" ? "" : "where " + sqlQuery));
 
                     // Execute SP and get data
-                    var belgeler = con.Query<Model.ENPOS_BELGE>("GetENPOSBELGE", p, commandTimeout: 300, commandType: CommandType.StoredProcedure).AsList();
+                    var belgeler = con.Query<global::Model.ENPOS_BELGE>("GetENPOSBELGE", p, commandTimeout: 300, commandType: CommandType.StoredProcedure).AsList();
 
                     // 1. ID'leri çıkart
                     List<string> belgeIds = belgeler.Select(r => r.Belge_ID).ToList();
@@ -253,9 +252,9 @@ namespace CekirdekLib
             return result;
         }
 
-        public List<Model.Haberlesme_Aktarim> Get_Aktarim_Toplu(int firmaId, string donem, List<string> belgeIds)
+        public List<global::Model.Haberlesme_Aktarim> Get_Aktarim_Toplu(int firmaId, string donem, List<string> belgeIds)
         {
-            var result = new List<Model.Haberlesme_Aktarim>();
+            var result = new List<global::Model.Haberlesme_Aktarim>();
             try
             {
                 using (SqlConnection baglanti = new SqlConnection(CekirdekLib.BaglantiCumlesi("")))
@@ -270,7 +269,7 @@ namespace CekirdekLib
 
                     string formattedSql = string.Format(Sql, firmaId, donem);
 
-                    result = baglanti.Query<Model.Haberlesme_Aktarim>(formattedSql, new { BelgeIds = belgeIds }).AsList();
+                    result = baglanti.Query<global::Model.Haberlesme_Aktarim>(formattedSql, new { BelgeIds = belgeIds }).AsList();
                 }
             }
             catch (Exception hata)
@@ -288,7 +287,7 @@ namespace CekirdekLib
                 p.Add("@whereSql", (sqlQuery == "" ? "" : "where " + sqlQuery));
 
                 // Execute SP and get data
-                var proje = con.Query<Model.ENPOS_HAREKET>("GetENPOSHAREKET", p, commandTimeout: 300, commandType: CommandType.StoredProcedure).AsList();
+                var proje = con.Query<global::Model.ENPOS_HAREKET>("GetENPOSHAREKET", p, commandTimeout: 300, commandType: CommandType.StoredProcedure).AsList();
                 return proje;
             }
         }
@@ -314,8 +313,8 @@ namespace CekirdekLib
                 if ((islem.Equals("birim")))
                 {
                     SQLSTRING = "TRUNCATE TABLE POS_BIRIM;";
-                    List<Model.ENPOS_Birim> BirimListem = (List<Model.ENPOS_Birim>)veri;
-                    foreach (Model.ENPOS_Birim item in BirimListem)
+                    List<global::Model.ENPOS_Birim> BirimListem = (List<global::Model.ENPOS_Birim>)veri;
+                    foreach (global::Model.ENPOS_Birim item in BirimListem)
                     {
                         // INSERT:
                         SQLSTRING = SQLSTRING + Environment.NewLine + @"INSERT INTO POS_BIRIM
@@ -356,7 +355,7 @@ namespace CekirdekLib
                             FROM	(SELECT B.Id,REPLACE('S_'+ STR(b.Id), ' ', '') as Kodu, BirimAdi, KayitTarihi, SatisFiyati1, SatisFiyati2 FROM {3}.dbo.F{0}_Stok_Kart A,  {3}.dbo.F{0}_Stok_Birim B where B.Stk_Id = A.Id and Durum = 1 and SatisFiyati1 > 0) T";
                 if ((islem.Equals("kisayolgrup")))
                 {
-                    Model.Tab_Haberlesme item = (Model.Tab_Haberlesme)veri;
+                    global::Model.Tab_Haberlesme item = (global::Model.Tab_Haberlesme)veri;
                     var grupAdi = item.Kisayol.Contains("1") ? "OK1" :
                                   item.Kisayol.Contains("2") ? "OK2" :
                                   item.Kisayol.Contains("3") ? "OK3" :
@@ -372,7 +371,7 @@ namespace CekirdekLib
                 if (SQLSTRING.Length > 0)
                 {
                     string Sql = "";
-                    SqlConnection baglanti = CekirdekLib.Baglanti(Vt);
+                    SqlConnection baglanti = Baglanti(Vt);
                     try
                     {
                         string INIPATH = Application.StartupPath + @"\db_config.ini";

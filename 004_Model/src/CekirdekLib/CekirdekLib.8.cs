@@ -19,14 +19,14 @@ namespace CekirdekLib
                 string SqlCumle = "";
                 if (islem.Equals("urun"))
                 {
-                    List<Model.Stoklar> tmpListe = (List<Model.Stoklar>)veri;
+                    List<global::Model.Stoklar> tmpListe = (List<global::Model.Stoklar>)veri;
 
-                    List<Model.BARKOPOS_Stoklar> tmpStok = Get_BARKOPOS_Stoklar(ip, kadi, sifre, vt, "");
-                    List<Model.BARKOPOS_Birimler> tmpBirim = Get_BARKOPOS_Birimler(ip, kadi, sifre, vt);
+                    List<global::Model.BARKOPOS_Stoklar> tmpStok = Get_BARKOPOS_Stoklar(ip, kadi, sifre, vt, "");
+                    List<global::Model.BARKOPOS_Birimler> tmpBirim = Get_BARKOPOS_Birimler(ip, kadi, sifre, vt);
 
-                    foreach (Model.Stoklar stk in tmpListe)
+                    foreach (global::Model.Stoklar stk in tmpListe)
                     {
-                        Model.BARKOPOS_Stoklar S_Stk = tmpStok.FirstOrDefault(s => s.Barkod == stk.Barkod);
+                        global::Model.BARKOPOS_Stoklar S_Stk = tmpStok.FirstOrDefault(s => s.Barkod == stk.Barkod);
 
                         if (S_Stk != null)
                         {
@@ -43,14 +43,14 @@ namespace CekirdekLib
                         else
                         {
                             int Birim_Id = -1;
-                            Model.BARKOPOS_Birimler S_Birim = tmpBirim.FirstOrDefault(s => s.BirimAdi == stk.BirimAdi);
+                            global::Model.BARKOPOS_Birimler S_Birim = tmpBirim.FirstOrDefault(s => s.BirimAdi == stk.BirimAdi);
                             if (S_Birim == null)
                             {
                                 using (SqlCommand cmd = new SqlCommand("INSERT INTO URUN_BIRIMLER (BirimAdi, MiktarSor) VALUES (@BirimAdi, 'False'); SELECT CAST(SCOPE_IDENTITY() AS int)", con))
                                 {
                                     cmd.Parameters.AddWithValue("@BirimAdi", stk.BirimAdi ?? "");
                                     Birim_Id = (int)cmd.ExecuteScalar();
-                                    tmpBirim.Add(new Model.BARKOPOS_Birimler
+                                    tmpBirim.Add(new global::Model.BARKOPOS_Birimler
                                     {
                                         Id = Birim_Id,
                                         BirimAdi = stk.BirimAdi,
@@ -84,9 +84,9 @@ namespace CekirdekLib
         #endregion
 
         #region Haberlesme
-        public List<Model.Tab_Haberlesme> Get_Aygit_Listesi(int FirmaId, string Sql = "", int TopLimit = 0)
+        public List<global::Model.Tab_Haberlesme> Get_Aygit_Listesi(int FirmaId, string Sql = "", int TopLimit = 0)
         {
-            List<Model.Tab_Haberlesme> Liste = new List<Model.Tab_Haberlesme>();
+            List<global::Model.Tab_Haberlesme> Liste = new List<global::Model.Tab_Haberlesme>();
             try
             {
                 string USTLIMIT = TopLimit > 0 ? "TOP " + TopLimit.ToString() : "";
@@ -97,7 +97,7 @@ namespace CekirdekLib
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
                     string Aygit = Uzantilar.ObjectToString(DT.Rows[i]["AygitAdi"]);
-                    Liste.Add(new Model.Tab_Haberlesme
+                    Liste.Add(new global::Model.Tab_Haberlesme
                     {
                         Id = Uzantilar.ObjectToInt(DT.Rows[i]["Id"], -1),
                         AygitAdi = Aygit,
@@ -132,9 +132,9 @@ namespace CekirdekLib
 
         #region ASİSTAN POS Haberleşme Alanı
 
-        public List<Model.POS_BELGE> Get_POS_BELGE(string Sql = "")
+        public List<global::Model.POS_BELGE> Get_POS_BELGE(string Sql = "")
         {
-            List<Model.POS_BELGE> Liste = new List<Model.POS_BELGE>();
+            List<global::Model.POS_BELGE> Liste = new List<global::Model.POS_BELGE>();
             try
             {
                 string SQL = "SELECT * FROM POS_BELGE " + Sql;
@@ -143,10 +143,10 @@ namespace CekirdekLib
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
                     //Belge aktarırmı değiştirmi / bilgisi
-                    Model.Haberlesme_Aktarim Aktarim = Get_Aktarim(CekirdekLib.FirmaId, CekirdekLib.Donem, "BelgeId='" + Uzantilar.SqlStringFormat(Uzantilar.ObjectToString(DT.Rows[i]["BelgeId"])) + "'")
+                    global::Model.Haberlesme_Aktarim Aktarim = Get_Aktarim(CekirdekLib.FirmaId, CekirdekLib.Donem, "BelgeId='" + Uzantilar.SqlStringFormat(Uzantilar.ObjectToString(DT.Rows[i]["BelgeId"])) + "'")
                         .FirstOrDefault();
 
-                    Liste.Add(new Model.POS_BELGE
+                    Liste.Add(new global::Model.POS_BELGE
                     {
                         Id = Uzantilar.ObjectToInt(DT.Rows[i]["Id"], -1),
                         BelgeId = Uzantilar.ObjectToString(DT.Rows[i]["BelgeId"]),
@@ -174,9 +174,9 @@ namespace CekirdekLib
             return Liste;
         }
 
-        public List<Model.POS_HAREKET> Get_POS_HAREKET(string Sql = "")
+        public List<global::Model.POS_HAREKET> Get_POS_HAREKET(string Sql = "")
         {
-            List<Model.POS_HAREKET> Liste = new List<Model.POS_HAREKET>();
+            List<global::Model.POS_HAREKET> Liste = new List<global::Model.POS_HAREKET>();
             try
             {
                 string SQL = @"SELECT * FROM (SELECT A.*, B.Tarih FROM POS_HAREKET A
@@ -185,7 +185,7 @@ namespace CekirdekLib
                 DataTable DT = Sql_Tablo_Getir(SQL, "");
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    Liste.Add(new Model.POS_HAREKET
+                    Liste.Add(new global::Model.POS_HAREKET
                     {
                         Id = Uzantilar.ObjectToInt(DT.Rows[i]["Id"], -1),
                         Barkod = Uzantilar.ObjectToString(DT.Rows[i]["Barkod"]),
@@ -207,9 +207,9 @@ namespace CekirdekLib
             }
             return Liste;
         }
-        public List<Model.POS_MESAJ> Get_POS_MESAJ(string Sql = "")
+        public List<global::Model.POS_MESAJ> Get_POS_MESAJ(string Sql = "")
         {
-            List<Model.POS_MESAJ> Liste = new List<Model.POS_MESAJ>();
+            List<global::Model.POS_MESAJ> Liste = new List<global::Model.POS_MESAJ>();
             try
             {
                 string SQL = "SELECT * FROM POS_MESAJ " + Sql;
@@ -217,7 +217,7 @@ namespace CekirdekLib
                 DataTable DT = Sql_Tablo_Getir(SQL, "");
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    Liste.Add(new Model.POS_MESAJ
+                    Liste.Add(new global::Model.POS_MESAJ
                     {
                         Id = Uzantilar.ObjectToInt(DT.Rows[i]["Id"], -1),
                         KasaNo = Uzantilar.ObjectToString(DT.Rows[i]["KasaNo"]),
@@ -237,9 +237,9 @@ namespace CekirdekLib
             return Liste;
         }
 
-        public List<Model.POS_URUNLER> Get_POS_URUNLER(string Sql = "")
+        public List<global::Model.POS_URUNLER> Get_POS_URUNLER(string Sql = "")
         {
-            List<Model.POS_URUNLER> Liste = new List<Model.POS_URUNLER>();
+            List<global::Model.POS_URUNLER> Liste = new List<global::Model.POS_URUNLER>();
             try
             {
                 string SQL = "SELECT * FROM POS_URUNLER " + Sql;
@@ -247,7 +247,7 @@ namespace CekirdekLib
                 DataTable DT = Sql_Tablo_Getir(SQL, "");
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    Liste.Add(new Model.POS_URUNLER
+                    Liste.Add(new global::Model.POS_URUNLER
                     {
                         Id = Uzantilar.ObjectToInt(DT.Rows[i]["Id"], -1),
                         Barkod = Uzantilar.ObjectToString(DT.Rows[i]["Barkod"]),
@@ -272,9 +272,9 @@ namespace CekirdekLib
             return Liste;
         }
 
-        public List<Model.POS_Ciro_Getir> Get_Ciro_Getir(string Sql = "")
+        public List<global::Model.POS_Ciro_Getir> Get_Ciro_Getir(string Sql = "")
         {
-            List<Model.POS_Ciro_Getir> Liste = new List<Model.POS_Ciro_Getir>();
+            List<global::Model.POS_Ciro_Getir> Liste = new List<global::Model.POS_Ciro_Getir>();
             try
             {
                 string SQL = string.Format(@"SELECT * FROM (SELECT SUM(BelgeToplam) Ciro, CONVERT(Date, Belge_Tarihi, 101) Tarih
@@ -284,7 +284,7 @@ namespace CekirdekLib
                 DataTable DT = Sql_Tablo_Getir(SQL, "");
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    Liste.Add(new Model.POS_Ciro_Getir
+                    Liste.Add(new global::Model.POS_Ciro_Getir
                     {
                         Tarih = Uzantilar.ObjectToDateTime(DT.Rows[i]["Tarih"]),
                         Ciro = Uzantilar.ObjectToDouble(DT.Rows[i]["Ciro"], 0)
@@ -315,7 +315,7 @@ namespace CekirdekLib
                 if (Mesaj.Equals(0))
                 {
                     Sql_Sorgu_Run(SQL, "");
-                    Id = Sql_Run(new Model.POS_MESAJ
+                    Id = Sql_Run(new global::Model.POS_MESAJ
                     {
                         Id = -1,
                         KullaniciId = CekirdekLib.KullaniciId,

@@ -1,6 +1,4 @@
 using CekirdekLib.Ekranlar;
-using CekirdekLib.Ekranlar.SubEditor;
-using DevExpress.Utils.Extensions;
 using Microsoft.Win32;
 using Model;
 using System;
@@ -174,7 +172,7 @@ namespace CekirdekLib
                         if (BaId > 0)
                         {
                             double TopTahsilat = 0;
-                            int NkId = Sql_Run(new Model.Tab_Cari_Hareket
+                            int NkId = Sql_Run(new global::Model.Tab_Cari_Hareket
                             {
                                 Id = -1,
                                 Islem = "Nakit",
@@ -191,9 +189,9 @@ namespace CekirdekLib
                                 tMod.IslemTutar = tKredi;
                                 if (tMod.ShowDialog() == DialogResult.OK)
                                 {
-                                    foreach (Model.Odeme_Yontemi OttItem in tMod.Veri.Where(s => s.Tutar > 0))
+                                    foreach (global::Model.Odeme_Yontemi OttItem in tMod.Veri.Where(s => s.Tutar > 0))
                                     {
-                                        int OtId = Sql_Run(new Model.Tab_Cari_Hareket
+                                        int OtId = Sql_Run(new global::Model.Tab_Cari_Hareket
                                         {
                                             Id = -1,
                                             Islem = "Nakit",

@@ -1,11 +1,10 @@
 using CekirdekLib.Model;
 using CekirdekLib.Properties;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Dapper;
 using System;
+using Model;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

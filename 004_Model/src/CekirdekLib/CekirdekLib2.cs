@@ -1,6 +1,11 @@
 using CekirdekLib.Model;
 using DevExpress.XtraEditors;
 using System;
+using Model;
+using Tab_Stok_Hareket = Model.Tab_Stok_Hareket;
+using Tab_Stok_Hareket_Baslik = Model.Tab_Stok_Hareket_Baslik;
+using Fiyat_Degisim_Baslik = Model.Fiyat_Degisim_Baslik;
+using Fiyat_Degisim_Hareket = Model.Fiyat_Degisim_Hareket;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

@@ -6,7 +6,6 @@ using Model;
 using Dapper;
 using System.Data.SqlClient;
 using CekirdekLib.Ekranlar;
-using CekirdekLib.Menuler;
 using System.Data;
 using FastMember;
 using System.Runtime.InteropServices;
@@ -107,7 +106,7 @@ namespace CekirdekLib
                                 // It decides between KG and ADET by checking it against the
                                 // device's Gramaj list.
                                 var gramaj = mtmsH.Barkod.Length != 7 ? "" : Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? mtmsH.Barkod.Substring(0, 2) : "";
-                                var new_stk = new Model.Stoklar
+                                var new_stk = new global::Model.Stoklar
                                 {
                                     Id = -1,
                                     Stk_Id = -1,
@@ -351,7 +350,7 @@ namespace CekirdekLib
             }
             catch (Exception hata)
             {
-                CekirdekLib.Hata_Yaz(hata.Message, hata.ToString(), "CekidekLib/Get_BARKOPOS_Birimler");
+                Hata_Yaz(hata.Message, hata.ToString(), "CekidekLib/Get_BARKOPOS_Birimler");
             }
             return Degerler;
         }
@@ -415,7 +414,7 @@ namespace CekirdekLib
             }
             catch (Exception hata)
             {
-                CekirdekLib.Hata_Yaz(hata.Message, hata.ToString(), "CekirdekLib/Get_BARKOPOS_Hareketler");
+                Hata_Yaz(hata.Message, hata.ToString(), "CekirdekLib/Get_BARKOPOS_Hareketler");
             }
             return Degerler;
         }
@@ -505,7 +504,7 @@ namespace CekirdekLib
             }
             catch (Exception hata)
             {
-                CekirdekLib.Hata_Yaz(hata.Message, hata.ToString(), "CekidekLib/Get_BARKOPOS_Stoklar");
+                Hata_Yaz(hata.Message, hata.ToString(), "CekidekLib/Get_BARKOPOS_Stoklar");
             }
             return Degerler;
         }

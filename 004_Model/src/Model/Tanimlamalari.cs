@@ -98,7 +98,7 @@ namespace Model
     {
         public long Stok_Id { get; set; }
         public decimal Miktar { get; set; }
-        public decimal Fiyat { get; set; }
+        public double Fiyat { get; set; }
         public decimal Vergisiz { get; set; }
         public decimal Oran { get; set; }
         public decimal Vergi { get; set; }
@@ -107,6 +107,13 @@ namespace Model
         public string Aciklama { get; set; }
         public string Birim { get; set; }
         public decimal Indirim { get; set; }
+        public int Iptal { get; set; }
+        public string Barkod { get; set; }
+        public string Urun_Adi { get; set; }
+        public double Kdv { get; set; }
+        public double Adet { get; set; }
+        public double Ind_Miktar { get; set; }
+        public DateTime Tarih { get; set; }
     }
 
     public class ENPOS_BELGE
@@ -131,6 +138,10 @@ namespace Model
 
         public int LocalBelgeId { get; set; }
         public bool Durum { get; set; }
+        public int Iptal { get; set; }
+        public DateTime Tarih { get; set; }
+        public double CASHTOTAL { get; set; }
+        public double CREDITTOTAL { get; set; }
 
         public List<ENPOS_HAREKET> Hareketlerim { get; set; }
         public List<ENPOS_ODEME> Odemelerim { get; set; }

@@ -8,6 +8,8 @@ using CekirdekLib.Ekranlar;
 using DevExpress.XtraEditors;
 using FastReport;
 using Microsoft.Win32;
+using Model;
+using static CekirdekLib.CekirdekLib;
 
 namespace CekirdekLib.Ekranlar
 {

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Drawing;
 
 namespace CekirdekLib.Model
 {

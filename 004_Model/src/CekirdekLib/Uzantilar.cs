@@ -1,0 +1,109 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace CekirdekLib
+{
+    public static class Uzantilar
+    {
+        /// <summary>Fills {0} FirmaId, {1} Donem, {2} and {3} (which may hold {0}/{1} themselves).</summary>
+        public static string SqlFormat(this string YazilanSql, string Sql = "", string arg1 = "")
+        {
+            string Format1 = string.Format(Sql, CekirdekLib.FirmaId, CekirdekLib.Donem);
+            string Format2 = string.Format(arg1, CekirdekLib.FirmaId, CekirdekLib.Donem);
+
+            return string.Format(YazilanSql, CekirdekLib.FirmaId, CekirdekLib.Donem, Format1, Format2);
+        }
+        public static string Get_Yeni_SeriNo(this string veri)
+        {
+            char[] charArray = veri.ToCharArray();
+            Array.Reverse(charArray);
+            int adet = 0;
+            foreach (var chr in charArray)
+            {
+                if (int.TryParse(chr.ToString(), out _)) adet++;
+                else break;
+            }
+            string sonuc;
+            if (adet > 0)
+            {
+                string r1 = veri.Substring(0, veri.Length - adet);
+                int r0 = int.Parse(veri.Substring(veri.Length - adet)) + 1;
+                if (r0.ToString().Length < adet)
+                    sonuc = r1 + new string('0', adet - r0.ToString().Length) + r0.ToString();
+                else
+                    sonuc = r1 + r0.ToString();
+            }
+            else
+                sonuc = veri + "1";
+            return sonuc;
+        }
+        public static string SqlTarihFormat(this DateTime dt)
+        {
+            return Convert.ToString(dt, CultureInfo.CreateSpecificCulture("en-US"));
+        }
+        public static string SqlStringFormat(this string dt)
+        {
+            return Regex.Replace(dt == null ? "" : dt, "'", "''");
+        }
+        public static string SqlDecimalFormat(this double dt, int ondalik = -1)
+        {
+            return Convert.ToString(ondalik >= 0 ? Math.Round(dt, ondalik) : dt, CultureInfo.CreateSpecificCulture("en-US"));
+        }
+        public static bool Esitse(this string s, params string[] icerik)
+        {
+            bool esit = false;
+            foreach (var item in icerik)
+                if (s == item) esit = true;
+            return esit;
+        }
+        public static string Sifrele(this string veri)
+        {
+            return Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(veri));
+        }
+        public static string Coz(this string veri)
+        {
+            return System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(veri));
+        }
+        /// <summary>The text followed by a space when the next part is not empty.</summary>
+        public static string Bosluk(this string veri, string sonraki = "")
+        {
+            return (veri ?? "") + (!string.IsNullOrEmpty(veri) && !string.IsNullOrEmpty(sonraki) ? " " : "");
+        }
+        public static string ObjectToString(this object veri)
+        {
+            if (veri != null)
+                return veri.ToString();
+            else return "";
+        }
+        public static int ObjectToInt(this object veri, int varsayilan = -1)
+        {
+            if (veri != null && int.TryParse(veri.ToString(), out int d))
+                return d;
+            return varsayilan;
+        }
+        public static double ObjectToDouble(this object veri, double varsayilan = 0)
+        {
+            if (veri != null && (veri is double || veri is decimal || veri is float || veri is int || veri is long))
+                return Convert.ToDouble(veri);
+            else
+                return varsayilan;
+        }
+        public static DateTime ObjectToDateTime(this object veri)
+        {
+            if (veri is DateTime) return (DateTime)veri;
+            else return new DateTime(1900, 1, 1);
+        }
+        public static bool ObjectToBool(this object veri, bool varsayilan = false)
+        {
+            if (veri is bool) return (bool)veri;
+            else return varsayilan;
+        }
+        public static System.Drawing.Image ObjectToImage(this object veri)
+        {
+            if (veri is byte[] && ((byte[])veri).Length > 0) return System.Drawing.Image.FromStream(new MemoryStream((byte[])veri));
+            return null;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model
+{
+    public class Odeme_Yontemi
+    {
+        public int BankaId { get; set; }
+        public double Tutar { get; set; }
+    }
+}

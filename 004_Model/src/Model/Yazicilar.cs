@@ -1,0 +1,8 @@
+namespace Model
+{
+    public class Yazicilar
+    {
+        public string Yazici { get; set; }
+        public string Varsayilan { get; set; }
+    }
+}
