@@ -1,17 +1,11 @@
 using Ayarlar.Ekranlar;
-using Cekirdek;
-using Cekirdek.BelgeNoIslemleri.BelgeNoEkran;
-using Cekirdek.LisansIslemleri;
 using CekirdekLib;
-using CekirdekLib.Classes;
-using CekirdekLib.Classes.Sorgu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.FluentDesignSystem;
 using DevExpress.XtraBars.Navigation;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Skins;
 namespace Ayarlar
 {
     public partial class AnaSayfa : FluentDesignForm

@@ -6,7 +6,6 @@ using System.Data;
 using System.IO;
 using DevExpress.Data.Extensions;
 using CekirdekLib;
-using CekirdekLib.Classes;
 using System.Net.Sockets;
 using System.IO.Ports;
 using System.Globalization;

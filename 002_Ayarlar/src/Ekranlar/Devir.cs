@@ -363,10 +363,10 @@ namespace Ayarlar.Ekranlar
                                 this.tIslemBilgisi.Text = "STK DEVİR: " + i.Stk_Adi;
 
                                 // DEPO BAZLI ENVANTER ÇIKARALIM
-                                List<Model.Depo_Envanter> depo_envanter = Program.Ceki.Get_DepoEnvanter(FirmaId, kayDonem, "where Id=" + i.Stk_Id.ToString());
+                                List<CekirdekLib.Model.Depo_Envanter> depo_envanter = Program.Ceki.Get_DepoEnvanter(FirmaId, kayDonem, "where Id=" + i.Stk_Id.ToString());
                                 Model.Sys_Para_Birimi kur = doviz.FirstOrDefault(s => s.Id == i.Para_Birimi);
 
-                                foreach (Model.Depo_Envanter d in depo_envanter)
+                                foreach (CekirdekLib.Model.Depo_Envanter d in depo_envanter)
                                 {
                                     if (d.Envanter != 0)
                                     {

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 
-using Model = Ayarlar.Model;
 using Ayarlar.Fonksiyon;
 
 namespace Ayarlar.Ekranlar

@@ -15,9 +15,9 @@ namespace Ayarlar.Ekranlar
 {
     public partial class FirmaEkle : DevExpress.XtraEditors.XtraForm
     {
-        public Ayarlar.Model.Sys_Firma Veri;
+        public global::Model.Sys_Firma Veri;
         public int Id = -1;
-        public List<Ayarlar.Model.Sys_EFaturaSeri> Veri_Seri = new List<Ayarlar.Model.Sys_EFaturaSeri>();
+        public List<global::Model.Sys_EFaturaSeri> Veri_Seri = new List<global::Model.Sys_EFaturaSeri>();
         private List<int> Sil_Seri = new List<int>();
         public  DevExpress.XtraEditors.SimpleButton bKaydet;
         public  DevExpress.XtraEditors.SimpleButton bKapat;
@@ -60,7 +60,7 @@ namespace Ayarlar.Ekranlar
             else
             {
                 // Id -1 marks an unsaved company, so saving chooses insert.
-                Veri = new Ayarlar.Model.Sys_Firma { Id = -1, AktifDonem = -1 };
+                Veri = new global::Model.Sys_Firma { Id = -1, AktifDonem = -1 };
             }
 
             

@@ -1,4 +1,4 @@
-using CekirdekLib.Model;
+using Model;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
