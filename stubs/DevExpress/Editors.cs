@@ -52,6 +52,15 @@ namespace DevExpress.XtraEditors
             set { kenar = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         public override string Text { get => base.Text; set => Dx.Ui(this, () => base.Text = value); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var t = Appearance.TextOptions;
+            var f = TextFormatFlags.NoPrefix | (AutoSizeMode == LabelAutoSizeMode.Vertical || t.WordWrap == WordWrap.Wrap ? TextFormatFlags.WordBreak : 0)
+                | (t.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : t.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : 0)
+                | (t.VAlignment == VertAlignment.Center ? TextFormatFlags.VerticalCenter : t.VAlignment == VertAlignment.Bottom ? TextFormatFlags.Bottom : 0);
+            var r = new Rectangle(Padding.Left, 0, ClientSize.Width - Padding.Horizontal, ClientSize.Height);
+            TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, f);
+        }
     }
 
     public class SimpleButtonImageOptions : ImageOptions

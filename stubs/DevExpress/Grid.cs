@@ -168,6 +168,7 @@ namespace DevExpress.XtraGrid.Views.Base
         bool susturma, otomatik;
         GridColumn sirali; bool azalan;
         readonly HashSet<RepositoryItem> izlenen = new HashSet<RepositoryItem>();
+        static readonly Bitmap BosResim = new Bitmap(1, 1);
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
@@ -177,7 +178,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal override void Tak(GridControl g)
         {
             base.Tak(g);
-            g.CellValueNeeded += (s, e) => { if (g == GridControl) { var v = Dx.Oku(GetRow(e.RowIndex), Kolon(e.ColumnIndex)?.FieldName); e.Value = v == DBNull.Value ? null : v; } };
+            g.CellValueNeeded += (s, e) =>
+            {
+                if (g != GridControl) return;
+                var v = Dx.Oku(GetRow(e.RowIndex), Kolon(e.ColumnIndex)?.FieldName);
+                e.Value = v == DBNull.Value ? null : v;
+                if (e.Value == null && g.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = BosResim;
+            };
             g.CellValuePushed += (s, e) => { if (g == GridControl) HucreYaz(e.RowIndex, Kolon(e.ColumnIndex), e.Value); };
             g.CurrentCellChanged += (s, e) => { if (g == GridControl) OdakDegisti(); };
             g.CellBeginEdit += (s, e) => { if (g == GridControl && !Duzenlenir(Kolon(e.ColumnIndex))) e.Cancel = true; };
@@ -240,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         dc = k;
                     }
                     else if (c.ColumnEdit is RepositoryItemCheckEdit || t == typeof(bool)) dc = new DataGridViewCheckBoxColumn();
-                    else if (typeof(Image).IsAssignableFrom(t)) { dc = new DataGridViewImageColumn(); dc.DefaultCellStyle.NullValue = null; }
+                    else if (typeof(Image).IsAssignableFrom(t)) dc = new DataGridViewImageColumn();
                     else
                     {
                         var tb = new DataGridViewTextBoxColumn();
