@@ -128,7 +128,7 @@ namespace CekirdekLib.Ekranlar
                         if (!r) r = CekirdekLib.Cek.Kontrol_Sql_Veri(string.Format("F{0}_{1}_Stok_Hareket", CekirdekLib.FirmaId, CekirdekLib.Donem), "TOP 1 DepoId", "WHERE DepoId =" + depoId);
                         // Transfers block deletion whether the depot is their source or their
                         // target.
-                        if (!r) r = CekirdekLib.Cek.Kontrol_Sql_Veri(string.Format("F{0}_{1}_Hareket_Baslik", CekirdekLib.FirmaId, CekirdekLib.Donem), "TOP 1 KaynakDepoId", "WHERE HedefDepoId = " + depoId + " or KaynakDepoId =" + depoId);
+                        if (!r) r = CekirdekLib.Cek.Kontrol_Sql_Veri(string.Format("F{0}_{1}_Depo_Hareket_Baslik", CekirdekLib.FirmaId, CekirdekLib.Donem), "TOP 1 KaynakDepoId", "WHERE HedefDepoId = " + depoId + " or KaynakDepoId =" + depoId);
                         if (!r)
                         {
                             CekirdekLib.Cek.Sql_Run(Depo[a], "D", CekirdekLib.FirmaId, "");
