@@ -82,6 +82,7 @@ namespace PzryeriLib
             string SaticiId = Cfg.Oku("Trendyol_SaticiId", "Pazaryeri");
             string Key = Cfg.Oku("Trendyol_Api_Key", "Pazaryeri").Coz();
             string Screet = Cfg.Oku("Trendyol_Api_Screet", "Pazaryeri").Coz();
+            string Relay = Cfg.Oku("Trendyol_Relay_Url", "Pazaryeri") is var r && r != "" ? r : "https://api-relay.example/trendyol_api.php";
 
             try
             {
@@ -89,7 +90,7 @@ namespace PzryeriLib
                 using (WebClient wc = new WebClient())
                 {
                     wc.Encoding = UTF8Encoding.UTF8;
-                    var istek_sonuc = wc.UploadValues("https://api-relay.example/trendyol_api.php", new NameValueCollection()
+                    var istek_sonuc = wc.UploadValues(Relay, new NameValueCollection()
                 {
                     { "url" , string.Format(Url,SaticiId) },
                     { "api_key", Key},
