@@ -129,10 +129,8 @@ namespace Teknik.Views.Service
 
         private void bMusteriBilgiDuzenle_Click(object sender, EventArgs e)
         {
-            int musteriId = gView.GetFocusedRowCellValue("CustomerId") != null ? (int)gView.GetFocusedRowCellValue("CustomerId") : -1;
-            if (musteriId > 0)
-            {
-            }
+            int musteriId = gView.GetFocusedRowCellValue("CariId") != null ? (int)gView.GetFocusedRowCellValue("CariId") : -1;
+            if (musteriId > 0) Program.Base.GetCustomerPage(musteriId);
         }
 
         private void bKayitFormu_Click(object sender, EventArgs e)
@@ -475,7 +473,7 @@ namespace Teknik.Views.Service
             // colsuccessPhone
             // 
             this.colsuccessPhone.Caption = "Telefon";
-            this.colsuccessPhone.FieldName = "Mobil";
+            this.colsuccessPhone.FieldName = "Gsm";
             this.colsuccessPhone.Name = "colsuccessPhone";
             this.colsuccessPhone.Visible = true;
             this.colsuccessPhone.VisibleIndex = 4;

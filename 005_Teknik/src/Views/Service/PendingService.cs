@@ -274,6 +274,7 @@ namespace Teknik.Views.Service
             this.bOnizleme.Name = "bOnizleme";
             this.bOnizleme.Size = new System.Drawing.Size(159, 24);
             this.bOnizleme.Text = "Önizleme";
+            this.bOnizleme.Click += new System.EventHandler(this.bYazdir_Click);
             // 
             // toolStripSeparator1
             // 
@@ -344,6 +345,7 @@ namespace Teknik.Views.Service
             this.bEtiketOnizleme.Name = "bEtiketOnizleme";
             this.bEtiketOnizleme.Size = new System.Drawing.Size(182, 24);
             this.bEtiketOnizleme.Text = "Etiket Önizleme";
+            this.bEtiketOnizleme.Click += new System.EventHandler(this.bEtiketYazdir_Click);
             // 
             // bEtiketYazdir
             // 

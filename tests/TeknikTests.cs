@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Model;
+using Teknik.Views;
+using Teknik.Views.Service;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>005: login, the job board (HomePage), the pending services (PendingService), the service report.</summary>
+    public class TeknikTests
+    {
+        readonly CekirdekLib.CekirdekLib cek = Vt.Ceki;
+
+        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        static void Tikla(object o, string ad, object gonderen = null) => o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { gonderen, EventArgs.Empty });
+
+        /// <summary>Runs the action while a timer closes each message box it shows; returns their texts.</summary>
+        static List<string> Mesajlar(Action is_)
+        {
+            var metinler = new List<string>();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().FullName.Contains("MessageBox")) { metinler.Add(f.Text); f.Close(); }
+            };
+            t.Start();
+            try { is_(); } finally { t.Stop(); t.Dispose(); }
+            return metinler;
+        }
+
+        /// <summary>A customer and a service document with the given status in the current firm.</summary>
+        int Belge(int durum, out int cariId)
+        {
+            cariId = cek.Sql_Run(new Cari_Kart { Id = -1, Kodu = "M1", Adi = "Ayşe Yılmaz", Mobil = "05321112233", Para_Birimi = 1, Durum = true, KayitTarihi = DateTime.Now }, "I");
+            return cek.Sql_Run(new ServisBelge { Id = -1, CariId = cariId, IslemNo = "TS0001", Tarih = DateTime.Today, Aciklama = "Ekran kırık", DurumId = durum, Toplam = 150 }, "I");
+        }
+
+        /// <summary>The main window as the login opens it; it opens the job board.</summary>
+        static BaseForm Ana()
+        {
+            Teknik.Controllers.Base.bForm = new BaseForm();
+            Teknik.Controllers.Base.bForm.Show();
+            return Teknik.Controllers.Base.bForm;
+        }
+
+        [Fact]
+        public void Login_refuses_a_wrong_password_and_opens_the_main_window_with_the_right_one()
+        {
+            var firma = Vt.Firma();
+            var k = new Sys_Kullanici { Id = -1, KullaniciKodu = "TEKNIK" + firma.Id, Sifre = cek.Isle_Sifrele("1234"), Adi = "Usta", Soyadi = "", Yetki = "", SonOturum = DateTime.Now };
+            k.Id = cek.Sql_Run(k, "I");
+            CekirdekLib.CekirdekLib.FirmaId = -1;
+            var giris = new LoginForm();
+            giris.Show();
+            giris.tKullanici.EditValue = k.Id;
+            giris.tFirma.EditValue = firma.Id;
+            giris.tSifre.Text = "12345";
+            Assert.Single(Mesajlar(() => giris.bGiris_Click(null, EventArgs.Empty)));
+            Assert.Equal(-1, CekirdekLib.CekirdekLib.FirmaId);
+
+            giris.tSifre.Text = "1234";
+            Assert.Empty(Mesajlar(() => giris.bGiris_Click(null, EventArgs.Empty)));
+            Assert.Equal(k.Id, Teknik.Program.UserId);
+            Assert.Equal(firma.Id, Teknik.Program.Firm.Id);
+            Assert.Equal((firma.Id, "2026", k.Id), (CekirdekLib.CekirdekLib.FirmaId, CekirdekLib.CekirdekLib.Donem, CekirdekLib.CekirdekLib.KullaniciId));
+            Assert.Equal((k.Id, firma.Id), (Teknik.Properties.Settings.Default.KullaniciId, Teknik.Properties.Settings.Default.FirmaId));
+            var ana = Teknik.Controllers.Base.bForm;
+            Assert.True(ana.Visible && ana.IsMdiContainer && !giris.Visible);
+            Assert.Same(ana, Teknik.Controllers.Base.fHome.MdiParent);
+            ana.Close();
+            Assert.True(giris.IsDisposed);
+        }
+
+        [Fact]
+        public void Job_board_lists_the_documents_and_its_status_menu_writes_the_new_status()
+        {
+            Vt.Firma();
+            int id = Belge(1, out int cariId);
+            var ana = Ana();
+            var f = Teknik.Controllers.Base.fHome;
+            Tikla(f, "timer1_Tick");
+            var gView = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gView");
+            gView.FocusedRowHandle = f.Veri.FindIndex(s => s.Id == id);
+            Assert.Equal("05321112233", gView.GetFocusedRowCellValue(Alan<DevExpress.XtraGrid.Columns.GridColumn>(f, "colsuccessPhone")));
+            Tikla(f, "Islem_Yap_Click", Alan<ToolStripMenuItem>(f, "IslemTamamlandi"));
+            Assert.Equal(6, cek.Get_Servis_Belge("where Id=" + id).Single().DurumId);
+            Assert.Equal("İşlem Tamamlandı", f.Veri.Single(s => s.Id == id).Durum);
+
+            Tikla(f, "bMusteriBilgiDuzenle_Click");
+            Assert.Equal(cariId, Teknik.Controllers.Base.fCustomerPage.Id);
+            ana.Close();
+        }
+
+        [Fact]
+        public void Pending_services_list_the_open_documents_and_the_status_menu_writes_the_new_status()
+        {
+            Vt.Firma();
+            int id = Belge(0, out _);
+            var ana = Ana();
+            ana.bBekleyen.PerformClick();
+            var f = Teknik.Controllers.Base.fService;
+            Tikla(f, "timer1_Tick");
+            var grid = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridDoc");
+            grid.FocusedRowHandle = f.Veri.FindIndex(s => s.Id == id);
+            Tikla(f, "ChangeStatus_Click", Alan<ToolStripMenuItem>(f, "ParcaBekliyor"));
+            Assert.Equal(2, cek.Get_Servis_Belge("where Id=" + id).Single().DurumId);
+            Assert.Equal("Parça Bekliyor", f.Veri.Single(s => s.Id == id).Durum);
+            ana.Close();
+        }
+
+        [Fact]
+        public void Service_report_holds_the_document_its_parts_customer_delivery_and_lines()
+        {
+            Vt.Firma();
+            int id = Belge(6, out int cariId);
+            foreach (var p in new[] { "Telefon", "Şarj aleti" })
+                cek.Sql_Run(new ServisParcaListesi { Id = -1, BelgeId = id, ParcaId = -1, Aciklama = p, Kontrol = "", Miktar = 1 }, "I");
+            cek.Sql_Run(new ServisBelgeHareket { Id = -1, BelgeId = id, CariId = cariId, Aciklama = "Ekran değişimi", Miktar = 1, BirimFiyati = 150, Tutar = 150 }, "I");
+            int kId = cek.Get_Kullanici().First().Id;
+            cek.Sql_Run(new ServisTamamlanan { Id = -1, BelgeId = id, CariId = cariId, KullaniciId = kId, Tarih = DateTime.Today, TeslimAlan = "Ayşe", Donem = "2026" }, "I");
+
+            DataSet ds = cek.Get_Servis_Report(id);
+            Assert.Equal(new[] { "Baslik", "ParcaListesi", "Cari", "Teslimat", "Hareket" }, ds.Tables.Cast<DataTable>().Select(t => t.TableName));
+            Assert.Equal("TS0001", ds.Tables["Baslik"].Rows[0]["IslemNo"]);
+            Assert.Contains("Telefon", (string)ds.Tables["Baslik"].Rows[0]["ParcaAciklama"]);
+            Assert.Equal(new[] { "Telefon", "Şarj aleti" }, ds.Tables["ParcaListesi"].Rows.Cast<DataRow>().Select(r => (string)r["Aciklama"]).OrderBy(s => s, StringComparer.Ordinal));
+            Assert.Equal("Ayşe Yılmaz", ds.Tables["Cari"].Rows[0]["Adi"]);
+            Assert.Equal("Ayşe", ds.Tables["Teslimat"].Rows.Cast<DataRow>().Single()["TeslimAlan"]);
+            Assert.Equal(150d, ds.Tables["Hareket"].Rows.Cast<DataRow>().Single()["Tutar"]);
+        }
+    }
+}
