@@ -416,7 +416,7 @@ namespace CekirdekLib
                                     { "tarih", stokharbaslik.Belge_Tarihi.ToString("dd.MM.yyyy")},
                                     { "tutar", stokharbaslik.BelgeToplam.ToString("n2") + " TL"},
                                 };
-                                byte[] responsebytes = client.UploadValues("https://mail-gateway.example/eposta/eposta.php", "POST", reqparm);
+                                byte[] responsebytes = client.UploadValues(RegKullanici("Eposta_Url", "https://mail-gateway.example/eposta/eposta.php"), "POST", reqparm);
                                 string responsebody = Encoding.UTF8.GetString(responsebytes);
                                 Ekran_Hata_Mesaji(responsebody, "Bilgi");
                             }

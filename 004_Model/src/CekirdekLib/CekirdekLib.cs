@@ -796,7 +796,7 @@ namespace CekirdekLib
                         item.KurId = Sql_Run(new Sys_Doviz_Kuru
                         {
                             Id = -1,
-                            Tarih = DateTime.Parse(tarih),
+                            Tarih = DateTime.Parse(tarih, new System.Globalization.CultureInfo("tr-TR")),
                             Kur = 0,
                             Para_Birimi = item.Id
                         });

@@ -98,6 +98,7 @@ namespace CekirdekLib
         public static bool ObjectToBool(this object veri, bool varsayilan = false)
         {
             if (veri is bool) return (bool)veri;
+            else if (veri is int || veri is long || veri is short || veri is byte) return Convert.ToInt64(veri) != 0;
             else return varsayilan;
         }
         public static System.Drawing.Image ObjectToImage(this object veri)
