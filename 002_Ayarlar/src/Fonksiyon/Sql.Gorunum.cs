@@ -3,7 +3,7 @@ namespace Ayarlar.Fonksiyon
     public partial class Sql
     {
         /// <summary>(Re)creates the views the SQL reads: V{f}_{d}_Stok_Hareket, V{f}_{d}_Cari_Hareket, F{f}_Aktarim,
-        /// and the unprefixed V_DovizKuru and Stoklar (price-checker list, of this firm).</summary>
+        /// and the unprefixed V_DovizKuru and Stoklar (price-checker list, of this firm); the procedure GetAktarim.</summary>
         public void Set_Views(int f, string d)
         {
             string F = "F" + f + "_", D = F + d + "_", V = "V" + f + "_" + d + "_";
@@ -11,6 +11,15 @@ namespace Ayarlar.Fonksiyon
                 WHERE K.Para_Birimi = P.Id AND K.Kur > 0 ORDER BY K.Tarih DESC), P.Kur) END) Kur FROM Sys_Para_Birimi P");
             // Sql_Run writes the class Haberlesme_Aktarim to F{f}_Haberlesme_Aktarim; the SQL reads it as F{f}_Aktarim.
             Gorunum(F + "Aktarim", "SELECT Id, BelgeId, LocalBelgeId FROM " + F + "Haberlesme_Aktarim");
+            // GetAktarim (Get_Aktarim): a firm's links read as Get_Aktarim_Toplu reads them, @SqlQuery a condition without WHERE.
+            Calistir(@"CREATE OR ALTER PROCEDURE GetAktarim @FirmaId int, @DefaultDonem nvarchar(50), @SqlQuery nvarchar(max) = ''
+AS
+BEGIN
+    DECLARE @F nvarchar(20) = 'F' + CAST(@FirmaId AS nvarchar(10)) + '_'
+    DECLARE @Sql nvarchar(max) = 'SELECT * FROM (SELECT A.Id, A.LocalBelgeId, A.BelgeId FROM ' + @F + 'Aktarim A LEFT JOIN ' + @F + @DefaultDonem
+        + '_Stok_Hareket_Baslik S ON A.LocalBelgeId = S.Id) T' + (CASE WHEN ISNULL(@SqlQuery, '') = '' THEN '' ELSE ' WHERE ' + @SqlQuery END)
+    EXEC (@Sql)
+END");
             Gorunum("Stoklar", string.Format(@"SELECT B.Barkod, A.Stk_Adi + (CASE WHEN ISNULL(B.StkAdiEki, '') = '' THEN '' ELSE ' ' + B.StkAdiEki END) StokAdi,
                     B.SatisFiyati1 Fiyat, A.Indirim, B.FiyatDegisimTarihi Tarih
                 FROM {0}Stok_Kart A INNER JOIN {0}Stok_Birim B ON B.Stk_Id = A.Id WHERE A.Durum = 1

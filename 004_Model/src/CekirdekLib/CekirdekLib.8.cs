@@ -310,11 +310,11 @@ namespace CekirdekLib
 	                                ,B.Stk_Resim, A.SatisFiyati1, A.StkAdiEki, A.BirimCarpan, A.BirimAdi
 	                                ,(select KdvOrani from  F{0}_Stok_Departman K where k.Id = B.Dept_Id) Kdv
                                 FROM F{0}_Stok_Birim A
-                                INNER JOIN F{0}_Stok_Kart B ON A.Stk_Id = B.BirimId";
+                                INNER JOIN F{0}_Stok_Kart B ON A.Stk_Id = B.Id";
 
                 if (Mesaj.Equals(0))
                 {
-                    Sql_Sorgu_Run(SQL, "");
+                    Sql_Sorgu_Run(SQL.SqlFormat(), "");
                     Id = Sql_Run(new global::Model.POS_MESAJ
                     {
                         Id = -1,

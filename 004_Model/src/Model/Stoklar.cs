@@ -47,7 +47,7 @@ namespace Model
         public DateTime FiyatDegisimTarihi { get; set; }
         public string Brkd_Tipi { get; set; }
         public double Sf2_KdvOrani { get; set; }
-        public string StkAdiEki { get; set; }
+        public string StkAdiEki { get; set; } = ""; // NULL would blank the name in Get_Stok_Listesi
         public int Sf1_ParaBirimi { get; set; }
         public int Sf2_ParaBirimi { get; set; }
         public int Sf3_ParaBirimi { get; set; }
