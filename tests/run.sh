@@ -5,6 +5,8 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 out=tests/bin/Debug/net48
 data=$(mktemp -d)
+# The programs' settings folder (config.ini) is GetTempPath() with "Temp" replaced: under $data, not /tmp.
+export TMPDIR=$data/Temp && mkdir -p "$TMPDIR"
 port() { python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])'; }
 export SQLSTUB_PORT=$(port) HTTPSTUB_PORT=$(port) HTTPSTUB_DATA=$data/http
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$SQLSTUB_PORT" "$data/sql" > "$data/sql.log" 2>&1 &

@@ -522,11 +522,9 @@ namespace ArkaOfisVeriTransfer
 
                                             if (belgeId > 0)
                                             {
-                                                // Commit happens only when this pass inserted rows;
-                                                // a reused remote id means the transaction wrote
-                                                // nothing.
-                                                if(!(vt.Uzak_CH_BelgeId > 0))
-                                                    tr.Commit();
+                                                // Committed even when a reused remote id wrote nothing,
+                                                // so the link update below may run on the connection.
+                                                tr.Commit();
 
                                                 vt.Uzak_CH_BelgeId = belgeId;
                                                 // The mapping row is saved locally after commit, so
@@ -583,9 +581,9 @@ namespace ArkaOfisVeriTransfer
                                     SqlCommand cmd = new SqlCommand("", baglanti, tr);
 
                                     // The lookup matches either the invoice id or its linked
-                                    // account-document id. An account document sent first
-                                    // therefore supplies its remote id, passed on as Cari_BelgeId.
-                                    VeriTransfer vt = Program.Ceki.Get_Veri_Transfer(vt_FirmaId, $"where ST_BelgeId = {ver.Id} or CH_BelgeId = {ver.CariBelgeId}")
+                                    // account-document id (when it has one). An account document sent
+                                    // first therefore supplies its remote id, passed on as Cari_BelgeId.
+                                    VeriTransfer vt = Program.Ceki.Get_Veri_Transfer(vt_FirmaId, $"where ST_BelgeId = {ver.Id} or (CH_BelgeId = {ver.CariBelgeId} and CH_BelgeId > 0)")
                                         .FirstOrDefault();
 
                                     if (vt == null)
