@@ -72,6 +72,7 @@ namespace Tests
             var dt = cek.ExcelVerileriGetir(yol, "Stoklar");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("Armut", dt.Rows[1]["Adi"]);
+            Assert.Equal(869d, dt.Rows[0]["Barkod"]); // numbers stay numbers
             Assert.Empty(cek.ExcelVerileriGetir(yol, "Yok").Rows);
         }
 
@@ -81,7 +82,7 @@ namespace Tests
             foreach (var s in satirlar)
             {
                 sb.Append("<row>");
-                foreach (var h in s) sb.Append("<c t=\"inlineStr\"><is><t>" + h + "</t></is></c>");
+                foreach (var h in s) sb.Append(double.TryParse(h, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? "<c><v>" + h + "</v></c>" : "<c t=\"inlineStr\"><is><t>" + h + "</t></is></c>");
                 sb.Append("</row>");
             }
             using (var zip = ZipFile.Open(yol, ZipArchiveMode.Create))
