@@ -217,6 +217,9 @@ namespace Tests
 
             cek.Sql_Run(new Cari_Kart { Id = -1, Kodu = "CH.000041", Adi = "Eski", Firma_Unvani = "Eski", Para_Birimi = 1 }, "I", f.Id);
             cari = (IceriCariAktar)Ekran(new IceriCariAktar(), f.Id, sayfa, "Adi", "Ad", "Unvani", "Unvan");
+            Tikla(cari, "bAlanEkle_Click");
+            Tikla(cari, "bOnizleme_Click");
+            Assert.Equal(new[] { "Ayşe", "Eksik", "Can" }, cari.Cariler.Select(s => s.Adi));
             Mesajlar(() => Tikla(cari, "bAktarimiBaslat_Click"));
             Assert.Equal(new[] { "CH.000041|Eski", "CH.000042|Ayşe", "CH.000044|Can" }, cek.Get_Cari_Kart(f.Id, "where Id > 2").Select(s => s.Kodu + "|" + s.Adi));
             Assert.Empty(cek.Get_Cari_Hareket_Baslik(f.Id, "2026"));
@@ -250,9 +253,10 @@ namespace Tests
             Assert.Equal(new[] { "Satıştan İade", "Alıştan İade", "Alış Faturası" }, cek.Get_Stok_Hareket_Baslik(f.Id, "2026").OrderBy(s => s.Id).Select(s => s.Izahat));
 
             cek.Sql_Sorgu_Run("DROP VIEW V" + f.Id + "_2026_Stok_Hareket");
-            Assert.False(Var("V" + f.Id + "_2026_Stok_Hareket", "GC"));
+            string gorunum = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'V" + f.Id + "_2026_Stok_Hareket' AND COLUMN_NAME = 'GC'";
+            Assert.Equal("0", Calistir(gorunum));
             Assert.Equal(new[] { "İşlem Başarılı" }, Dugme("bGörünüm"));
-            Assert.True(Var("V" + f.Id + "_2026_Stok_Hareket", "GC"));
+            Assert.Equal("1", Calistir(gorunum));
 
             // version upgrade: missing columns back, card totals from the movements
             var stok = new Stoklar { Id = -1, Stk_Kodu = "S1", Stk_Adi = "Elma", Barkod = "869", BirimAdi = "ADET", BirimCarpan = 1, Dept_Id = 1, Durum = true };

@@ -20,7 +20,7 @@ done
 # The runner sits beside tests.dll, so Application.StartupPath (where db_config.ini is read) is that folder.
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* "$out/"
 log=$(mktemp)
-xvfb-run -a mono "$out/xunit.console.exe" "$out/tests.dll" -parallel none 2>&1 | tee "$log"
+xvfb-run -a mono "$out/xunit.console.exe" "$out/tests.dll" -parallel none "$@" 2>&1 | tee "$log"
 sum=$(grep -E "Total: [0-9]+" "$log" | tail -1)
 [ -n "$sum" ] || { echo "0 passed, 1 failed"; exit 1; }
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$sum"); failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$sum")

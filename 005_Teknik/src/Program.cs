@@ -32,6 +32,7 @@ namespace Teknik
                 string lcFolder = System.IO.Path.GetTempPath().Replace("Temp", "Dornedex Yazilim");
                 if (!System.IO.Directory.Exists(lcFolder)) System.IO.Directory.CreateDirectory(lcFolder);
                 Cfg = new CekirdekLib.CekirdekLib.IniFile(lcFolder + @"\config_ts.ini");
+                Controllers.Sms.Ayarla(Cfg);
             }
             catch { }
             Application.Run(new Views.LoginForm());

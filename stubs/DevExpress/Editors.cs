@@ -138,6 +138,8 @@ namespace DevExpress.XtraEditors
             set { if (ic == null) base.Text = value; else Dx.Ui(this, () => MetinYaz(value)); }
         }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); ic.Focus(); }
+        // Mono shrinks a TextBox to one line when its handle is made: lay the docked inner control out again (MemoEdit).
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
         protected void Sessiz(Action a) { yukleniyor = true; try { a(); } finally { yukleniyor = false; } }
     }
 
@@ -343,11 +345,20 @@ namespace DevExpress.XtraEditors
     {
         protected override bool DugmeGoster => false;
         protected override RepositoryItem AyarOlustur() => new RepositoryItemDateEdit();
+        // A text box (Mono's DateTimePicker takes no typing): the date is read when Enter is pressed or the box is left.
         protected override Control IcOlustur()
         {
-            var d = new DateTimePicker { Format = DateTimePickerFormat.Custom };
-            d.ValueChanged += (s, e) => { if (!yukleniyor) Ata(Saatli ? d.Value : d.Value.Date, true); };
-            return d;
+            var t = new TextBox { AutoSize = false };
+            void Oku()
+            {
+                if (yukleniyor) return;
+                if (DateTime.TryParseExact(t.Text, Bicim, CultureInfo.CurrentCulture, DateTimeStyles.None, out var v) || DateTime.TryParse(t.Text, out v))
+                    Ata(Saatli ? v : v.Date, true);
+                Goster();
+            }
+            t.Validated += (s, e) => Oku();
+            t.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Oku(); };
+            return t;
         }
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         string Bicim
@@ -362,14 +373,12 @@ namespace DevExpress.XtraEditors
         bool Saatli => Bicim.IndexOfAny(new[] { 'H', 'h', 'm' }) >= 0;
         protected override void Uygula()
         {
-            if (!(ic is DateTimePicker d)) return;
-            d.CustomFormat = Bicim;
-            d.Enabled = !Properties.ReadOnly;
+            if (ic is TextBox t) t.ReadOnly = Properties.ReadOnly;
             Goster();
         }
         protected override void Goster()
         {
-            if (ic is DateTimePicker d && deger is DateTime t && t >= d.MinDate && t <= d.MaxDate) Sessiz(() => d.Value = t);
+            if (ic is TextBox t) Sessiz(() => t.Text = MetinAl());
         }
         public DateTime DateTime { get => deger is DateTime t ? t : DateTime.MinValue; set => EditValue = value; }
         protected override string MetinAl() => deger is DateTime t ? t.ToString(Bicim) : "";

@@ -184,6 +184,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 var v = Dx.Oku(GetRow(e.RowIndex), Kolon(e.ColumnIndex)?.FieldName);
                 e.Value = v == DBNull.Value ? null : v;
                 if (e.Value == null && g.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = BosResim;
+                // A look-up column shows the DisplayMember of the row whose ValueMember is the value.
+                if (e.Value != null && Kolon(e.ColumnIndex)?.ColumnEdit is RepositoryItemLookUpEdit lu)
+                    e.Value = Dx.Liste(lu.DataSource)?.Cast<object>().Where(r => Dx.Esit(Dx.Oku(r, lu.ValueMember), v)).Select(r => Dx.Oku(r, lu.DisplayMember)).FirstOrDefault() ?? v;
             };
             g.CellValuePushed += (s, e) => { if (g == GridControl) HucreYaz(e.RowIndex, Kolon(e.ColumnIndex), e.Value); };
             g.CurrentCellChanged += (s, e) => { if (g == GridControl) OdakDegisti(); };

@@ -50,8 +50,8 @@ namespace Ayarlar.Ekranlar
 
         public class VeriModel
         {
-            public string Alan { get; set; }
-            public string ExcelAlan { get; set; }
+            public string Alan { get; set; } = "";
+            public string ExcelAlan { get; set; } = "";
         }
 
         #endregion

@@ -14,7 +14,7 @@ namespace Ayarlar.Ekranlar
     /// </summary>
     public class VeriModel
     {
-        public string Alan { get; set; }
-        public string ExcelAlan { get; set; }
+        public string Alan { get; set; } = "";
+        public string ExcelAlan { get; set; } = "";
     }
 }

@@ -18,6 +18,13 @@ namespace Teknik.Controllers
         public static string UserInfoUrl = "http://panel.ankaratoplusms.net/xmlapi/userinfo ";
         public static string SendSmsUrl = "http://panel.ankaratoplusms.net/xmlapi/sendsms ";
 
+        /// <summary>The panel's addresses from config_ts.ini [Sms] UserInfoUrl / SendSmsUrl; the literals stay when a key is empty.</summary>
+        public static void Ayarla(CekirdekLib.CekirdekLib.IniFile Cfg)
+        {
+            if (Cfg.Oku("UserInfoUrl", "Sms") is string u && u != "") UserInfoUrl = u;
+            if (Cfg.Oku("SendSmsUrl", "Sms") is string s && s != "") SendSmsUrl = s;
+        }
+
         public string XmlUserInfo(string UserName, string UserPass)
         {
             string Xml = string.Format(@"XML=
