@@ -429,7 +429,11 @@ CREATE TEMP VIEW ""INFORMATION_SCHEMA.COLUMNS"" AS SELECT '{db}' TABLE_CATALOG, 
                 Raw($"ALTER TABLE {name} ADD COLUMN {ColDef(d, false, c, true)}");
             }
         else if (tree[a].Is("DROP") && rest.Count > 0 && rest[0].Is("COLUMN"))
-            foreach (var d in Split(rest.Skip(1).ToList())) Raw($"ALTER TABLE {name} DROP COLUMN {new T(TK.Id, d[0].V)}");
+            foreach (var d in Split(rest.Skip(1).ToList()))
+            {   // SQL Server drops the column beside views over dropped tables; SQLite checks every view unless writable_schema
+                Raw("PRAGMA writable_schema=ON");
+                try { Raw($"ALTER TABLE {name} DROP COLUMN {new T(TK.Id, d[0].V)}"); } finally { Raw("PRAGMA writable_schema=OFF"); }
+            }
     }
 
     void Truncate(List<T> t, Scope sc)

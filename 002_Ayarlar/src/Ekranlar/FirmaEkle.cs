@@ -189,10 +189,10 @@ namespace Ayarlar.Ekranlar
                 Sil_Seri.Clear();
                 foreach (var item in Veri_Seri)
                 {
+                    item.FirmaId = Veri.Id;
                     // Only rows whose series has exactly 3 characters are written. Other rows stay
                     // in the list and keep their current Id.
                     if (item.Seri.Length == 3) item.Id = Program.Ceki.Sql_Run(item, "");
-                    item.FirmaId = Veri.Id;
                     // Clearing the edited flag lets the default series action run after a
                     // successful save.
                     item.Duzenlendi = false;

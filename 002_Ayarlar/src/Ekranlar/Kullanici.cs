@@ -21,13 +21,12 @@ namespace Ayarlar.Ekranlar
         }
 
         public readonly DataGridView gKullanici = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-        private readonly BindingSource Kaynak = new BindingSource();
+        private BindingSource Kaynak = new BindingSource();
 
         public Kullanici()
         {
             var ust = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
             ust.Controls.AddRange(new Control[] { Dugme("Yeni", bYeni_Click), Dugme("Kaydet", bKaydet_Click), Dugme("Sil", bSil_Click), Dugme("Şifre Tanımla", bSifre_Click) });
-            gKullanici.DataSource = Kaynak;
             Controls.AddRange(new Control[] { gKullanici, ust });
             Load += (s, e) => Listele();
         }
@@ -41,7 +40,7 @@ namespace Ayarlar.Ekranlar
 
         public void Listele()
         {
-            Kaynak.DataSource = Program.Ceki.Get_Kullanici();
+            gKullanici.DataSource = Kaynak = new BindingSource { DataSource = Program.Ceki.Get_Kullanici() };
             foreach (var k in new[] { "Id", "Sifre", "SonOturum" })
                 if (gKullanici.Columns.Contains(k)) gKullanici.Columns[k].Visible = false;
         }

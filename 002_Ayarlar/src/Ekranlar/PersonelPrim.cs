@@ -23,9 +23,9 @@ namespace Ayarlar.Ekranlar
         public readonly ComboBox tFirma = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220, DisplayMember = "Firma_Adi" };
         public readonly DataGridView gPersonel = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
         public readonly DataGridView gPrim = new DataGridView { Dock = DockStyle.Bottom, Height = 220, ReadOnly = true, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-        public readonly DateTimePicker tBaslangic = new DateTimePicker { Width = 120, Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1) };
-        public readonly DateTimePicker tBitis = new DateTimePicker { Width = 120 };
-        private readonly BindingSource Kaynak = new BindingSource();
+        public readonly DateTimePicker tBaslangic = new DateTimePicker { Width = 120, Format = DateTimePickerFormat.Short, Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1) };
+        public readonly DateTimePicker tBitis = new DateTimePicker { Width = 120, Format = DateTimePickerFormat.Short };
+        private BindingSource Kaynak = new BindingSource();
 
         public PersonelPrim()
         {
@@ -33,7 +33,6 @@ namespace Ayarlar.Ekranlar
             ust.Controls.AddRange(new Control[] { new Label { Text = "Firma", AutoSize = true }, tFirma, Dugme("Yeni", bYeni_Click), Dugme("Kaydet", bKaydet_Click), Dugme("Sil", bSil_Click) });
             var alt = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34 };
             alt.Controls.AddRange(new Control[] { new Label { Text = "Prim", AutoSize = true }, tBaslangic, tBitis, Dugme("Prim Hesapla", bPrim_Click) });
-            gPersonel.DataSource = Kaynak;
             Controls.AddRange(new Control[] { gPersonel, alt, gPrim, ust });
             tFirma.SelectedIndexChanged += (s, e) => Listele();
             Load += (s, e) => tFirma.DataSource = Program.Ceki.Get_Firma();
@@ -51,7 +50,7 @@ namespace Ayarlar.Ekranlar
         public void Listele()
         {
             if (Firma == null) return;
-            Kaynak.DataSource = Program.Ceki.Get_Personel(Firma.Id);
+            gPersonel.DataSource = Kaynak = new BindingSource { DataSource = Program.Ceki.Get_Personel(Firma.Id) };
             if (gPersonel.Columns.Contains("Id")) gPersonel.Columns["Id"].Visible = false;
         }
 

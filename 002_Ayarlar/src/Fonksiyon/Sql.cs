@@ -38,7 +38,7 @@ namespace Ayarlar.Fonksiyon
         static string Kolon(Tablo k) => "[" + k.KOLON_NAME + "] " + k.KOLON_TYPE + (k.IDENTITY ? " IDENTITY(1,1) PRIMARY KEY" : "")
             + (k.VARSAYILAN != null ? " DEFAULT " + k.VARSAYILAN : "");
 
-        /// <summary>The columns the database has for the table (all tables when empty); an empty list when it does not exist.</summary>
+        /// <summary>The columns the database has for the table (all tables when empty; views, which may outlive their tables, left out); an empty list when it does not exist.</summary>
         public List<Tablo> Get_Tablo(string TabloAdi = "")
         {
             var liste = new List<Tablo>();
@@ -46,7 +46,8 @@ namespace Ayarlar.Fonksiyon
             {
                 DataTable dt = new DataTable();
                 using (SqlConnection cnn = Baglan(""))
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM INFORMATION_SCHEMA.COLUMNS" + (TabloAdi != "" ? " WHERE TABLE_NAME = @t" : ""), cnn))
+                using (SqlCommand cmd = new SqlCommand("SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME IN (SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE')"
+                    + (TabloAdi != "" ? " AND TABLE_NAME = @t" : ""), cnn))
                 {
                     if (TabloAdi != "") cmd.Parameters.AddWithValue("@t", TabloAdi);
                     using (SqlDataAdapter da = new SqlDataAdapter(cmd)) da.Fill(dt);
