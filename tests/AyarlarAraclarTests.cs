@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Ayarlar.Ekranlar;
 using Model;
 using Xunit;
+using static Tests.Ekran;
 
 namespace Tests
 {
@@ -15,23 +16,6 @@ namespace Tests
     {
         readonly CekirdekLib.CekirdekLib cek = Vt.Ceki;
 
-        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        static void Tikla(object o, string ad) => o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, null });
-
-        /// <summary>Runs the action while a timer closes each message box it shows; returns their texts.</summary>
-        static List<string> Mesajlar(Action is_)
-        {
-            var metinler = new List<string>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().FullName.Contains("MessageBox")) { metinler.Add(Alan<string>(f, "msgbox_text")); f.Close(); } // Mono's message box form
-            };
-            t.Start();
-            try { is_(); } finally { t.Stop(); t.Dispose(); }
-            return metinler;
-        }
 
         /// <summary>A period added to the firm as Firma.bDonemEkle does.</summary>
         static void DonemEkle(int f, string donem)

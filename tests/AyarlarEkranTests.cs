@@ -8,6 +8,7 @@ using Ayarlar.Ekranlar;
 using DevExpress.XtraEditors;
 using Model;
 using Xunit;
+using static Tests.Ekran;
 using static Tests.AyarlarFirmaTests;
 
 namespace Tests

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Model;
 using Xunit;
+using static Tests.Ekran;
 
 namespace Tests
 {
@@ -19,8 +20,6 @@ namespace Tests
         static Ayarlar.Fonksiyon.Sql Sema => Ayarlar.Program.Sql;
         public AyarlarFirmaTests() { CfgAc(); }
 
-        internal static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        internal static void Tikla(object o, string ad) => o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { null, null });
 
         /// <summary>Program.Cfg as Program.Main makes it (config.ini in the settings folder).</summary>
         internal static void CfgAc()

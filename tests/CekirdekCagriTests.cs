@@ -11,6 +11,7 @@ using CekirdekLib;
 using Dapper;
 using Model;
 using Xunit;
+using static Tests.Ekran;
 
 namespace Tests
 {
@@ -30,25 +31,6 @@ namespace Tests
                 return cnn.ExecuteScalar<int>($"INSERT INTO {tablo} ({string.Join(",", ad)}) VALUES ({string.Join(",", ad.Select(s => "@" + s))}); SELECT CAST(SCOPE_IDENTITY() AS int)", satir);
         }
 
-        /// <summary>Runs the action, closing each message box (Mono's form) it shows; returns their texts.</summary>
-        static List<string> Mesajlar(Action is_, Func<Form, bool> diger = null)
-        {
-            var metinler = new List<string>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().FullName.Contains("MessageBox"))
-                    {
-                        metinler.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
-                    }
-                    else if (diger != null && diger(f)) t.Stop();
-            };
-            t.Start();
-            try { is_(); } finally { t.Stop(); t.Dispose(); }
-            return metinler;
-        }
 
         /// <summary>A firm with a stock card (unit ADET 12.5, box KOLI x12, common barcode), an account "Ali",
         /// a purchase of 10 (G, 8 each) and a sale of 2 (C, 12.5 each) of it in warehouse 1.</summary>

@@ -10,6 +10,7 @@ using Model;
 using Newtonsoft.Json.Linq;
 using Teknik.Views.Service;
 using Xunit;
+using static Tests.Ekran;
 
 namespace Tests
 {
@@ -20,7 +21,6 @@ namespace Tests
         static readonly string Taban = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("HTTPSTUB_PORT") ?? "8099");
         int kul;
 
-        static void Tikla(object o, string ad, EventArgs e = null) => o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
 
         /// <summary>Runs the action while a timer closes the forms it opens that match; returns them.</summary>
         static List<Form> Kapatarak(Func<Form, bool> hangi, Action is_)
@@ -32,7 +32,6 @@ namespace Tests
             try { is_(); } finally { t.Stop(); t.Dispose(); }
             return kapanan;
         }
-        static bool MesajKutusu(Form f) => f.GetType().FullName.Contains("MessageBox");
 
         /// <summary>A new firm with the logged-in user; a customer and a service document with the given status.</summary>
         int Belge(int durum, out int cariId, string adi = "Ayşe Yılmaz")
@@ -51,7 +50,7 @@ namespace Tests
             cek.Sql_Run(new Servis_Parca_Karti { Id = -1, Kodu = "P0001", SeriNo = "SN-1", Marka = "Samsung", Model = "A52" }, "I");
             var f = new AddSupport();
             f.Show();
-            Assert.Single(Kapatarak(MesajKutusu, () => Assert.False(f.Kaydet())));
+            Assert.Single(Mesajlar(() => Assert.False(f.Kaydet())));
 
             f.tAdi.Text = "Ali Veli";
             f.tMobil.Text = "05449998877";
@@ -85,7 +84,7 @@ namespace Tests
             Assert.Equal(3, g.Parcalar.Count);
             g.tMusteri.EditValue = null;
             g.tKartNo.Text = "M0001";
-            Tikla(g, "tKartNo_KeyDown", new KeyEventArgs(Keys.Enter));
+            Tikla(g, "tKartNo_KeyDown", e: new KeyEventArgs(Keys.Enter));
             Assert.Equal(cariId, g.tMusteri.EditValue);
             g.vParca.FocusedRowHandle = 2;
             Tikla(g, "bParcaSil_Click");
@@ -181,7 +180,7 @@ namespace Tests
             var g = new SendSms { DocId = id };
             g.Show();
             g.tMesaj.Text = "İkinci";
-            Assert.Single(Kapatarak(MesajKutusu, () => Tikla(g, "bGonder_Click")));
+            Assert.Single(Mesajlar(() => Tikla(g, "bGonder_Click")));
             Assert.False(cek.Get_Servis_Giden_Mesajlar("where CariId=" + cariId).Single(s => s.Mesaj == "İkinci").Gonderildi);
             g.Close();
         }

@@ -8,6 +8,7 @@ using Model;
 using Teknik.Views;
 using Teknik.Views.Service;
 using Xunit;
+using static Tests.Ekran;
 
 namespace Tests
 {
@@ -16,23 +17,6 @@ namespace Tests
     {
         readonly CekirdekLib.CekirdekLib cek = Vt.Ceki;
 
-        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        static void Tikla(object o, string ad, object gonderen = null) => o.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { gonderen, EventArgs.Empty });
-
-        /// <summary>Runs the action while a timer closes each message box it shows; returns their texts.</summary>
-        static List<string> Mesajlar(Action is_)
-        {
-            var metinler = new List<string>();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().FullName.Contains("MessageBox")) { metinler.Add(f.Text); f.Close(); }
-            };
-            t.Start();
-            try { is_(); } finally { t.Stop(); t.Dispose(); }
-            return metinler;
-        }
 
         /// <summary>A customer and a service document with the given status in the current firm.</summary>
         int Belge(int durum, out int cariId)
