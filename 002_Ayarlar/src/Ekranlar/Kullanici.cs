@@ -31,7 +31,8 @@ namespace Ayarlar.Ekranlar
             Load += (s, e) => Listele();
         }
 
-        private static Button Dugme(string metin, EventHandler olay)
+        /// <summary>A button of the screens' tool rows.</summary>
+        internal static Button Dugme(string metin, EventHandler olay)
         {
             var b = new Button { Text = metin, AutoSize = true };
             b.Click += olay;

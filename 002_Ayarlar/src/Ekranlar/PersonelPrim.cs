@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static Ayarlar.Ekranlar.Kullanici;
 
 namespace Ayarlar.Ekranlar
 {
@@ -36,13 +37,6 @@ namespace Ayarlar.Ekranlar
             Controls.AddRange(new Control[] { gPersonel, alt, gPrim, ust });
             tFirma.SelectedIndexChanged += (s, e) => Listele();
             Load += (s, e) => tFirma.DataSource = Program.Ceki.Get_Firma();
-        }
-
-        private static Button Dugme(string metin, EventHandler olay)
-        {
-            var b = new Button { Text = metin, AutoSize = true };
-            b.Click += olay;
-            return b;
         }
 
         private Sys_Firma Firma => tFirma.SelectedItem as Sys_Firma;
