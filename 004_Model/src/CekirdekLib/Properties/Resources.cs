@@ -1,3 +1,4 @@
+// Placeholder: the library's status images, blank 16x16 bitmaps (the real images are not in the sources).
 using System.Drawing;
 
 namespace CekirdekLib.Properties
