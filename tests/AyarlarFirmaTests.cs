@@ -119,6 +119,11 @@ namespace Tests
         public void Firm_code_must_be_unique_and_longer_than_three_characters()
         {
             var f = Vt.Firma();
+            using (var bos = new FirmaEkle())
+            {
+                bos.Show();
+                Assert.Equal(new[] { "Firma kodu üç (3) harften küçük olamaz!" + Environment.NewLine + "Firma adı üç (3) harften küçük olamaz!" }, Yanitla(() => Tikla(bos, "bKaydet_Click")));
+            }
             foreach (var (kod, mesaj) in new[] { ("ABC", "Firma kodu üç (3) harften küçük olamaz!"), (f.Firma_Kodu, "Bu firma kodu daha önce kullanılmış!") })
                 using (var frm = new FirmaEkle())
                 {

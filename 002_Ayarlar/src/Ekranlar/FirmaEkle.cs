@@ -60,7 +60,7 @@ namespace Ayarlar.Ekranlar
             else
             {
                 // Id -1 marks an unsaved company, so saving chooses insert.
-                Veri = new global::Model.Sys_Firma { Id = -1, AktifDonem = -1 };
+                Veri = new global::Model.Sys_Firma { Id = -1, AktifDonem = -1, Firma_Kodu = "", Firma_Adi = "" };
             }
 
             
