@@ -39,7 +39,7 @@ namespace Tests
             string klasor = Path.GetTempPath().Replace("Temp", "Dornedex Yazilim");
             Directory.CreateDirectory(klasor);
             if (port < 0) port = int.Parse(Environment.GetEnvironmentVariable("SQLSTUB_PORT") ?? "14330");
-            File.WriteAllText(Path.Combine(klasor, "config.ini"), $"[ArkaOfis]\nSunucu=127.0.0.1\nPort={port}\nVt=MERKEZ\nKullanici=sa\nSifre={"x".Sifrele()}\n"
+            File.WriteAllText(Path.Combine(klasor, "config.ini"), $"[ArkaOfis]\nSunucu=127.0.0.1\nPort={port}\nVt=MERKEZ\nKullanici=sa\nSifre=eA==\n"
                 + $"ArkaOfisFirmaId={merkezFirma}\n[Satis_Ekrani]\nTerminalModu={terminalModu}\nPosNo=SUBE7\nSatis_DepoId=1\n");
         }
 
@@ -135,7 +135,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Start_with_Windows_toggle_writes_the_Run_value_and_the_tray_hides_and_shows_the_window()
+        public void Firm_choice_and_start_with_Windows_are_kept_and_the_tray_hides_and_shows_the_window()
         {
             Merkez(); Ayar("0");
             string run = "Software\\Microsoft\\Windows\\CurrentVersion\\Run", ad = typeof(Form1).Assembly.GetName().Name;
@@ -149,6 +149,12 @@ namespace Tests
                 var toggle = form.Controls.OfType<DevExpress.XtraEditors.PanelControl>().Single().Controls.OfType<DevExpress.XtraEditors.ToggleSwitch>().Single();
                 toggle.IsOn = true;
                 Assert.Equal("\"" + Application.ExecutablePath + "\"", deger());
+                // The firm chosen in the window is what the next start reads.
+                var tFirma = (DevExpress.XtraEditors.LookUpEdit)typeof(Form1).GetField("tFirma", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                tFirma.EditValue = null;
+                cek.RegKullanici("FirmaId", "-1", true);
+                ((ComboBox)tFirma.Controls[0]).SelectedIndex = cek.Get_Firma().FindIndex(s => s.Id == f);
+                Assert.Equal(f.ToString(), cek.RegKullanici("FirmaId", "-1"));
                 ikinci = Ac(f);
                 Assert.True(Bekle(() => !ikinci.Visible, 5));
                 toggle.IsOn = false;

@@ -35,7 +35,6 @@ namespace Tests
             Assert.Equal("1.23", 1.2345.SqlDecimalFormat(2));
             Assert.Equal("A000010", "A000009".Get_Yeni_SeriNo());
             Assert.Equal("DK1", "DK".Get_Yeni_SeriNo());
-            Assert.Equal("gizli", "gizli".Sifrele().Coz());
             Assert.True("b".Esitse("a", "b"));
             Assert.Equal("Marka ", "Marka".Bosluk("Model"));
             Assert.Equal("Marka", "Marka".Bosluk(""));

@@ -20,7 +20,7 @@ namespace Tests
         {
             if (hazir) return;
             File.WriteAllText(Path.Combine(Application.StartupPath, "db_config.ini"), "[Sunucu_Baglanti]\nSunucu=127.0.0.1\nPort="
-                + (Environment.GetEnvironmentVariable("SQLSTUB_PORT") ?? "14330") + "\nVt=TEST\nKullanici=sa\nSifre=" + "x".Sifrele() + "\n");
+                + (Environment.GetEnvironmentVariable("SQLSTUB_PORT") ?? "14330") + "\nVt=TEST\nKullanici=sa\nSifre=eA==\n");
             Ayarlar.Program.Sql.Set_Tablo_Duzenle(Ayarlar.Program.Sql.Set_Sistem_Tablosu());
             hazir = true;
         }

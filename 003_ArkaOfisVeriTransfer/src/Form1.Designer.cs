@@ -170,6 +170,7 @@ namespace ArkaOfisVeriTransfer
             this.tFirma.Properties.ValueMember = "Id";
             this.tFirma.Size = new System.Drawing.Size(191, 22);
             this.tFirma.TabIndex = 282;
+            this.tFirma.EditValueChanged += new System.EventHandler(this.tFirma_EditValueChanged);
             // 
             // tArkaOfisBaglanti
             // 

@@ -734,6 +734,11 @@ namespace ArkaOfisVeriTransfer
                 }
             }
         }       
+        private void tFirma_EditValueChanged(object sender, EventArgs e)
+        {
+            // Run reads this value, so a start with Windows sends for the firm chosen last.
+            Ceki.RegKullanici("FirmaId", Uzanti.ObjectToInt(tFirma.EditValue, -1).ToString(), true);
+        }
         private void timer1_Tick(object sender, EventArgs e)
         {
             // The UI timer only mirrors the static flag set by the transfer thread; it does no

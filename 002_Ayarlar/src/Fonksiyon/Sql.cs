@@ -52,11 +52,10 @@ namespace Ayarlar.Fonksiyon
                     if (TabloAdi != "") cmd.Parameters.AddWithValue("@t", TabloAdi);
                     using (SqlDataAdapter da = new SqlDataAdapter(cmd)) da.Fill(dt);
                 }
-                bool uzunlukVar = dt.Columns.Contains("CHARACTER_MAXIMUM_LENGTH"), varsayilanVar = dt.Columns.Contains("COLUMN_DEFAULT");
                 foreach (DataRow r in dt.Rows)
                 {
                     string tip = Convert.ToString(r["DATA_TYPE"]);
-                    object uz = uzunlukVar ? r["CHARACTER_MAXIMUM_LENGTH"] : DBNull.Value;
+                    object uz = r["CHARACTER_MAXIMUM_LENGTH"];
                     if (uz != DBNull.Value && tip.Contains("char")) tip += "(" + (Convert.ToInt32(uz) < 0 ? "max" : uz.ToString()) + ")";
                     string kolon = Convert.ToString(r["COLUMN_NAME"]);
                     liste.Add(new Tablo
@@ -65,7 +64,7 @@ namespace Ayarlar.Fonksiyon
                         KOLON_NAME = kolon,
                         KOLON_TYPE = tip,
                         IDENTITY = kolon.Equals("Id", StringComparison.OrdinalIgnoreCase),
-                        VARSAYILAN = varsayilanVar && r["COLUMN_DEFAULT"] != DBNull.Value ? Convert.ToString(r["COLUMN_DEFAULT"]) : null
+                        VARSAYILAN = r["COLUMN_DEFAULT"] != DBNull.Value ? Convert.ToString(r["COLUMN_DEFAULT"]) : null
                     });
                 }
             }

@@ -58,10 +58,6 @@ namespace CekirdekLib
                 if (s == item) esit = true;
             return esit;
         }
-        public static string Sifrele(this string veri)
-        {
-            return Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(veri));
-        }
         public static string Coz(this string veri)
         {
             return System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(veri));
