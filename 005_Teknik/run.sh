@@ -5,6 +5,4 @@
 cd "$(dirname "$0")/.."
 exe=005_Teknik/bin/Debug/net48/Teknik.exe port=${SQLSTUB_PORT:-14330}
 . stubs/SqlServer/calistir.sh
-ini=$(dirname "$exe")/db_config.ini
-[ -f "$ini" ] || printf '[Sunucu_Baglanti]\nSunucu=127.0.0.1\nPort=%s\nVt=ANA\nKullanici=sa\nSifre=eA==\n' "$port" > "$ini"
 MONO_IOMAP=all mono "$exe"
