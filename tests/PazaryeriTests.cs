@@ -34,11 +34,11 @@ namespace Tests
         [Fact]
         public void Get_Kategori_reads_the_category_tree()
         {
-            var k = t.Get_Kategori();
-            var elektronik = k.Categories.Single(c => c.Id == 403);
-            Assert.Equal("Elektronik", elektronik.Name);
-            Assert.Equal(new[] { "Telefon", "Bilgisayar" }, elektronik.SubCategories.Select(s => s.Name));
-            Assert.All(elektronik.SubCategories, s => Assert.Equal(403, s.ParentId));
+            File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("HTTPSTUB_DATA") ?? Path.GetTempPath(), "categories.json"),
+                "{\"categories\":[{\"id\":403,\"name\":\"Elektronik\",\"subCategories\":[{\"id\":1051,\"name\":\"Telefon\",\"parentId\":403,\"subCategories\":[]}]}]}");
+            var elektronik = t.Get_Kategori().Categories.Single();
+            Assert.Equal((403, "Elektronik"), (elektronik.Id, elektronik.Name));
+            Assert.Equal((1051, "Telefon", 403), elektronik.SubCategories.Select(s => (s.Id, s.Name, s.ParentId)).Single());
         }
 
         [Fact]

@@ -2,7 +2,8 @@
 // marketplace category API and its relay (trendyol_api.php), and the e-mail gateway (eposta.php).
 // One HTTP server on 127.0.0.1; routes by path ending; keeps what it is sent in <dataFolder>/*.jsonl,
 // readable back through GET /_log/<name>. Accounts: <dataFolder>/credentials.txt, lines
-// "sms <user> <password>" and "trendyol <api_key> <api_secret>".
+// "sms <user> <password>" and "trendyol <api_key> <api_secret>". The category tree is
+// <dataFolder>/categories.json; without it the category API answers 503.
 // Usage: HttpApis <port> <dataFolder>
 using System;
 using System.Collections.Specialized;
@@ -54,7 +55,7 @@ static class Program
         else if (yol.EndsWith("/product-categories") && c.Request.HttpMethod == "GET")
         {
             var f = Path.Combine(klasor, "categories.json");
-            Cevap(c, 200, "application/json", File.Exists(f) ? File.ReadAllText(f) : Kategoriler);
+            if (File.Exists(f)) Cevap(c, 200, "application/json", File.ReadAllText(f)); else Cevap(c, 503, "text/plain", "Kategori servisi yok");
         }
         else if (yol.EndsWith("/trendyol_api.php")) Relay(c, HttpUtility.ParseQueryString(govde));
         else if (yol.EndsWith("/eposta.php")) Eposta(c, HttpUtility.ParseQueryString(govde));
@@ -140,10 +141,4 @@ static class Program
         c.Response.OutputStream.Write(b, 0, b.Length);
         c.Response.Close();
     }
-
-    // Built-in small tree, used when <dataFolder>/categories.json is absent.
-    const string Kategoriler = @"{""categories"":[
-{""id"":403,""name"":""Elektronik"",""subCategories"":[{""id"":1051,""name"":""Telefon"",""parentId"":403,""subCategories"":[]},{""id"":1052,""name"":""Bilgisayar"",""parentId"":403,""subCategories"":[]}]},
-{""id"":522,""name"":""Giyim"",""subCategories"":[{""id"":1101,""name"":""Ayakkabı"",""parentId"":522,""subCategories"":[]}]},
-{""id"":368,""name"":""Ev & Yaşam"",""subCategories"":[]}]}";
 }
