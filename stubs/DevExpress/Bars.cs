@@ -109,7 +109,6 @@ namespace DevExpress.XtraBars
             }
             menu.Show(screenPoint);
         }
-        public void HidePopup() => menu?.Close();
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) menu?.Dispose(); base.Dispose(disposing); }
@@ -257,26 +256,9 @@ namespace DevExpress.XtraTab
     {
         public ImageOptions ImageOptions { get; } = new ImageOptions();
     }
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
-    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        XtraTabPage onceki;
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
-        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-        public event TabPageChangedEventHandler SelectedPageChanged;
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            var yeni = SelectedTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(onceki, yeni));
-            onceki = yeni;
-        }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -165,9 +165,7 @@ namespace DevExpress.XtraEditors
             if (ic is TextBox t) Sessiz(() => t.Text = deger == null || deger == DBNull.Value ? "" : Convert.ToString(deger, CultureInfo.CurrentCulture));
         }
         public int SelectionStart { get => (ic as TextBox)?.SelectionStart ?? 0; set { if (ic is TextBox t) t.SelectionStart = value; } }
-        public int SelectionLength { get => (ic as TextBox)?.SelectionLength ?? 0; set { if (ic is TextBox t) t.SelectionLength = value; } }
         public void Select(int start, int length) => (ic as TextBox)?.Select(start, length);
-        public void SelectAll() => (ic as TextBox)?.SelectAll();
     }
 
     public class MemoEdit : TextEdit
@@ -214,7 +212,6 @@ namespace DevExpress.XtraEditors
             }
         }
         protected virtual void OnButtonClick(ButtonPressedEventArgs e) => ButtonClick?.Invoke(this, e);
-        public void PerformClick(EditorButton button) => OnButtonClick(new ButtonPressedEventArgs(button));
     }
 
     public class ComboBoxEdit : ButtonEdit

@@ -35,13 +35,9 @@ namespace DevExpress.XtraGrid
             get => ana;
             set { ana = value; if (value != null && value.GridControl != this) value.GridControl = this; else value?.Bagla(); }
         }
-        public BaseView DefaultView => ana;
-        public BaseView FocusedView => ana;
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
-        public void RefreshDataSource() => ana?.RefreshData();
     }
     public class ViewCollection : Collection<BaseView>
     {
@@ -66,7 +62,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
     }
     public class GridColumn
@@ -166,7 +161,6 @@ namespace DevExpress.XtraGrid.Views.Base
         List<int> kaynakSira = new List<int>();
         int odak = GridControl.InvalidRowHandle;
         bool susturma, otomatik;
-        GridColumn sirali; bool azalan;
         readonly HashSet<RepositoryItem> izlenen = new HashSet<RepositoryItem>();
         static readonly Bitmap BosResim = new Bitmap(1, 1);
 
@@ -197,7 +191,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             g.DataError += (s, e) => e.ThrowException = false;
-            g.ColumnHeaderMouseClick += (s, e) => { if (g == GridControl && e.Button == MouseButtons.Left) Sirala(Kolon(e.ColumnIndex)); };
         }
         internal GridColumn Kolon(int i) => GridControl != null && i >= 0 && i < GridControl.Columns.Count ? GridControl.Columns[i].Tag as GridColumn : null;
         internal virtual bool Duzenlenir(GridColumn c) => c != null && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
@@ -270,7 +263,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     var h = c.AppearanceCell.TextOptions.HAlignment;
                     if (h == HorzAlignment.Far) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     else if (h == HorzAlignment.Center) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    if (c == sirali) dc.HeaderCell.SortGlyphDirection = azalan ? SortOrder.Descending : SortOrder.Ascending;
                     g.Columns.Add(dc);
                 }
                 KolonAyarla(g);
@@ -287,16 +279,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
         }
 
-        void Sirala(GridColumn c)
-        {
-            if (c == null || !c.OptionsColumn.AllowSort) return;
-            azalan = c == sirali && !azalan;
-            sirali = c;
-            foreach (DataGridViewColumn dc in GridControl.Columns)
-                dc.HeaderCell.SortGlyphDirection = dc.Tag == c ? (azalan ? SortOrder.Descending : SortOrder.Ascending) : SortOrder.None;
-            Yenile();
-        }
-
         public override void RefreshData() { if (GridControl != null) Dx.Ui(GridControl, Yenile); }
         void Yenile()
         {
@@ -304,12 +286,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g == null || init) return;
             liste = Dx.Liste(g.DataSource);
             var sira = Enumerable.Range(0, liste?.Count ?? 0).ToList();
-            if (sirali != null)
-            {
-                var d = sira.Select(i => Dx.Oku(liste[i], sirali.FieldName)).Select(v => v == DBNull.Value ? null : v).ToList();
-                Comparison<int> k = (a, b) => { int r = Karsilastir(d[a], d[b]); return r != 0 ? r : a.CompareTo(b); };
-                sira.Sort(azalan ? (a, b) => k(b, a) : k);
-            }
             kaynakSira = sira;
             satirlar = sira.Select(i => liste[i]).ToList();
             int once = odak;
@@ -324,12 +300,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally { susturma = false; }
             if (once != odak) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(once, odak));
-        }
-        static int Karsilastir(object a, object b)
-        {
-            if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
-            if (a is IComparable ca && a.GetType() == b.GetType()) return ca.CompareTo(b);
-            return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
         }
         void OdakGoster()
         {
@@ -376,31 +346,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(once, odak));
             }
         }
-        public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = satirlar.Count - 1;
         public object GetRow(int rowHandle) => Gecerli(rowHandle) ? satirlar[rowHandle] : null;
         public object GetFocusedRow() => GetRow(odak);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
-        public DataRow GetFocusedDataRow() => GetDataRow(odak);
         public object GetRowCellValue(int rowHandle, string fieldName) => Dx.Oku(GetRow(rowHandle), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(odak, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(odak, column);
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) =>
-            HucreYaz(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value);
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) => HucreYaz(rowHandle, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(odak, fieldName, value);
         public int GetDataSourceRowIndex(int rowHandle) => Gecerli(rowHandle) ? kaynakSira[rowHandle] : -1;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(odak);
-        public int GetRowHandle(int dataSourceIndex) { int i = kaynakSira.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
-        public int[] GetSelectedRows()
-        {
-            var g = GridControl;
-            var s = g == null ? new List<int>() : g.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex)
-                .Concat(g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)).Where(Gecerli).Distinct().OrderBy(i => i).ToList();
-            if (s.Count == 0 && Gecerli(odak)) s.Add(odak);
-            return s.ToArray();
-        }
         public void DeleteRow(int rowHandle)
         {
             if (!Gecerli(rowHandle) || liste == null || liste.IsFixedSize || liste.IsReadOnly) return;
@@ -469,31 +424,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
-    public class GridHitInfo
-    {
-        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; internal set; }
-        public bool InRow => RowHandle >= 0;
-        public bool InRowCell => RowHandle >= 0 && Column != null;
-        public bool InColumn { get; internal set; }
-    }
-    public class RowCellClickEventArgs : MouseEventArgs
-    {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
-            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object CellValue { get; }
-    }
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-    public class PopupMenuShowingEventArgs : EventArgs
-    {
-        public PopupMenuShowingEventArgs(GridHitInfo hitInfo, Point point) { HitInfo = hitInfo; Point = point; }
-        public GridHitInfo HitInfo { get; }
-        public Point Point { get; }
-        public bool Allow { get; set; } = true;
-    }
-    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
     public class GridView : ColumnView
     {
@@ -510,8 +440,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FooterPanelHeight { get; set; }
         public int DetailHeight { get; set; }
         public event RowStyleEventHandler RowStyle;
-        public event RowCellClickEventHandler RowCellClick;
-        public event PopupMenuShowingEventHandler PopupMenuShowing;
 
         internal override bool Duzenlenir(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && base.Duzenlenir(c);
         protected override void KolonAyarla(DataGridView g)
@@ -538,13 +466,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellMouseClick += (s, e) =>
             {
                 if (g != GridControl || e.RowIndex < 0) return;
-                var c = Kolon(e.ColumnIndex);
-                if (e.Button == MouseButtons.Left && Duzenlenir(c) && !g.IsCurrentCellInEditMode) g.BeginEdit(true);
-                RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
-            };
-            g.MouseUp += (s, e) =>
-            {
-                if (g == GridControl && e.Button == MouseButtons.Right) PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(CalcHitInfo(e.Location), e.Location));
+                if (e.Button == MouseButtons.Left && Duzenlenir(Kolon(e.ColumnIndex)) && !g.IsCurrentCellInEditMode) g.BeginEdit(true);
             };
         }
         protected override void OnMouseDown(MouseEventArgs e)
@@ -552,15 +474,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = GridControl;
             if (e.Button == MouseButtons.Right && !g.IsCurrentCellInEditMode)
             {
-                var h = CalcHitInfo(e.Location);
-                if (h.InRow) FocusedRowHandle = h.RowHandle;
+                int r = g.HitTest(e.X, e.Y).RowIndex;
+                if (r >= 0) FocusedRowHandle = r;
             }
             base.OnMouseDown(e);
-        }
-        public GridHitInfo CalcHitInfo(Point p)
-        {
-            var t = GridControl.HitTest(p.X, p.Y);
-            return new GridHitInfo { RowHandle = t.RowIndex >= 0 ? t.RowIndex : GridControl.InvalidRowHandle, Column = Kolon(t.ColumnIndex), InColumn = t.Type == DataGridViewHitTestType.ColumnHeader };
         }
     }
 }

@@ -135,8 +135,7 @@ namespace DevExpress.XtraEditors.Repository
     }
     public class MaskSettings
     {
-        public Dictionary<string, object> Degerler { get; } = new Dictionary<string, object>();
-        public void Set(string ad, object deger) => Degerler[ad] = deger;
+        public void Set(string ad, object deger) { }
     }
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
