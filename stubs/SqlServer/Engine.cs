@@ -480,7 +480,7 @@ CREATE TEMP VIEW ""INFORMATION_SCHEMA.COLUMNS"" AS SELECT '{db}' TABLE_CATALOG, 
         Query(L("DELETE", "FROM", table, "WHERE", "rowid", "IN", keys), sc, Delete, false);
     }
 
-    // EXEC (string), EXEC sp_executesql @sql, EXEC [@r =] proc args.
+    // EXEC (string), EXEC [@r =] proc args.
     void ExecStmt(List<T> t, Scope sc)
     {
         var tree = Tree(t);
@@ -500,12 +500,6 @@ CREATE TEMP VIEW ""INFORMATION_SCHEMA.COLUMNS"" AS SELECT '{db}' TABLE_CATALOG, 
                 var v = Eval(ex, sc);
                 args.Add(new Param { Name = named ? a[0].V : null, Value = v ?? DBNull.Value, Type = ex.Count == 1 && ex[0].K == TK.Var ? sc.Vars.GetValueOrDefault(ex[0].V)?.Type : null });
             }
-        if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-        {
-            var vars = args.Skip(2).Where(a => a.Name != null).ToDictionary(a => a.Name, a => new Var { Type = a.Type, Value = a.Value }, StringComparer.OrdinalIgnoreCase);
-            ExecText(Conv.ToStr(args[0].Value), new Scope { Vars = vars, InProc = sc.InProc });
-            return;
-        }
         var pv = CallBody(name, args, out int status);
         if (ret != null) Assign(sc, ret, (long)status);
         foreach (var (p, target) in outs)

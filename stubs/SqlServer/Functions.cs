@@ -30,7 +30,6 @@ static class Functions
         c.CreateFunction("format", (object[] a) => Format(N(a[0]), Conv.ToStr(N(a[1]))));
         c.CreateFunction("ayrac", (object s, string sep) => JsonSerializer.Serialize(Ayrac(Conv.ToStr(N(s)), sep)));
         c.CreateFunction("oran", (object a, object b) => (Conv.ToDouble(N(b)) ?? 0) == 0 ? 0 : (Conv.ToDouble(N(a)) ?? 0) * 100 / Conv.ToDouble(b).Value);
-        c.CreateFunction("objname", (string s) => s?.Split('.').Last().Trim('[', ']', '"'));
         c.CreateFunction("typeinfo", (string decl, string what) => TypeInfo(decl, what));
     }
 

@@ -129,7 +129,7 @@ static class TSql
         return Top(l);
     }
 
-    // db.dbo.table, dbo.table, INFORMATION_SCHEMA views, table variables, @@IDENTITY.
+    // db.dbo.table, dbo.table, INFORMATION_SCHEMA views, table variables.
     static List<T> Names(List<T> l, Ctx c)
     {
         var r = new List<T>();
@@ -149,7 +149,6 @@ static class TSql
             if (t.K == TK.Var)
             {
                 if (c.TableVars.TryGetValue(t.V, out var tv)) { r.Add(new T(TK.Id, tv)); continue; }
-                if (t.V.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { r.Add(W("last_insert_rowid")); r.Add(G()); continue; }
                 c.Used.Add(t.V);
             }
             r.Add(t);
@@ -210,7 +209,7 @@ static class TSql
 
     static Col HintOf(List<T> ex, Ctx c)
     {
-        if (ex.Count == 1 && ex[0].K == TK.Var) return ex[0].V.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase) ? new Col(K.Dec, 0, 38, 0) : c.VarType(ex[0].V);
+        if (ex.Count == 1 && ex[0].K == TK.Var) return c.VarType(ex[0].V);
         if (ex.Count != 2 || ex[0].K != TK.Word || ex[1].K != TK.Grp) return null;
         var f = ex[0].V.ToUpperInvariant(); var a = ex[1].Kids;
         if (f is "SCOPE_IDENTITY" or "LAST_INSERT_ROWID") return new Col(K.Dec, 0, 38, 0);
@@ -240,8 +239,6 @@ static class TSql
             }
             else if (g != null && f == "CAST" && g.Kids.FindLastIndex(k => k.Is("AS")) is int @as && @as > 0)
             { r.AddRange(Conv(g.Kids.Skip(@as + 1).ToList(), g.Kids.Take(@as).ToList(), null)); i++; }
-            else if (g != null && f == "OBJECT_ID")
-            { r.Add(G(L("SELECT", "rowid", "FROM", "sqlite_master", "WHERE", "name", O("="), "objname", G(Split(g.Kids)[0]), "COLLATE", "NOCASE"))); i++; }
             else if (g != null && f == "AYRAC" && i > 0 && (l[i - 1].Is("FROM") || l[i - 1].Is("JOIN")))
             { r.Add(G(L("SELECT", "value", "AS", "Metin", "FROM", "json_each", G(L("ayrac", g))))); i++; }
             else if (g != null && f == "WITH" && g.Kids.Count > 0 && g.Kids[0].K == TK.Word && g.Kids[0].V.ToUpperInvariant() is "NOLOCK" or "READUNCOMMITTED" or "ROWLOCK" or "UPDLOCK" or "HOLDLOCK")
