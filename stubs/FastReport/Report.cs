@@ -137,7 +137,7 @@ namespace FastReport.Utils
         {
             Text = baslik;
             Size = new Size(800, 600);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Metin.Text = string.Join(Environment.NewLine, sayfalar.SelectMany((s, i) => new[] { "--- Sayfa " + (i + 1) + " ---" }.Concat(s)));
             Controls.Add(Metin);
         }
