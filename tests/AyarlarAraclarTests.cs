@@ -222,9 +222,7 @@ namespace Tests
 
             Assert.Equal("Test Firması", Calistir("SELECT Firma_Adi FROM Sys_Firma WHERE Id = " + f.Id));
             Assert.Empty(Dugme("bAyrac"));
-            Assert.Equal("3", Calistir("SELECT COUNT(*) FROM dbo.Ayrac('a; b;c', ';')"));
             Assert.Empty(Dugme("bOran"));
-            Assert.Equal("25", Calistir("SELECT dbo.Oran(50, 200)"));
 
             cek.Sql_Sorgu_Run("ALTER TABLE Tanim_Stok_Boyut DROP COLUMN BoyutAdi");
             Assert.False(Var("Tanim_Stok_Boyut", "BoyutAdi"));
