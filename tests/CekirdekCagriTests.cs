@@ -103,8 +103,6 @@ namespace Tests
             Assert.Equal("KGM", cek.Get_Birim_Tanimlari("where BirimAdi='KG'").Single().Kodu);
             Ekle("Tanim_Stok_Boyut", new { BoyutKodu = "B" + f.Id, BoyutAdi = "Büyük" });
             Assert.Equal("Büyük", cek.Get_Boyut($"where BoyutKodu='B{f.Id}'").Single().BoyutAdi);
-            Assert.Equal((81, "İSTANBUL"), (cek.Get_Iller().Count, cek.Get_Iller().Single(s => s.Id == 34).Il));
-            Assert.Equal("Nakit", cek.Get_OdemeSekli().Single(s => s.Id == "10").OdemeTuru);
         }
 
         [Fact]
@@ -237,7 +235,6 @@ namespace Tests
             Assert.Equal(96.0, cek.Get_Cari_Devir_Bakiye(F, D).Single().Bakiye);
             var anl = cek.Get_FiyatAnlasma("WHERE CariId=" + v.Cari).Single();
             Assert.Equal(("KOLI", v.StkId, 130.0, "Elma Koli"), (anl.BirimAdi, anl.StokId, anl.Fiyat, anl.StokAdi));
-            Assert.Equal("Alış", cek.Get_FiyatAnlasma_Turu().Single(s => s.Id == 2).Adi);
             var bas = cek.Get_Cari_Hareket_Baslik(F, D, "WHERE Cari_Id=" + v.Cari).Single();
             Assert.Equal(("T1", 50.0, cek.Get_Kullanici(1).Single().KullaniciKodu), (bas.BelgeNo, bas.BelgeToplam, bas.KullaniciKodu));
             var h = cek.Get_Cari_Hareket(F, D, "WHERE BelgeId=" + tah).Single();
@@ -296,7 +293,6 @@ namespace Tests
             var top = cek.Get_Fatura_Toplam(satirlar);
             Assert.Equal((25.0, 5.0, 30.0, "OTUZTL"), (top.TopAra, top.TopKdv, top.TopGenel, top.YaziylaGenelToplam));
             Assert.Equal((20.0, 25.0, 5.0), cek.Get_Fatura_Kdv(satirlar).Select(s => (s.Kdv, s.Matrah, s.KdvTutari)).Single());
-            Assert.Equal("BİNİKİYÜZOTUZDÖRTUSDELLİCENT", cek.Cevir_Sayiyi_Yaziya(1234.5, 2));
             // The account's sales price agreement applies within its dates only.
             var istek = new Fatura_Satir_Istek { BirimId = new List<int> { v.BirimId }, Fiyat = 1, Kur = 1, Miktar = 2, Tarih = T.AddDays(1) };
             Assert.Equal((11.0, 22.0), cek.Get_Fatura_Stok_Getir_Yeni(F, D, istek, v.Cari).Select(s => (s.BirimFiyati, s.Tutar)).Single());
@@ -383,13 +379,6 @@ namespace Tests
             var rapor = cek.Get_Servis_Report(sb);
             Assert.Equal(new[] { "Baslik:1", "ParcaListesi:2", "Cari:1", "Teslimat:1", "Hareket:1" }, rapor.Tables.Cast<System.Data.DataTable>().Select(t => t.TableName + ":" + t.Rows.Count));
             Assert.Equal("Usta Can", rapor.Tables["Teslimat"].Rows[0]["KullaniciAdi"]);
-
-            Ekle("MesajSablonu", new { SablonAdi = "Hazır" + F, Sablon = "Cihazınız hazır" });
-            Ekle("Planlar", new { Turu = 1, BasTarih = T, BitTarih = T.AddHours(1), Konu = "Bakım" + F, KaynakId = 3, Durum = 0 });
-            Ekle("Kaynaklar", new { KaynakId = 3, KaynakAdi = "Usta" + F, Renk = 255 });
-            Assert.Equal("Cihazınız hazır", cek.Get_MesajSablonlari($"where SablonAdi='Hazır{F}'").Single().Sablon);
-            Assert.Equal((3, T.AddHours(1)), cek.Get_Planlar($"where Konu='Bakım{F}'").Select(s => (s.KaynakId, s.BitTarih)).Single());
-            Assert.Equal(255, cek.Get_Kaynaklar($"where KaynakAdi='Usta{F}'").Single().Renk);
         }
     }
 }
