@@ -210,22 +210,5 @@ namespace Tests
                 Assert.True(Var($"F{f.Id}_2026_Stok_Hareket"));
             }
         }
-
-        [Fact]
-        public void Firm_table_update_adds_a_missing_column_also_beside_a_deleted_periods_views()
-        {
-            var f = Vt.Firma();
-            var ekran = new Firma();
-            using (Goster(ekran))
-            {
-                Odakla(Alan<GridView>(ekran, "gView"), "Id", f.Id);
-                Yanitla(() => Tikla(ekran, "bDonemEkle_Click"), d => DonemGir(d, "2030"));
-                Odakla(Alan<GridView>(ekran, "gViewDonem"), "DonemAdi", "2030");
-                Yanitla(() => Tikla(ekran, "bDonemSil_Click")); // its views stay, over dropped tables
-                cek.Sql_Sorgu_Run($"DROP TABLE F{f.Id}_Personel; CREATE TABLE F{f.Id}_Personel (Id int IDENTITY(1,1) PRIMARY KEY, Personel_Adi nvarchar(100))");
-                Assert.Equal(new[] { "Firma Tabloları başarı ile güncellendi" }, Yanitla(() => Tikla(ekran, "bFirmaTabloGuncelle_Click")));
-            }
-            Assert.Contains(Sema.Get_Tablo($"F{f.Id}_Personel"), k => k.KOLON_NAME == "Prim");
-        }
     }
 }

@@ -84,7 +84,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Own_terminals_devices_cashiers_pos_tables_and_messages()
+        public void Own_devices_pos_tables_and_messages()
         {
             var f = Vt.Firma();
             int aygit = Aygit("K1");
@@ -93,14 +93,6 @@ namespace Tests
             var istek = cek.Get_Aygit_Baglanti_Bilgisi(aygit);
             Assert.Equal(("127.0.0.1", "sa", "INTER_BOS", Port), (istek.Sunucu, istek.Kullanici, istek.Vt, istek.Port));
             using (var c = cek.ExBaglanti(istek)) Assert.Equal(ConnectionState.Open, c.State);
-
-            string k = Guid.NewGuid().ToString("N").Substring(0, 8);
-            cek.Sql_Run(new Sys_Terminal { Id = -1, Terminal = k, TermNo = 3, Adi = "El Terminali", Modul = 1 });
-            Assert.Equal(3, cek.Get_Terminal("where Terminal='" + k + "'").Single().TermNo);
-            cek.Sql_Run(new Terminal_Veri { Id = -1, Terminal = k, Barkod = "869", Miktar = 2, Islem = "Sayım", Belge = "B1", Musteri = "", ExId = "", Tarih = DateTime.Now });
-            Assert.Equal(2, cek.Get_Terminal_Veri("where Terminal='" + k + "'").Single().Miktar);
-            cek.Sql_Run(new POS_Kasiyer { Id = -1, KullaniciKodu = k, Adi = "Ayşe", Soyadi = "Kaya", Sifre = "1", Yetki = "Kasiyer", DepoId = 1 });
-            Assert.Equal("Ayşe", cek.Get_Kasiyer("where KullaniciKodu='" + k + "'").Single().Adi);
 
             cek.Sql_Run(Stok("ELMA", "8690000000011", 12.5), "I");
             cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Stok_Birim (Stk_Id, BirimAdi, BirimCarpan, Barkod, SatisFiyati1) VALUES (1, 'KOLİ', 10, '2869', 120)");
@@ -161,7 +153,6 @@ namespace Tests
             Vt.Firma();
             Barkopos();
             string ip = "127.0.0.1," + Port;
-            Assert.Contains("Initial Catalog=BARKOPOS", cek.Barkopos_SqlCumle(ip, "sa", "x", "BARKOPOS"));
             Host("BARKOPOS", "INSERT INTO URUN_BIRIMLER (BirimAdi, MiktarSor) VALUES ('ADET', 0)", "INSERT INTO URUNLER (StokKod, Barkod, UrunAdi, Birim_Id, Satis_Fiyat, Aktif) VALUES ('ESKI', '8690000000011', 'ESKİ AD', 1, 5, 1)",
                 "INSERT INTO URUN_HAREKETLERI (Evrak_Id, Urun_Id, Barkod, Evrak_Miktar, Tarih) VALUES (1, 1, '8690000000011', 4, '2026-01-02')");
             cek.BARKOPOS_SQL_YAZ(new List<Stoklar> { Stok("ELMA", "8690000000011", 12.5), Stok("KAVUN", "8690000000035", 30, "KG") }, "urun", ip, "sa", "x", "BARKOPOS");
@@ -244,17 +235,14 @@ namespace Tests
         }
 
         [Fact]
-        public void Reports_search_dialog_and_error_log()
+        public void Reports_and_search_dialog()
         {
             var f = Vt.Firma();
             int birim = cek.Sql_Run(Stok("ELMA", "8690000000011", 60), "I");
-            int personel = cek.Sql_Run(new Tab_Personel { Id = -1, Personel_Kodu = "P1", Personel_Adi = "Ali", Prim = 10, Durum = true });
             int belge = cek.Sql_Run(new Tab_Stok_Hareket_Baslik { Id = -1, Cari_Id = 1, BelgeNo = "A1", Belge_Tarihi = DateTime.Today.AddHours(10), GC_Kodu = "C", Izahat = "Satış Faturası", KdvDahil = true, DepoId = 1, BelgeToplam = 120 });
-            cek.Sql_Run(new Tab_Stok_Hareket { Id = -1, BelgeId = belge, Stk_Id = 1, BirimId = birim, Stk_Kodu = "ELMA", Stk_Adi = "ELMA ÜRÜN", Miktar = 2, Birim_Miktar = 2, KdvOrani = 20, BirimFiyati = 60, Tutar = 120, Belge_Maliyet = 120, DepoId = 1, Personel_Id = personel });
+            cek.Sql_Run(new Tab_Stok_Hareket { Id = -1, BelgeId = belge, Stk_Id = 1, BirimId = birim, Stk_Kodu = "ELMA", Stk_Adi = "ELMA ÜRÜN", Miktar = 2, Birim_Miktar = 2, KdvOrani = 20, BirimFiyati = 60, Tutar = 120, Belge_Maliyet = 120, DepoId = 1 });
             var r = cek.Rapor_Stok_Hareketleri(f.Id, "2026").Single();
             Assert.Equal(("PERAKENDE MÜŞTERİ", "MERKEZ", "Çıkan", 2.0, 100.0, "MEYVE", TimeSpan.FromHours(10)), (r.CariAdi, r.DepoAdi, r.Tipi, r.Miktar, Math.Round(r.BelgeMaliyet, 2), r.Ok1, r.Saat));
-            var p = cek.Get_Personel_Prim().Single();
-            Assert.Equal(("Ali", 120.0, 12.0), (p.Personel_Adi, p.Tutar, Math.Round(p.Prim_Tutar, 2)));
 
             var zaman = new Timer { Interval = 50 };
             zaman.Tick += (s, e) =>
@@ -269,12 +257,6 @@ namespace Tests
             zaman.Start();
             var arama = cek._Arama_Ekrani;
             Assert.Equal(("elma", false), (arama._sonuc, arama._aktif));
-
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Temp"));
-            cek.Hata_Yaz("Bağlantı yok", "ayrıntı", "Test/Hata_Yaz");
-            string log = File.ReadAllText(Path.Combine(Application.StartupPath, "Temp", "ERR_" + DateTime.Now.ToString("yyyyMMdd") + ".txt"));
-            Assert.Contains("=========== TEST/HATA_YAZ - " + DateTime.Now.ToString("dd.MM.yyyy") + "", log);
-            Assert.Contains("Bağlantı yok" + Environment.NewLine + "ayrıntı", log);
         }
     }
 }

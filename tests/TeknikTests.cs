@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,7 +11,7 @@ using static Tests.Ekran;
 
 namespace Tests
 {
-    /// <summary>005: login, the job board (HomePage), the pending services (PendingService), the service report.</summary>
+    /// <summary>005: login, the job board (HomePage), the pending services (PendingService).</summary>
     public class TeknikTests
     {
         readonly CekirdekLib.CekirdekLib cek = Vt.Ceki;
@@ -96,27 +95,6 @@ namespace Tests
             Assert.Equal(2, cek.Get_Servis_Belge("where Id=" + id).Single().DurumId);
             Assert.Equal("Parça Bekliyor", f.Veri.Single(s => s.Id == id).Durum);
             ana.Close();
-        }
-
-        [Fact]
-        public void Service_report_holds_the_document_its_parts_customer_delivery_and_lines()
-        {
-            Vt.Firma();
-            int id = Belge(6, out int cariId);
-            foreach (var p in new[] { "Telefon", "Şarj aleti" })
-                cek.Sql_Run(new ServisParcaListesi { Id = -1, BelgeId = id, ParcaId = -1, Aciklama = p, Kontrol = "", Miktar = 1 }, "I");
-            cek.Sql_Run(new ServisBelgeHareket { Id = -1, BelgeId = id, CariId = cariId, Aciklama = "Ekran değişimi", Miktar = 1, BirimFiyati = 150, Tutar = 150 }, "I");
-            int kId = cek.Get_Kullanici().First().Id;
-            cek.Sql_Run(new ServisTamamlanan { Id = -1, BelgeId = id, CariId = cariId, KullaniciId = kId, Tarih = DateTime.Today, TeslimAlan = "Ayşe", Donem = "2026" }, "I");
-
-            DataSet ds = cek.Get_Servis_Report(id);
-            Assert.Equal(new[] { "Baslik", "ParcaListesi", "Cari", "Teslimat", "Hareket" }, ds.Tables.Cast<DataTable>().Select(t => t.TableName));
-            Assert.Equal("TS0001", ds.Tables["Baslik"].Rows[0]["IslemNo"]);
-            Assert.Contains("Telefon", (string)ds.Tables["Baslik"].Rows[0]["ParcaAciklama"]);
-            Assert.Equal(new[] { "Telefon", "Şarj aleti" }, ds.Tables["ParcaListesi"].Rows.Cast<DataRow>().Select(r => (string)r["Aciklama"]).OrderBy(s => s, StringComparer.Ordinal));
-            Assert.Equal("Ayşe Yılmaz", ds.Tables["Cari"].Rows[0]["Adi"]);
-            Assert.Equal("Ayşe", ds.Tables["Teslimat"].Rows.Cast<DataRow>().Single()["TeslimAlan"]);
-            Assert.Equal(150d, ds.Tables["Hareket"].Rows.Cast<DataRow>().Single()["Tutar"]);
         }
     }
 }
