@@ -290,8 +290,8 @@ namespace Tests
             Assert.Equal(new[] { "8690000000005:8", "2000000000008:8", "18690000000002:96" }, cek.Get_Fatura_Stok_Listesi(F).Select(s => s.Barkod + ":" + s.Af_TL));
             var satirlar = cek.Get_Fatura_Stok_Getir(F, D, new List<int> { v.BirimId }, false, 1, 0, 2);
             Assert.Equal((12.5, 25.0, 2.0), (satirlar[0].BirimFiyati, satirlar[0].Tutar, satirlar[0].Birim_Miktar));
-            var top = cek.Get_Fatura_Toplam(satirlar);
-            Assert.Equal((25.0, 5.0, 30.0, "OTUZTL"), (top.TopAra, top.TopKdv, top.TopGenel, top.YaziylaGenelToplam));
+            var top = cek.Get_Fatura_Toplam(satirlar, ParaBirimi: 2);
+            Assert.Equal((25.0, 5.0, 30.0, "OTUZUSD"), (top.TopAra, top.TopKdv, top.TopGenel, top.YaziylaGenelToplam));
             Assert.Equal((20.0, 25.0, 5.0), cek.Get_Fatura_Kdv(satirlar).Select(s => (s.Kdv, s.Matrah, s.KdvTutari)).Single());
             // The account's sales price agreement applies within its dates only.
             var istek = new Fatura_Satir_Istek { BirimId = new List<int> { v.BirimId }, Fiyat = 1, Kur = 1, Miktar = 2, Tarih = T.AddDays(1) };
