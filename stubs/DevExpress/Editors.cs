@@ -52,6 +52,8 @@ namespace DevExpress.XtraEditors
             set { kenar = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         public override string Text { get => base.Text; set => Dx.Ui(this, () => base.Text = value); }
+        // Mono sizes a line at the font's height but draws an underscore just below it: leave room for it.
+        public override Size GetPreferredSize(Size proposedSize) { var s = base.GetPreferredSize(proposedSize); return new Size(s.Width, s.Height + 2); }
         protected override void OnPaint(PaintEventArgs e)
         {
             var t = Appearance.TextOptions;

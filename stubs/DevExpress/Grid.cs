@@ -298,6 +298,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public override void RefreshData() { if (GridControl != null) Dx.Ui(GridControl, Yenile); }
+        public void CloseEditor() { var g = GridControl; if (g != null && g.IsCurrentCellInEditMode && !g.EndEdit()) g.CancelEdit(); }
         void Yenile()
         {
             var g = GridControl;
