@@ -28,14 +28,13 @@ namespace Tests
             Sys_Kullanici kayit;
             using (Goster(ekran))
             {
-                var kaynak = Alan<BindingSource>(ekran, "Kaynak");
-                Assert.Contains(ekran.gKullanici.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells["KullaniciKodu"].Value, "ADMIN"));
+                var v = ekran.gView;
+                Assert.Contains("ADMIN", Enumerable.Range(0, v.RowCount).Select(h => v.GetRowCellValue(h, "KullaniciKodu")));
                 ekran.bYeni_Click(null, null);
-                var yeni = (Sys_Kullanici)kaynak.Current;
+                var yeni = (Sys_Kullanici)v.GetFocusedRow();
                 yeni.KullaniciKodu = kod; yeni.Adi = "Ayşe";
                 ekran.bKaydet_Click(null, null);
-                kaynak = Alan<BindingSource>(ekran, "Kaynak");
-                kaynak.Position = ((List<Sys_Kullanici>)kaynak.DataSource).FindIndex(k => k.KullaniciKodu == kod);
+                v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).Single(h => Equals(v.GetRowCellValue(h, "KullaniciKodu"), kod));
                 Assert.Empty(Yanitla(() => ekran.bSifre_Click(null, null), f =>
                 {
                     if (!(f is SifreTanimla s)) return;
@@ -45,11 +44,10 @@ namespace Tests
                 kayit = cek.Get_Kullanici().Single(k => k.KullaniciKodu == kod);
                 Assert.Equal(new[] { "Ayşe", cek.Isle_Sifrele("parola") }, new[] { kayit.Adi, kayit.Sifre });
 
-                ((Sys_Kullanici)kaynak.Current).Soyadi = "Kaya";
+                ((Sys_Kullanici)v.GetFocusedRow()).Soyadi = "Kaya";
                 ekran.bKaydet_Click(null, null);
                 Assert.Equal("Kaya", cek.Get_Kullanici(kayit.Id).Single().Soyadi);
-                kaynak = Alan<BindingSource>(ekran, "Kaynak");
-                kaynak.Position = ((List<Sys_Kullanici>)kaynak.DataSource).FindIndex(k => k.Id == kayit.Id);
+                v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).Single(h => Equals(v.GetRowCellValue(h, "Id"), kayit.Id));
                 Assert.Equal(new[] { kod + " silinsin mi?" }, Yanitla(() => ekran.bSil_Click(null, null)));
             }
             Assert.Empty(cek.Get_Kullanici(kayit.Id));
@@ -62,21 +60,21 @@ namespace Tests
             var ekran = new PersonelPrim();
             using (Goster(ekran))
             {
-                ekran.tFirma.SelectedItem = ((List<Sys_Firma>)ekran.tFirma.DataSource).Single(s => s.Id == f.Id);
+                ekran.tFirma.EditValue = f.Id;
                 ekran.bYeni_Click(null, null);
-                var p = (Tab_Personel)Alan<BindingSource>(ekran, "Kaynak").Current;
+                var p = (Tab_Personel)ekran.gView.GetFocusedRow();
                 p.Personel_Kodu = "P1"; p.Personel_Adi = "Mehmet"; p.Prim = 10;
                 ekran.bKaydet_Click(null, null);
                 p = cek.Get_Personel(f.Id).Single();
                 Assert.Equal(new object[] { "Mehmet", 10d, true }, new object[] { p.Personel_Adi, p.Prim, p.Durum });
-                Assert.Equal("Mehmet", ekran.gPersonel.Rows[0].Cells["Personel_Adi"].Value);
+                Assert.Equal("Mehmet", ekran.gView.GetRowCellValue(0, "Personel_Adi"));
 
                 var b = new Tab_Stok_Hareket_Baslik { Id = -1, BelgeNo = "S1", Cari_Id = 1, Belge_Tarihi = DateTime.Today, GC_Kodu = "C", Izahat = "Satış Faturası", KdvDahil = false, BelgeToplam = 120 };
                 b.Id = cek.Sql_Run(b, "I", f.Id, "2026");
                 cek.Sql_Run(new Tab_Stok_Hareket { Id = -1, BelgeId = b.Id, Stk_Id = 1, Miktar = 1, KdvOrani = 20, BirimFiyati = 100, Tutar = 100, Personel_Id = p.Id }, "I", f.Id, "2026");
-                ekran.tBaslangic.Value = DateTime.Today.AddDays(-1); ekran.tBitis.Value = DateTime.Today;
+                ekran.tBaslangic.DateTime = DateTime.Today.AddDays(-1); ekran.tBitis.DateTime = DateTime.Today;
                 ekran.bPrim_Click(null, null);
-                var prim = ((List<Personel_Prim>)ekran.gPrim.DataSource).Single();
+                var prim = ((List<Personel_Prim>)ekran.gControlPrim.DataSource).Single();
                 Assert.Equal(new object[] { "Mehmet", 120d, 12d }, new object[] { prim.Personel_Adi, Math.Round(prim.Tutar, 6), Math.Round(prim.Prim_Tutar, 6) });
 
                 Assert.Equal(new[] { "Mehmet silinsin mi?" }, Yanitla(() => ekran.bSil_Click(null, null)));

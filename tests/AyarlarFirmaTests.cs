@@ -70,7 +70,7 @@ namespace Tests
         }
 
         static void Yaz(FirmaEkle frm, string kod, string unvan) { Alan<TextEdit>(frm, "tKodu").Text = kod; Alan<MemoEdit>(frm, "tUnvani").Text = unvan; }
-        static void DonemGir(Form f, string ad) { if (f is Donem d) { d.Controls.OfType<TextBox>().Single().Text = ad; d.AcceptButton.PerformClick(); } }
+        static void DonemGir(Form f, string ad) { if (f is Donem d) { d.tDonemAdi.Text = ad; d.AcceptButton.PerformClick(); } }
         bool Var(string tablo) => Sema.Get_Tablo(tablo).Any();
         bool Gorunum(string ad) => cek.Sql_Tablo_Getir($"SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'VIEW' AND TABLE_NAME = '{ad}'").Rows.Count == 1;
 

@@ -1,13 +1,16 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static CekirdekLib.Ekranlar.Yerlesim;
 
 namespace Ayarlar.Ekranlar
 {
     /// <summary>Users of Sys_Kullanici: list, add, edit, delete, set a password.</summary>
-    public class Kullanici : DevExpress.XtraEditors.XtraUserControl
+    public class Kullanici : XtraUserControl
     {
         private static Kullanici _aktiflik;
         public static Kullanici Aktiflik
@@ -20,44 +23,34 @@ namespace Ayarlar.Ekranlar
             }
         }
 
-        public readonly DataGridView gKullanici = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-        private BindingSource Kaynak = new BindingSource();
+        private List<Sys_Kullanici> Kullanicilar = new List<Sys_Kullanici>();
 
         public Kullanici()
         {
-            var ust = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
-            ust.Controls.AddRange(new Control[] { Dugme("Yeni", bYeni_Click), Dugme("Kaydet", bKaydet_Click), Dugme("Sil", bSil_Click), Dugme("Şifre Tanımla", bSifre_Click) });
-            Controls.AddRange(new Control[] { gKullanici, ust });
-            Load += (s, e) => Listele();
+            InitializeComponent();
         }
 
-        /// <summary>A button of the screens' tool rows.</summary>
-        internal static Button Dugme(string metin, EventHandler olay)
-        {
-            var b = new Button { Text = metin, AutoSize = true };
-            b.Click += olay;
-            return b;
-        }
+        private void Kullanici_Load(object sender, EventArgs e) => Listele();
 
         public void Listele()
         {
-            gKullanici.DataSource = Kaynak = new BindingSource { DataSource = Program.Ceki.Get_Kullanici() };
-            foreach (var k in new[] { "Id", "Sifre", "SonOturum" })
-                if (gKullanici.Columns.Contains(k)) gKullanici.Columns[k].Visible = false;
+            gControl.DataSource = Kullanicilar = Program.Ceki.Get_Kullanici();
         }
 
-        private Sys_Kullanici Secili => Kaynak.Current as Sys_Kullanici;
+        private Sys_Kullanici Secili => gView.GetFocusedRow() as Sys_Kullanici;
 
         public void bYeni_Click(object sender, EventArgs e)
         {
-            Kaynak.Add(new Sys_Kullanici { Id = -1, KullaniciKodu = "", Adi = "", Soyadi = "", Yetki = "Kullanici" });
-            Kaynak.Position = Kaynak.Count - 1;
+            Kullanicilar.Add(new Sys_Kullanici { Id = -1, KullaniciKodu = "", Adi = "", Soyadi = "", Yetki = "Kullanici" });
+            // The list is a plain List: the grid shows the new row once it is refreshed.
+            gView.RefreshData();
+            gView.MoveLast();
         }
 
         public void bKaydet_Click(object sender, EventArgs e)
         {
-            gKullanici.EndEdit();
-            foreach (var k in ((List<Sys_Kullanici>)Kaynak.DataSource).Where(s => !string.IsNullOrWhiteSpace(s.KullaniciKodu)))
+            gView.CloseEditor();
+            foreach (var k in Kullanicilar.Where(s => !string.IsNullOrWhiteSpace(s.KullaniciKodu)))
                 k.Id = Program.Ceki.Sql_Run(k, "");
             Listele();
         }
@@ -81,5 +74,39 @@ namespace Ayarlar.Ekranlar
                 if (frm.ShowDialog() == DialogResult.OK)
                     Program.Ceki.Sql_Run(Secili, "U");
         }
+
+        private void InitializeComponent()
+        {
+            this.bYeni = Kutu(new SimpleButton { Text = "Yeni" }, "bYeni", 12, 12, 100, 28);
+            this.bKaydet = Kutu(new SimpleButton { Text = "Kaydet" }, "bKaydet", 118, 12, 100, 28);
+            this.bSil = Kutu(new SimpleButton { Text = "Sil" }, "bSil", 224, 12, 100, 28);
+            this.bSifre = Kutu(new SimpleButton { Text = "Şifre Tanımla" }, "bSifre", 330, 12, 120, 28);
+            this.gControl = Kutu(new DevExpress.XtraGrid.GridControl(), "gControl", 12, 48, 664, 508);
+            this.gView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.bYeni.Click += new EventHandler(this.bYeni_Click);
+            this.bKaydet.Click += new EventHandler(this.bKaydet_Click);
+            this.bSil.Click += new EventHandler(this.bSil_Click);
+            this.bSifre.Click += new EventHandler(this.bSifre_Click);
+            this.gControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.gControl.MainView = this.gView;
+            this.gView.Columns.AddRange(new GridColumn[] {
+                new GridColumn { Caption = "Kullanıcı Kodu", FieldName = "KullaniciKodu", VisibleIndex = 0, Width = 150 },
+                new GridColumn { Caption = "Adı", FieldName = "Adi", VisibleIndex = 1, Width = 150 },
+                new GridColumn { Caption = "Soyadı", FieldName = "Soyadi", VisibleIndex = 2, Width = 150 },
+                new GridColumn { Caption = "Yetki", FieldName = "Yetki", VisibleIndex = 3, Width = 120 } });
+            this.gView.OptionsView.ShowGroupPanel = false;
+            this.gView.OptionsView.ShowIndicator = false;
+            this.Size = new System.Drawing.Size(688, 568);
+            this.Controls.AddRange(new Control[] { this.bYeni, this.bKaydet, this.bSil, this.bSifre, this.gControl });
+            this.Name = "Kullanici";
+            this.Load += new EventHandler(this.Kullanici_Load);
+        }
+
+        private SimpleButton bYeni;
+        private SimpleButton bKaydet;
+        private SimpleButton bSil;
+        private SimpleButton bSifre;
+        private DevExpress.XtraGrid.GridControl gControl;
+        internal DevExpress.XtraGrid.Views.Grid.GridView gView;
     }
 }
