@@ -88,19 +88,19 @@ namespace Tests
             string yol = Ayarlar.Program.Cfg.Yol.Replace('\\', '/'), eski = File.Exists(yol) ? File.ReadAllText(yol) : null;
             try
             {
-                var degerler = new[] { "127.0.0.1", "14330", "MERKEZ", "sa", "gizli", "3", "1", "7", "2", "12345", "anahtar", "sir" };
+                var degerler = new[] { "127.0.0.1", "14330", "MERKEZ", "sa", "gizli", "3", "1", "7", "2" };
                 using (var ekran = new Kisisellestirme())
                 using (Goster(ekran))
                 {
-                    for (int i = 0; i < degerler.Length; i++) ekran.Kutular[i].Text = degerler[i];
+                    for (int i = 0; i < degerler.Length; i++) ekran.Ayarlar[i].Kutu.Text = degerler[i];
                     Assert.Equal(new[] { "Ayarlar kaydedildi" }, Yanitla(() => ekran.bKaydet_Click(null, null)));
                 }
                 var csb = new SqlConnectionStringBuilder(cek.Get_Uzak_Baglanti_Cumlesi());
                 Assert.Equal(new[] { "127.0.0.1,14330", "MERKEZ", "sa", "gizli" }, new[] { csb.DataSource, csb.InitialCatalog, csb.UserID, csb.Password });
-                Assert.Equal(new[] { "7", "2", "YW5haHRhcg==" }, new[] { "PosNo", "Satis_DepoId", "Trendyol_Api_Key" }.Select((k, i) => Ayarlar.Program.Cfg.Oku(k, i < 2 ? "Satis_Ekrani" : "Pazaryeri")));
+                Assert.Equal(new[] { "7", "2" }, new[] { "PosNo", "Satis_DepoId" }.Select(k => Ayarlar.Program.Cfg.Oku(k, "Satis_Ekrani")));
                 using (var ikinci = new Kisisellestirme())
                 using (Goster(ikinci))
-                    Assert.Equal(degerler, ikinci.Kutular.Select(k => k.Text));
+                    Assert.Equal(degerler, ikinci.Ayarlar.Select(a => a.Kutu.Text));
             }
             finally { if (eski == null) File.Delete(yol); else File.WriteAllText(yol, eski); }
         }
