@@ -7,8 +7,11 @@ using System.Linq;
 using System.Windows.Forms;
 using CekirdekLib;
 using Dapper;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using Model;
 using Xunit;
+using static Tests.Ekran;
 
 namespace Tests
 {
@@ -74,11 +77,11 @@ namespace Tests
                 "float:Evrak_Miktar Ana_Miktar Ana_Fiyat Orj_Fiyat Orj_Maliyet Kdv_Tutar Iskonto_Tutar Kur Orj_Fiyat_VergiDahil Ana_Fiyat_VergiDahil Fifo_Maliyet Lifo_Maliyet Ortalama_Maliyet Karsilanan_Miktar",
                 "bit:IskontoKDVDahil", "datetime:Tarih", "nvarchar(100):Barkod StokKodu Satir_Aciklama Satir_Isim Fifo_Evrak_Id Iskonto_Oran KDV_Muafiyet_Kodu") + ")");
 
-        /// <summary>A sales document of one line in the program's own POS tables; returns its BelgeId.</summary>
-        string PosBelge(string kasaNo, string barkod, double miktar, double fiyat)
+        /// <summary>A sales document of one line in the program's own POS tables (kredi of it paid by card); returns its BelgeId.</summary>
+        string PosBelge(string kasaNo, string barkod, double miktar, double fiyat, double kredi = 0)
         {
             string id = Guid.NewGuid().ToString("N");
-            cek.Sql_Run(new POS_BELGE { Id = -1, BelgeId = id, KasaNo = kasaNo, Toplam = miktar * fiyat, Nakit = miktar * fiyat, LocalBelgeId = -1, Donem = "2026", BelgeTipi = "Satış", Kullanici = "", Tarih = DateTime.Today });
+            cek.Sql_Run(new POS_BELGE { Id = -1, BelgeId = id, KasaNo = kasaNo, Toplam = miktar * fiyat, Nakit = miktar * fiyat - kredi, Kredi = kredi, LocalBelgeId = -1, Donem = "2026", BelgeTipi = "Satış", Kullanici = "", Tarih = DateTime.Today });
             cek.Sql_Run(new POS_HAREKET { Id = -1, BelgeId = id, Barkod = barkod, UrunAdi = "ÜRÜN", Miktar = miktar, Fiyat = fiyat, Tutar = miktar * fiyat, Kdv = 20 });
             return id;
         }
@@ -175,6 +178,39 @@ namespace Tests
             Assert.Equal(30, fatura.BelgeToplam, 2);
             Assert.Equal(3, cek.Get_Stok_Hareket(f.Id, "2026", "where BelgeId=" + fatura.Id).Single().Miktar);
             Assert.Equal(fatura.Id, cek.Get_POS_BELGE("where BelgeId='" + belge + "'").Single().LocalBelgeId);
+            Assert.Equal(30, cek.Get_Cari_Hareket_Baslik(f.Id, "2026").Single().BelgeToplam);
+        }
+
+        [Fact]
+        public void Card_payment_is_split_over_banks_within_the_amount()
+        {
+            var f = Vt.Firma();
+            Aygit("K7");
+            cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Banka_Kart (Banka_Kodu, Banka_Adi) VALUES ('B1', 'Ziraat'); INSERT INTO F{f.Id}_Banka_Kart (Banka_Kodu, Banka_Adi) VALUES ('B2', 'Vakıf')");
+            var bankalar = cek.Get_Banka_Kasa().Where(s => s.ErpKasaId > 0).Select(s => s.ErpKasaId).ToList();
+            string belge = PosBelge("K7", "8690000000028", 3, 10, 20);
+            // The user types a split over the two banks and presses Tamam: first too much (refused), then within the card amount.
+            var splitler = new Queue<string[]>(new[] { new[] { "15", "10" }, new[] { "12", "8" } });
+            bool bekle = false;
+            var mesajlar = Mesajlar(() => cek.AsistanPOS_SatislariIceriAl(new[] { belge }), frm =>
+            {
+                if (!(frm is CekirdekLib.Ekranlar.Tahsilatlar t) || bekle || t.DialogResult != DialogResult.None) return false;
+                if (splitler.Count == 0) { t.Close(); return true; }
+                var grid = Alan<GridControl>(t, "gControl");
+                var split = splitler.Dequeue();
+                for (int i = 0; i < split.Length; i++)
+                {
+                    grid.CurrentCell = grid[1, i];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = split[i];
+                    if (i < split.Length - 1) grid.EndEdit();
+                }
+                bekle = true;
+                t.BeginInvoke((Action)(() => { Alan<SimpleButton>(t, "bTamam").PerformClick(); bekle = false; }));
+                return false;
+            });
+            Assert.Equal(new[] { "Dağıtılan tutar işlem tutarını aşıyor!" }, mesajlar);
+            Assert.Equal(new[] { (-1, 1, 10.0), (bankalar[0], -1, 12.0), (bankalar[1], -1, 8.0) }, cek.Get_Cari_Hareket(f.Id, "2026", "ORDER BY Id").Select(s => (s.BankaId, s.KasaId, s.Tutar)));
             Assert.Equal(30, cek.Get_Cari_Hareket_Baslik(f.Id, "2026").Single().BelgeToplam);
         }
 
