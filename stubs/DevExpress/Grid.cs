@@ -158,7 +158,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         IList liste; PropertyDescriptorCollection alanlar; IBindingList dinlenen;
         List<object> satirlar = new List<object>();
-        List<int> kaynakSira = new List<int>();
         int odak = GridControl.InvalidRowHandle;
         bool susturma, otomatik;
         readonly HashSet<RepositoryItem> izlenen = new HashSet<RepositoryItem>();
@@ -286,9 +285,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = GridControl;
             if (g == null || init) return;
             liste = Dx.Liste(g.DataSource);
-            var sira = Enumerable.Range(0, liste?.Count ?? 0).ToList();
-            kaynakSira = sira;
-            satirlar = sira.Select(i => liste[i]).ToList();
+            satirlar = liste?.Cast<object>().ToList() ?? new List<object>();
             int once = odak;
             susturma = true;
             try
@@ -355,13 +352,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(odak, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(odak, column);
-        public int GetDataSourceRowIndex(int rowHandle) => Gecerli(rowHandle) ? kaynakSira[rowHandle] : -1;
+        public int GetDataSourceRowIndex(int rowHandle) => Gecerli(rowHandle) ? rowHandle : -1;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(odak);
         public void DeleteRow(int rowHandle)
         {
             if (!Gecerli(rowHandle) || liste == null || liste.IsFixedSize || liste.IsReadOnly) return;
             susturma = true;
-            try { liste.RemoveAt(kaynakSira[rowHandle]); } finally { susturma = false; }
+            try { liste.RemoveAt(rowHandle); } finally { susturma = false; }
             RefreshData();
         }
         public void RefreshRow(int rowHandle) { if (GridControl != null && Gecerli(rowHandle)) Dx.Ui(GridControl, () => GridControl.InvalidateRow(rowHandle)); }
