@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static Teknik.Views.Service.Yerlesim;
+using static CekirdekLib.Ekranlar.Yerlesim;
 
 namespace Teknik.Views.Service
 {
@@ -233,12 +233,5 @@ namespace Teknik.Views.Service
         private SimpleButton bYazdir;
         private SimpleButton bEtiket;
         private SimpleButton bKapat;
-    }
-
-    /// <summary>Layout helpers of the service forms: a caption and a placed, named control.</summary>
-    internal static class Yerlesim
-    {
-        public static LabelControl Etiket(string metin, int x, int y) => new LabelControl { Text = metin, Location = new System.Drawing.Point(x, y + 3) };
-        public static T Kutu<T>(T c, string ad, int x, int y, int en, int boy = 22) where T : Control { c.Name = ad; c.Location = new System.Drawing.Point(x, y); c.Size = new System.Drawing.Size(en, boy); return c; }
     }
 }

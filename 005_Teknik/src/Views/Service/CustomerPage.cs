@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static Teknik.Views.Service.Yerlesim;
+using static CekirdekLib.Ekranlar.Yerlesim;
 
 namespace Teknik.Views.Service
 {

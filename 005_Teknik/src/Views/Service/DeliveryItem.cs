@@ -3,7 +3,7 @@ using Model;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using static Teknik.Views.Service.Yerlesim;
+using static CekirdekLib.Ekranlar.Yerlesim;
 
 namespace Teknik.Views.Service
 {

@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static Teknik.Views.Service.Yerlesim;
+using static CekirdekLib.Ekranlar.Yerlesim;
 
 namespace Teknik.Views.Service
 {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static Teknik.Views.Service.Yerlesim;
+using static CekirdekLib.Ekranlar.Yerlesim;
 
 namespace Teknik.Views.Service
 {
