@@ -162,18 +162,18 @@ namespace Tests
             Teknik.Controllers.Sms.SendSmsUrl = Taban + "/xmlapi/sendsms";
             Teknik.Properties.Settings.Default.SmsKullanici = "teknik";
             Teknik.Properties.Settings.Default.SmsSifre = Teknik.Uzantilar.Sifrele("gizli");
-            int sablon = cek.Sql_Run(new MesajSablonu { Id = -1, SablonAdi = "Hazır", Sablon = "Cihazınız hazır." }, "I");
+            int sablon = cek.Sql_Run(new MesajSablonu { Id = -1, SablonAdi = "Hazır", Sablon = "Cihazınız hazır: ekran & pil, 1+1 yıl garanti." }, "I");
 
             var f = new SendSms { DocId = id };
             f.Show();
             Assert.Equal("05321112233", f.tNumara.Text);
             f.tSablon.EditValue = sablon;
-            Assert.Equal("Cihazınız hazır.", f.tMesaj.Text);
-            Tikla(f, "bGonder_Click");
+            Assert.Equal("Cihazınız hazır: ekran & pil, 1+1 yıl garanti.", f.tMesaj.Text);
+            Assert.Empty(Mesajlar(() => Tikla(f, "bGonder_Click")));
             var kayit = JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Taban + "/_log/sms.jsonl").Trim().Split('\n').Last());
-            Assert.Equal(("teknik", "Cihazınız hazır.", "05321112233", "Test Firması"), ((string)kayit["username"], (string)kayit["text"], (string)kayit["receivers"][0], (string)kayit["originator"]));
+            Assert.Equal(("teknik", "Cihazınız hazır: ekran & pil, 1+1 yıl garanti.", "05321112233", "Test Firması"), ((string)kayit["username"], (string)kayit["text"], (string)kayit["receivers"][0], (string)kayit["originator"]));
             var m = cek.Get_Servis_Giden_Mesajlar("where CariId=" + cariId).Single();
-            Assert.Equal((true, "Cihazınız hazır.", kul), (m.Gonderildi, m.Mesaj, m.KullaniciId));
+            Assert.Equal((true, "Cihazınız hazır: ekran & pil, 1+1 yıl garanti.", kul), (m.Gonderildi, m.Mesaj, m.KullaniciId));
 
             // The panel refuses a wrong password: the message is kept as not sent and the user is told.
             Teknik.Properties.Settings.Default.SmsSifre = Teknik.Uzantilar.Sifrele("yanlis");

@@ -62,14 +62,12 @@ static class Program
         else Cevap(c, 404, "text/plain", "Bulunamadı: " + yol);
     }
 
-    // Body is "XML=<?xml …?><INFO|SMS>…", posted unencoded; an encoded body is decoded too.
+    // Body is the form field "XML=<?xml …?><INFO|SMS>…", read as a form is (url-decoded, split at &).
     // Answers <INFO>/<SMS> with <status>OK</status> (+ username, sent / message_id, receivers)
     // or <status>ERROR</status><message>…</message>.
     static void SmsPanel(HttpListenerContext c, string govde, bool gonder)
     {
-        string kok = gonder ? "SMS" : "INFO", x = govde.TrimStart();
-        if (x.StartsWith("XML=")) x = x.Substring(4);
-        if (!x.TrimStart().StartsWith("<")) x = HttpUtility.UrlDecode(x);
+        string kok = gonder ? "SMS" : "INFO", x = HttpUtility.ParseQueryString(govde.TrimStart())["XML"] ?? "";
         var d = new XmlDocument();
         try { d.LoadXml(x.Trim()); }
         catch { Cevap(c, 200, "text/xml", Xml(kok, "ERROR", "<message>XML okunamadı</message>")); return; }

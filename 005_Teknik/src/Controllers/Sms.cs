@@ -15,8 +15,8 @@ namespace Teknik.Controllers
         private bool Union = false;
         private bool International = false;
 
-        public static string UserInfoUrl = "http://panel.ankaratoplusms.net/xmlapi/userinfo ";
-        public static string SendSmsUrl = "http://panel.ankaratoplusms.net/xmlapi/sendsms ";
+        public static string UserInfoUrl = "https://panel.ankaratoplusms.net/xmlapi/userinfo ";
+        public static string SendSmsUrl = "https://panel.ankaratoplusms.net/xmlapi/sendsms ";
 
         /// <summary>The panel's addresses from config_ts.ini [Sms] UserInfoUrl / SendSmsUrl; the literals stay when a key is empty.</summary>
         public static void Ayarla(CekirdekLib.CekirdekLib.IniFile Cfg)
@@ -27,7 +27,7 @@ namespace Teknik.Controllers
 
         public string XmlUserInfo(string UserName, string UserPass)
         {
-            string Xml = string.Format(@"XML=
+            string Xml = string.Format(@"
                         <?xml version=""1.0""?>
                         <INFO>
                         <authentication>
@@ -44,7 +44,7 @@ namespace Teknik.Controllers
             Union = Settings.Default.Union;
             International = Settings.Default.Yurtdisi;
 
-            string Xml = string.Format(@"XML=
+            string Xml = string.Format(@"
                         <?xml version=""1.0""?>
                         <SMS>
                         <authentication >
@@ -71,25 +71,20 @@ namespace Teknik.Controllers
                 WebRequest Wr = WebRequest.Create(Url);
                 Wr.Method = "POST";
                 string Postdata;
-                Postdata = Xml;
+                Postdata = "XML=" + WebUtility.UrlEncode(Xml);
                 byte[] bytedata = Encoding.UTF8.GetBytes(Postdata);
                 Wr.ContentType = "application/x-www-form-urlencoded";
                 Wr.ContentLength = bytedata.Length;
 
-                System.IO.Stream Stre = Wr.GetRequestStream();
-                Stre.Write(bytedata, 0, bytedata.Length);
-                Stre.Close();
+                using (System.IO.Stream Stre = Wr.GetRequestStream())
+                    Stre.Write(bytedata, 0, bytedata.Length);
 
-                WebResponse Wrz = Wr.GetResponse();
-                Console.WriteLine(((HttpWebResponse)Wrz).StatusDescription);
-
-                Stre = Wrz.GetResponseStream();
-                StreamReader Strm = new StreamReader(Stre);
-                string pageContent = Strm.ReadToEnd();
-                Strm.Close();
-                Stre.Close();
-                Wrz.Close();
-                return pageContent;
+                using (WebResponse Wrz = Wr.GetResponse())
+                {
+                    Console.WriteLine(((HttpWebResponse)Wrz).StatusDescription);
+                    using (StreamReader Strm = new StreamReader(Wrz.GetResponseStream()))
+                        return Strm.ReadToEnd();
+                }
             }
             catch (Exception e)
             {
