@@ -12,7 +12,7 @@ namespace Teknik
     public static class Uzantilar
     {
         public static double KatlarinaYuvarla(this Double a, Double kriter = 0.1)
-        { return (a / kriter + 1) * kriter - (a % kriter); }
+        { return a % kriter == 0 ? a : (a / kriter + 1) * kriter - (a % kriter); }
 
         public static string Get_Yeni_SeriNo(this string veri)
         {
@@ -32,8 +32,8 @@ namespace Teknik
             if (sayiadet > 0)
             {
                 onharf = veri.Substring(0, veri.Length - sayiadet);
-                int say = 0;
-                if (onharf == "") say = int.Parse(veri) + 1; else say = int.Parse(veri.Replace(onharf, string.Empty)) + 1;
+                long say = 0;
+                if (onharf == "") say = long.Parse(veri) + 1; else say = long.Parse(veri.Replace(onharf, string.Empty)) + 1;
                 if (say.ToString().Length < sayiadet)
                     sonuc = onharf + new string('0', sayiadet - say.ToString().Length) + say.ToString();
                 else sonuc = onharf + say.ToString();
