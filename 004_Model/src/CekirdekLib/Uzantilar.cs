@@ -29,7 +29,7 @@ namespace CekirdekLib
             if (adet > 0)
             {
                 string r1 = veri.Substring(0, veri.Length - adet);
-                int r0 = int.Parse(veri.Substring(veri.Length - adet)) + 1;
+                long r0 = long.Parse(veri.Substring(veri.Length - adet)) + 1;
                 if (r0.ToString().Length < adet)
                     sonuc = r1 + new string('0', adet - r0.ToString().Length) + r0.ToString();
                 else
