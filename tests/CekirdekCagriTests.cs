@@ -139,11 +139,25 @@ namespace Tests
             cek.Sql_Sorgu_Run($"UPDATE F{F}_{D}_Stok_Hareket SET KunyeId = {kunye}");
             Ekle($"F{F}_Stok_Hal_Kunye_Fiyati", new { BirimId = v.BirimId, KunyeId = kunye, SatisFiyati = 9.0 });
             Ekle($"F{F}_Pazaryeri_Kategori", new { KategoriId = 5, UstKategoriId = 1, Adi = "Meyve", Pazaryeri = "Trendyol" });
+            Ekle($"F{F}_{D}_Fiyat_Degisim_Hareket", new { BirimId = v.BirimId, Eski_SatisFiyati1 = 11.0 });
+            Ekle($"F{F}_{D}_Fiyat_Degisim_Hareket", new { BirimId = v.KoliId, Eski_SatisFiyati1 = 130.0 });
+            int usd = cek.Get_Para_Birimi().Single(s => s.Kodu == "USD").Id;
+            Ekle("Sys_Doviz_Kuru", new { Para_Birimi = usd, Kur = 30.0, Tarih = new DateTime(2040, 1, 1) });
+            Ekle("Sys_Doviz_Kuru", new { Para_Birimi = cek.Get_Para_Birimi().Single(s => s.Kodu == "EUR").Id, Kur = 35.0, Tarih = new DateTime(2040, 1, 2) });
+            cek.Sql_Sorgu_Run($"UPDATE F{F}_Stok_Birim SET SatisFiyati2 = 2, Sf2_ParaBirimi = {usd} WHERE Id = {v.BirimId}");
 
             Assert.Equal(new[] { "ADET:8:12.5", "ADET:8:12.5", "KOLI:96:140" }, cek.Get_Stok_Listesi(F, D).Select(s => s.BirimAdi + ":" + s.AlisFiyati + ":" + s.Sf1_TL));
             Assert.Equal("Elma Koli", cek.Get_Stok_Listesi(F, D, "WHERE Barkod='18690000000002'").Single().Stk_Adi);
+            // Each unit's own latest price change gives its old price.
+            Assert.Equal(new[] { "ADET:11", "ADET:11", "KOLI:130" }, cek.Get_Stok_Listesi(F, D).Select(s => s.BirimAdi + ":" + s.Eski_SatisFiyati1));
+            Ekle($"F{F}_Stok_Ortak_Barkod", new { Stk_Id = v.StkId, Barkod = "2000000000015" });
+            Assert.Equal("Elma", cek.Get_Stok_Listesi(F, D, "WHERE Barkod='2000000000015'").Single().Stk_Adi);
             var kart = cek.Get_Stok_Kart_Listesi(F, D).Single();
-            Assert.Equal((13.0, 5.0, 8.0, 20.0), (kart.Giren, kart.Cikan, kart.Kalan, kart.KdvOrani));
+            Assert.Equal((13.0, 5.0, 8.0, 20.0, 60.0), (kart.Giren, kart.Cikan, kart.Kalan, kart.KdvOrani, kart.Sf2_TL));
+            // A card with no movements gets 0, not NULL, in and out.
+            cek.Sql_Run(new Stoklar { Id = -1, Stk_Kodu = "S2", Stk_Adi = "Armut", BirimAdi = "ADET", BirimCarpan = 1, Dept_Id = 1 }, "I", F, D);
+            cek.Get_Stok_Kart_Listesi(F, D);
+            using (var cnn = cek.Baglanti()) Assert.Equal(0.0, cnn.ExecuteScalar<double?>($"SELECT Giren + Cikan FROM F{F}_Stok_Kart WHERE Stk_Kodu='S2'"));
             Assert.Equal(new[] { "ADET", "KOLI" }, cek.Get_Stok_Birim(F, "where Stk_Id=" + v.StkId).Select(s => s.BirimAdi));
             Assert.Equal(("Genel %20", 20.0), cek.Get_Stok_Departman("", "", F).Select(s => (s.DepartmanAdi, s.KdvOrani)).Single());
             Assert.Equal(v.StkId, cek.Get_Stok_Protokol(F).Single().StokNo);
@@ -167,6 +181,9 @@ namespace Tests
             var ks = cek.Get_Urun_Kisayol(F, "WHERE Barkod='18690000000002'").Single();
             Assert.Equal(("Elma Koli", "Meyve", "Türk Lirası"), (ks.Stk_Adi, ks.Ok1, ks.Para_Birimi));
             Assert.Equal(("Meyve", 1), cek.Get_Pazaryeri_Kategori(F, "WHERE KategoriId=5").Select(s => (s.Adi, s.UstKategoriId)).Single());
+            // A transfer line in boxes moves its base quantity (12 each).
+            Ekle($"F{F}_{D}_Depo_Hareket", new { BelgeId = dh, Stk_Id = v.StkId, BirimId = v.KoliId, Miktar = 1.0, BirimMiktar = 12.0 });
+            Assert.Equal(new[] { "MERKEZ:-7", "ŞUBE:15" }, cek.Get_DepoEnvanter(F, D).OrderBy(s => s.DepoId).Select(s => s.Depo + ":" + s.Envanter));
         }
 
         [Fact]
@@ -181,6 +198,10 @@ namespace Tests
             Assert.Equal(10, cek.Get_Maliyet(Liste(), "Fifo"));
             Assert.Equal(8, cek.Get_Maliyet(Liste(), "Lifo"));
             Assert.Equal(9, cek.Get_Maliyet(Liste(), "Orta"));
+            // A purchase after the one partly sold is counted in full.
+            var sonra = Liste();
+            sonra.Add(new MaliyetTablo { Tarih = T.AddDays(3), GcKodu = "G", Islem = "Alış Faturası", Miktar = 10, Maliyet = 12 });
+            Assert.Equal((170 / 15.0, 130 / 15.0), (cek.Get_Maliyet(sonra, "Fifo"), cek.Get_Maliyet(sonra, "Lifo")));
             // A sales return goes back onto the first purchase before it.
             var iade = Liste();
             iade.Add(new MaliyetTablo { Tarih = T.AddDays(3), GcKodu = "G", Islem = "Satıştan İade", Miktar = 10, Maliyet = 12 });
@@ -239,6 +260,7 @@ namespace Tests
             Assert.Equal(("T1", 50.0, cek.Get_Kullanici(1).Single().KullaniciKodu), (bas.BelgeNo, bas.BelgeToplam, bas.KullaniciKodu));
             var h = cek.Get_Cari_Hareket(F, D, "WHERE BelgeId=" + tah).Single();
             Assert.Equal(("Ciro", "C-1", "Ziraat", "Ali", 50.0, "G"), (h.Durum, h.EvrakNo, h.BankaAdi, h.CariAdi, h.DovizTutar, h.GC_Kodu));
+            Assert.Equal(("Ziraat", ""), (new Evrak_Listesi { BankaAdi = "C-1;Ziraat" }.BankaAdi, new Evrak_Listesi().BankaAdi));
             var ed = cek.Get_Evrak_Devir(F, D, v.Cari).Single();
             Assert.Equal(("Çek", 30.0, T.AddDays(30)), (ed.Islem, ed.Tutar, ed.Vade_Tarihi));
             var eh = cek.GetCari_Evrak_Hareket().Single();
@@ -248,6 +270,10 @@ namespace Tests
             Assert.True(cek.Kontrol_ArkaOfis_Aktarim(tah, 1));
             Assert.False(cek.Kontrol_ArkaOfis_Aktarim(v.Alis, 2));
             Assert.Equal(v.Cari, cek.Get_MusteriKarti(F, "WHERE Kodu='MK1'").Single().CariId);
+            // Each account gets its own last date, though another account's document is later.
+            int veli = Ekle($"F{F}_Cari_Kart", new { Kodu = "C2", Adi = "Veli", KayitTarihi = T, Para_Birimi = 1, Durum = true });
+            Ekle(P + "Evrak_Baslik", new { Cari_Id = veli, GC_Kodu = "C", Belge_No = "E2", Belge_Tarihi = T.AddDays(5), BelgeToplam = 5.0, Para_Birimi = 1, Doviz_Kuru = 1.0, Izahat = "Ciro" });
+            Assert.Equal(new[] { T.AddDays(3), T.AddDays(5) }, cek.Get_Cari(F, D, $"WHERE Id IN ({v.Cari},{veli}) ORDER BY Id").Select(s => s.SonIslemTarihi));
         }
 
         [Fact]
@@ -293,6 +319,8 @@ namespace Tests
             var top = cek.Get_Fatura_Toplam(satirlar, ParaBirimi: 2);
             Assert.Equal((25.0, 5.0, 30.0, "OTUZUSD"), (top.TopAra, top.TopKdv, top.TopGenel, top.YaziylaGenelToplam));
             Assert.Equal((20.0, 25.0, 5.0), cek.Get_Fatura_Kdv(satirlar).Select(s => (s.Kdv, s.Matrah, s.KdvTutari)).Single());
+            // A line of quantity 0 adds nothing to the totals.
+            Assert.Equal(30.0, cek.Get_Fatura_Toplam(satirlar.Append(new Tab_Stok_Hareket { Stk_Id = v.StkId, Kdv_Haric_Birim_Fiyati = 5, KdvOrani = 20 }).ToList()).TopGenel);
             // The account's sales price agreement applies within its dates only.
             var istek = new Fatura_Satir_Istek { BirimId = new List<int> { v.BirimId }, Fiyat = 1, Kur = 1, Miktar = 2, Tarih = T.AddDays(1) };
             Assert.Equal((11.0, 22.0), cek.Get_Fatura_Stok_Getir_Yeni(F, D, istek, v.Cari).Select(s => (s.BirimFiyati, s.Tutar)).Single());
@@ -308,6 +336,9 @@ namespace Tests
             Ekle("Temp_Satis_Ekrani", new { BelgeNo = "TS" + F, Tarih = T, Islem = 1, BirimId = v.BirimId, Miktar = 1.0, Sira = 1, CariId = v.Cari });
             Assert.Equal((3.0, "T1"), cek.Get_Bekleyen_Fis($"WHERE BelgeNo='BF{F}'").Select(s => (s.Miktar, s.AygitNo)).Single());
             Assert.Equal(v.BirimId, cek.Get_Temp_Satis_Ekrani($"WHERE BelgeNo='TS{F}'").Single().BirimId);
+            // A common barcode without a name suffix keeps the card's name.
+            Ekle($"F{F}_Stok_Ortak_Barkod", new { Stk_Id = v.StkId, Barkod = "2000000000015" });
+            Assert.Equal("Elma", cek.Get_Fatura_Stok_Listesi(F, "WHERE Barkod='2000000000015'").Single().Stk_Adi);
         }
 
         [Fact]

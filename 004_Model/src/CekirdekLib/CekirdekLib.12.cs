@@ -20,9 +20,8 @@ namespace CekirdekLib
 
         public string Sql_Stok_Veri_Guncelle()
         {
-            // Without ISNULL, an item with no 'G' or 'C' movements gets NULL, not 0, in Giren or
-            // Cikan.
-            return "UPDATE F{0}_Stok_Kart Set Giren = (SELECT SUM(Birim_Miktar) From V{0}_{1}_Stok_Hareket WHERE Stk_Id = F{0}_Stok_Kart.Id AND GC = 'G'), Cikan =(SELECT SUM(Birim_Miktar) From V{0}_{1}_Stok_Hareket WHERE Stk_Id = F{0}_Stok_Kart.Id AND GC = 'C')";
+            // ISNULL turns an item with no 'G' or 'C' movements into 0 in Giren or Cikan.
+            return "UPDATE F{0}_Stok_Kart Set Giren = ISNULL((SELECT SUM(Birim_Miktar) From V{0}_{1}_Stok_Hareket WHERE Stk_Id = F{0}_Stok_Kart.Id AND GC = 'G'),0), Cikan =ISNULL((SELECT SUM(Birim_Miktar) From V{0}_{1}_Stok_Hareket WHERE Stk_Id = F{0}_Stok_Kart.Id AND GC = 'C'),0)";
         }
 
         public string Sql_Cari_Veri_Guncelle()

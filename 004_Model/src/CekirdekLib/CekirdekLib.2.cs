@@ -157,7 +157,7 @@ namespace CekirdekLib
         public bool Ip_Kontrolu(string ipadres)
         {
             bool Result = false;
-            System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
+            using (System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping())
             try
             {
                 System.Net.NetworkInformation.PingReply pingResult = ping.Send(ipadres);
@@ -237,7 +237,7 @@ namespace CekirdekLib
 		                                            ,A.Stk_Id 
 		                                            ,B.Stk_Kodu 
 		                                            ,A.Barkod
-		                                            ,(CASE C.StkAdiEki WHEN '' THEN B.Stk_Adi  ELSE B.Stk_Adi + ' ' + C.StkAdiEki END) + (case when A.StokAdiEki!= null then '' else ' ' + A.StokAdiEki end) Stk_Adi 
+		                                            ,(CASE C.StkAdiEki WHEN '' THEN B.Stk_Adi  ELSE B.Stk_Adi + ' ' + C.StkAdiEki END) + (case when ISNULL(A.StokAdiEki, '') = '' then '' else ' ' + A.StokAdiEki end) Stk_Adi 
                                                     ,B.RafOmru
 		                                            ,B.AlisFiyati 
 		                                            ,B.AlisKdvOrani ,B.Dept_Id ,C.PluNo ,C.Brkd_Tipi ,D.KdvOrani
@@ -353,13 +353,13 @@ namespace CekirdekLib
                                             FROM F{0}_Stok_Birim A
                                             INNER JOIN F{0}_Stok_Kart B ON A.Stk_Id = B.Id
                                             INNER JOIN F{0}_Stok_Departman D ON B.Dept_Id = D.Id
-                                            LEFT JOIN (SELECT TOP 1 Eski_SatisFiyati1, BirimId FROM F{0}_{1}_Fiyat_Degisim_Hareket ORDER BY Id DESC) F ON F.BirimId = A.Id 
+                                            LEFT JOIN F{0}_{1}_Fiyat_Degisim_Hareket F ON F.Id = (SELECT MAX(Id) FROM F{0}_{1}_Fiyat_Degisim_Hareket WHERE BirimId = A.Id) 
                                             UNION ALL
                                             SELECT C.Id 
 		                                            ,A.Stk_Id 
 		                                            ,B.Stk_Kodu 
 		                                            ,A.Barkod
-		                                            ,(CASE C.StkAdiEki WHEN '' THEN B.Stk_Adi  ELSE B.Stk_Adi + ' ' + C.StkAdiEki END) + (case when A.StokAdiEki!= null then '' else ' ' + A.StokAdiEki end) Stk_Adi 
+		                                            ,(CASE C.StkAdiEki WHEN '' THEN B.Stk_Adi  ELSE B.Stk_Adi + ' ' + C.StkAdiEki END) + (case when ISNULL(A.StokAdiEki, '') = '' then '' else ' ' + A.StokAdiEki end) Stk_Adi 
                                                     ,B.RafOmru
 		                                            ,B.AlisFiyati 
 		                                            ,B.AlisKdvOrani ,B.Dept_Id ,C.PluNo ,C.Brkd_Tipi ,(SELECT KdvOrani FROM F{0}_Stok_Departman WHERE Id = B.Dept_Id) KdvOrani
@@ -379,7 +379,7 @@ namespace CekirdekLib
                                             FROM F{0}_Stok_Ortak_Barkod A
                                             INNER JOIN F{0}_Stok_Kart B ON A.Stk_Id = B.Id
                                             INNER JOIN F{0}_Stok_Birim C ON B.BirimId = C.Id
-                                            LEFT JOIN (SELECT TOP 1 Eski_SatisFiyati1, BirimId FROM F{0}_{1}_Fiyat_Degisim_Hareket ORDER BY Id DESC) F ON F.BirimId = B.BirimId ) T " + Sql + " ORDER by Id", FirmaId, Donem, TopLimit);
+                                            LEFT JOIN F{0}_{1}_Fiyat_Degisim_Hareket F ON F.Id = (SELECT MAX(Id) FROM F{0}_{1}_Fiyat_Degisim_Hareket WHERE BirimId = B.BirimId) ) T " + Sql + " ORDER by Id", FirmaId, Donem, TopLimit);
 
                 DataTable dt = Sql_Tablo_Getir(sql);
 

@@ -108,9 +108,9 @@ namespace CekirdekLib
                                 FROM F{0}_Stok_Kart A
                                 INNER JOIN F{0}_Stok_Birim B ON A.BirimId = B.Id
                                 INNER JOIN F{0}_Stok_Departman D ON D.Id = A.Dept_Id
-								LEFT JOIN (SELECT TOP 1 * FROM Sys_Doviz_Kuru Order By Tarih DESC) S1 ON S1.Id = B.Sf1_ParaBirimi
-								LEFT JOIN (SELECT TOP 1 * FROM Sys_Doviz_Kuru Order By Tarih DESC) S2 ON S2.Id = B.Sf2_ParaBirimi
-								LEFT JOIN (SELECT TOP 1 * FROM Sys_Doviz_Kuru Order By Tarih DESC) S3 ON S3.Id = B.Sf3_ParaBirimi  ) T " + Sql;
+								LEFT JOIN V_DovizKuru S1 ON S1.Id = B.Sf1_ParaBirimi
+								LEFT JOIN V_DovizKuru S2 ON S2.Id = B.Sf2_ParaBirimi
+								LEFT JOIN V_DovizKuru S3 ON S3.Id = B.Sf3_ParaBirimi  ) T " + Sql;
 
                 #endregion
                 DataTable dt = Sql_Tablo_Getir(string.Format(Sorgu, FirmaId, Donem, TopLimit, DepoIdAnd));
@@ -364,7 +364,7 @@ namespace CekirdekLib
                     double isk4yuzde = 0;
                     double altIskYuzde = 0;
                     double ara = 0;
-                    double miktarx = ch.Miktar / ch.Birim_Miktar;
+                    double miktarx = ch.Birim_Miktar == 0 ? 1 : ch.Miktar / ch.Birim_Miktar;
                     if (ch.Stk_Id != -1)
                     {
                         kdv = ch.KdvOrani / 100 + 1;
@@ -409,7 +409,7 @@ namespace CekirdekLib
                         if (!KdvDahil) faturaToplam.TopAltIndirim += alt11;
                         else faturaToplam.TopAltIndirim += alt11 * kdv;
 
-                        ch.Belge_Maliyet = (birimfiyat - (son4444 + alt11) / ch.Miktar) * miktarx;
+                        ch.Belge_Maliyet = (birimfiyat - (ch.Miktar == 0 ? 0 : (son4444 + alt11) / ch.Miktar)) * miktarx;
                         if (!KdvDahil)
                         {
                             faturaToplam.TopAra += ch.Belge_Maliyet * ch.Birim_Miktar;

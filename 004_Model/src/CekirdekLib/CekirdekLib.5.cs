@@ -12,18 +12,18 @@ namespace CekirdekLib
 
         public string CariKart_SonIslemTarihiSQL(int FirmaId, string Donem)
         {
-            string CariKart_SonIslemTarihiSQL = string.Format("(SELECT TOP 1 Belge_Tarihi FROM (SELECT TOP 1 Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A WHERE (Cari_Id > 2) ORDER BY Belge_Tarihi DESC\r\n" +
+            string CariKart_SonIslemTarihiSQL = string.Format("(SELECT TOP 1 Belge_Tarihi FROM (SELECT Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A WHERE (Cari_Id > 2)\r\n" +
                           "                          UNION ALL\r\n" +
-                          "                          SELECT TOP 1 B.Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A \r\n" +
-                          "\t\t\t\t\t\t  INNER JOIN dbo.F{0}_{1}_Cari_Hareket AS B ON A.Id = B.BelgeId AND A.Izahat = 'Virman'\r\n                          WHERE (B.Cari_Id > 2) ORDER BY A.Belge_Tarihi DESC\r\n" +
+                          "                          SELECT B.Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A \r\n" +
+                          "\t\t\t\t\t\t  INNER JOIN dbo.F{0}_{1}_Cari_Hareket AS B ON A.Id = B.BelgeId AND A.Izahat = 'Virman'\r\n                          WHERE (B.Cari_Id > 2)\r\n" +
                           "                          UNION ALL\r\n" +
-                          "                          SELECT TOP 1 Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Evrak_Baslik AS A WHERE (Cari_Id > 2) Order By Belge_Tarihi DESC\r\n" +
+                          "                          SELECT Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Evrak_Baslik AS A WHERE (Cari_Id > 2)\r\n" +
                           "                          UNION ALL\r\n" +
-                          "                          SELECT TOP 1 Alacak_HesapId AS Cari_Id, A.IslemTarihi  FROM dbo.F{0}_{1}_Gider_Hareket AS A WHERE (Alacak_HesapTuru = 2) AND (Alacak_HesapId > 0) Order By IslemTarihi DESC\r\n" +
+                          "                          SELECT Alacak_HesapId AS Cari_Id, A.IslemTarihi  FROM dbo.F{0}_{1}_Gider_Hareket AS A WHERE (Alacak_HesapTuru = 2) AND (Alacak_HesapId > 0)\r\n" +
                           "                          UNION ALL\r\n" +
-                          "                          SELECT TOP 1 Borc_HesapId AS Cari_Id, A.IslemTarihi FROM dbo.F{0}_{1}_Gider_Hareket AS A WHERE (Borc_HesapTuru = 2) AND (Borc_HesapId > 0) Order By IslemTarihi DESC\r\n" +
+                          "                          SELECT Borc_HesapId AS Cari_Id, A.IslemTarihi FROM dbo.F{0}_{1}_Gider_Hareket AS A WHERE (Borc_HesapTuru = 2) AND (Borc_HesapId > 0)\r\n" +
                           "                          UNION ALL\r\n" +
-                          "                          SELECT TOP 1 Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Stok_Hareket_Baslik AS A WHERE (Cari_Id > 2) AND (Hareket = 0)  Order By Belge_Tarihi DESC) T1 WHERE Cari_Id = T.Id ORDER BY Belge_Tarihi Desc)", FirmaId, Donem);
+                          "                          SELECT Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Stok_Hareket_Baslik AS A WHERE (Cari_Id > 2) AND (Hareket = 0)) T1 WHERE Cari_Id = T.Id ORDER BY Belge_Tarihi Desc)", FirmaId, Donem);
 
             return CariKart_SonIslemTarihiSQL;
         }

@@ -85,8 +85,9 @@ namespace CekirdekLib
                 if (sagrek == 10) sagrek = 0;
                 EANVeri = EanKodu + sagrek.ToString();
             }
-            catch
+            catch (Exception ex)
             {
+                Hata_Yaz(ex.Message, ex.ToString(), "CekirdekLib // EAN8_Uret");
             }
             return EANVeri;
         }
@@ -120,8 +121,9 @@ namespace CekirdekLib
                     sagrek = 0;
                 EANVeri = EanKodu + sagrek.ToString()[0];
             }
-            catch
+            catch (Exception ex)
             {
+                Hata_Yaz(ex.Message, ex.ToString(), "CekirdekLib // EAN13_Uret");
             }
             return EANVeri;
         }
@@ -150,8 +152,9 @@ namespace CekirdekLib
                     sagrek = 0;
                 UPCAVeri = UPCAKodu + sagrek.ToString()[0];
             }
-            catch
+            catch (Exception ex)
             {
+                Hata_Yaz(ex.Message, ex.ToString(), "CekirdekLib // UPCA_Uret");
             }
             return UPCAVeri;
         }
@@ -163,7 +166,7 @@ namespace CekirdekLib
         {
             get
             {
-                AramaEkrani arama = new AramaEkrani();
+                using (AramaEkrani arama = new AramaEkrani())
                 if (arama.ShowDialog() == DialogResult.OK)
                 {
                     return new Arama
@@ -275,7 +278,7 @@ namespace CekirdekLib
 
                         if (belgeninTutari > 0)
                         {
-                            iade = gidenler - iade;
+                            iade = gidenler;
                             fifoSaymaHelper += belgeninTutari;
                             fifoMaliyetListesi.Add(belgeninTutari * item.Maliyet);
                         }
@@ -307,7 +310,7 @@ namespace CekirdekLib
                         var belgeninTutari = item.Miktar - (gidenler - iade);
                         if (belgeninTutari > 0)
                         {
-                            iade = gidenler - iade;
+                            iade = gidenler;
                             lifoSayaHelper += belgeninTutari;
                             lifoMaliyetListesi.Add(belgeninTutari * item.Maliyet);
                         }
@@ -328,7 +331,7 @@ namespace CekirdekLib
             }
             else if (HesaplamaSekli.Equals("Orta"))
             {
-                var maliyet = gelenler.Sum(s => s.Maliyet * s.Miktar) / gelenler.Sum(s => s.Miktar);
+                var maliyet = gelenler.Sum(s => s.Miktar) != 0 ? gelenler.Sum(s => s.Maliyet * s.Miktar) / gelenler.Sum(s => s.Miktar) : 0;
 
                 return maliyet;
             }

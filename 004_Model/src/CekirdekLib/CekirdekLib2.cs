@@ -40,13 +40,13 @@ namespace CekirdekLib
 	                                INNER JOIN F{0}_{1}_Sayim_Baslik C ON B.BelgeId = C.Id
 	                                GROUP BY A.Id, B.BelgeId
 	                                UNION ALL
-	                                SELECT A.Id ,MIN(C.SevkTarihi) Tarih ,MIN(C.KaynakDepoId) DepoId ,0 Giren ,SUM(B.Miktar) Cikan
+	                                SELECT A.Id ,MIN(C.SevkTarihi) Tarih ,MIN(C.KaynakDepoId) DepoId ,0 Giren ,SUM(B.BirimMiktar) Cikan
 	                                FROM F{0}_Stok_Kart A
 	                                INNER JOIN F{0}_{1}_Depo_Hareket B ON A.Id = B.Stk_Id
 	                                INNER JOIN F{0}_{1}_Depo_Hareket_Baslik C ON B.BelgeId = C.Id
 	                                GROUP BY A.Id, B.BelgeId
 	                                UNION ALL
-	                                SELECT A.Id ,MIN(C.SevkTarihi) Tarih ,MIN(C.HedefDepoId) DepoId ,SUM(B.Miktar) Giren, 0 Cikan
+	                                SELECT A.Id ,MIN(C.SevkTarihi) Tarih ,MIN(C.HedefDepoId) DepoId ,SUM(B.BirimMiktar) Giren, 0 Cikan
 	                                FROM F{0}_Stok_Kart A
 	                                INNER JOIN F{0}_{1}_Depo_Hareket B ON A.Id = B.Stk_Id
 	                                INNER JOIN F{0}_{1}_Depo_Hareket_Baslik C ON B.BelgeId = C.Id

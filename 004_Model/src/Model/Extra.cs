@@ -926,7 +926,7 @@ namespace Model {
         /// Banka bilgisi ';' ile parçalanarak atandi
         /// </summary>
         public string BankaAdi {
-            get => bankaAdi.Split(';').Count() == 1 ? bankaAdi.Split(';')[1] : bankaAdi.Split(';').Count() == 2 ? bankaAdi.Split(';')[2] : "";
+            get => bankaAdi == null ? "" : bankaAdi.Split(';').Count() == 2 ? bankaAdi.Split(';')[1] : bankaAdi.Split(';').Count() == 3 ? bankaAdi.Split(';')[2] : "";
             set => bankaAdi = value;
         }
     }
