@@ -470,7 +470,7 @@ namespace CekirdekLib
 
                 var servisBelge = Get_Servis_Belge("where Id=" + Id.ToString());
                 var parcaListesi = Get_Servis_Parca_Listesi("where BelgeId =" + Id.ToString());
-                var cari = Get_Cari_Kart(FirmaId, "where Id=" + servisBelge.First().CariId.ToString());
+                var cari = Get_Cari_Kart(FirmaId, "where Id=" + (servisBelge.FirstOrDefault()?.CariId ?? -1).ToString());
                 var hareket = Get_Servis_Belge_Hareket("where BelgeId=" + Id.ToString());
                 var teslimat = from ik in Get_Servis_Tamamlanan("where BelgeId=" + Id.ToString())
                                join b in Get_Kullanici(-1) on ik.KullaniciId equals b.Id

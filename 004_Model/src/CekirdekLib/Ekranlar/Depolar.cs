@@ -59,13 +59,15 @@ namespace CekirdekLib.Ekranlar
                         try
                         {
                             // Storing the returned Id makes the next save update this row instead
-                            // of inserting it again. If the insert throws, Id stays -1 and the row
+                            // of inserting it again. If the insert fails, Id stays -1 and the row
                             // is inserted on the next save.
                             b.Id = CekirdekLib.Cek.Sql_Run(b, "I", CekirdekLib.FirmaId, "");
+                            if (b.Id == -1) throw new Exception();
                             CekirdekLib.Cek.Ekran_Hata_Mesaji("Kayıt İşlemi Başarılı", "Başarılı", DialogResult.OK, null);
                         }
                         catch
                         {
+                            CekirdekLib.Cek.Ekran_Hata_Mesaji("Kayıt İşlemi Başarısız", "Kayıt Başarısız", DialogResult.OK, null);
                         }
                     }
                     else

@@ -230,29 +230,31 @@ namespace CekirdekLib.Ekranlar
 			{
 				try
 				{
-					RegistryKey registryKey2 = registryKey.CreateSubKey(Dizin);
-					// If the value is absent, the call on the null result throws, and the catch
-					// writes Default_Data under that name and returns it.
-					result = registryKey2.GetValue(Key).ToString();
-					registryKey.Flush();
-					registryKey2.Flush();
-					registryKey2.Close();
+					using (RegistryKey registryKey2 = registryKey.CreateSubKey(Dizin))
+					{
+						// If the value is absent, the call on the null result throws, and the catch
+						// writes Default_Data under that name and returns it.
+						result = registryKey2.GetValue(Key).ToString();
+						registryKey.Flush();
+						registryKey2.Flush();
+					}
 				}
 				catch
 				{
-					RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex");
+					using (RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
 					using (RegistryKey registryKey4 = registryKey3.CreateSubKey(Dizin))
 					{
 						registryKey4.SetValue(Key, Default_Data);
 					}
 					result = Default_Data;
 				}
+				registryKey.Close();
 			}
 			// With Update_Data set, Default_Data is the value to store, not a fallback, and it
 			// becomes the return value.
 			if (Update_Data)
 			{
-				RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex");
+				using (RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
 				using (RegistryKey registryKey5 = registryKey3.CreateSubKey(Dizin))
 				{
 					registryKey5.SetValue(Key, Default_Data);
