@@ -184,6 +184,11 @@ namespace Tests
             // A transfer line in boxes moves its base quantity (12 each).
             Ekle($"F{F}_{D}_Depo_Hareket", new { BelgeId = dh, Stk_Id = v.StkId, BirimId = v.KoliId, Miktar = 1.0, BirimMiktar = 12.0 });
             Assert.Equal(new[] { "MERKEZ:-7", "ŞUBE:15" }, cek.Get_DepoEnvanter(F, D).OrderBy(s => s.DepoId).Select(s => s.Depo + ":" + s.Envanter));
+            // A count line stands once, with its own count document.
+            int say = Ekle($"F{F}_{D}_Sayim_Baslik", new { Belge_No = "SY1", Belge_Tarihi = T.AddDays(2), GC_Kodu = "G", DepoId = 1, Izahat = "Sayım" });
+            Ekle($"F{F}_{D}_Sayim_Baslik", new { Belge_No = "SY2", Belge_Tarihi = T.AddDays(3), GC_Kodu = "C", DepoId = 1, Izahat = "Sayım" });
+            Ekle($"F{F}_{D}_Sayim_Hareket", new { BelgeId = say, Stk_Id = v.StkId, Miktar = 4.0, Kdv_Haric_Birim_Fiyati = 9.0 });
+            Assert.Equal(new[] { "G:10:8", "C:2:12.5", "G:4:9" }, cek.Get_Stok_Giris_Cikis("WHERE Stk_Id=" + v.StkId).Select(s => s.GcKodu + ":" + s.Miktar + ":" + s.Maliyet));
         }
 
         [Fact]

@@ -437,7 +437,7 @@ namespace CekirdekLib
             List<MaliyetTablo> _Tablo = new List<MaliyetTablo>();
             try
             {
-                string TableSql = "SELECT * FROM (select Stk_Id, Belge_Maliyet, Birim_Miktar, Izahat, Belge_Tarihi, GC_Kodu \r\n                                from F{0}_{1}_Stok_Hareket A, F{0}_{1}_Stok_Hareket_Baslik B \r\n                                where A.BelgeId = B.Id and (Hareket = 0 or Hareket is Null) \r\n                                union all\r\n                                select Stk_Id, Kdv_Haric_Birim_Fiyati Belge_Maliyet, Miktar Birim_Miktar, Izahat, Belge_Tarihi, GC_Kodu\r\n                                from F{0}_{1}_Sayim_Hareket A, F{0}_{1}_Sayim_Baslik B) T {2} order by Belge_Tarihi asc";
+                string TableSql = "SELECT * FROM (select Stk_Id, Belge_Maliyet, Birim_Miktar, Izahat, Belge_Tarihi, GC_Kodu \r\n                                from F{0}_{1}_Stok_Hareket A, F{0}_{1}_Stok_Hareket_Baslik B \r\n                                where A.BelgeId = B.Id and (Hareket = 0 or Hareket is Null) \r\n                                union all\r\n                                select Stk_Id, Kdv_Haric_Birim_Fiyati Belge_Maliyet, Miktar Birim_Miktar, Izahat, Belge_Tarihi, GC_Kodu\r\n                                from F{0}_{1}_Sayim_Hareket A, F{0}_{1}_Sayim_Baslik B where A.BelgeId = B.Id) T {2} order by Belge_Tarihi asc";
 
 
                 DataTable dt = Sql_Tablo_Getir(TableSql.SqlFormat(Sql));
