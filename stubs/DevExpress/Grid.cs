@@ -346,6 +346,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void MoveLast() => FocusedRowHandle = satirlar.Count - 1;
         public object GetRow(int rowHandle) => Gecerli(rowHandle) ? satirlar[rowHandle] : null;
+        // Rows stand in the data source's order, so a data source index is its row handle.
+        public int GetRowHandle(int dataSourceIndex) => Gecerli(dataSourceIndex) ? dataSourceIndex : GridControl.InvalidRowHandle;
         public object GetFocusedRow() => GetRow(odak);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public object GetRowCellValue(int rowHandle, string fieldName) => Dx.Oku(GetRow(rowHandle), fieldName);

@@ -102,7 +102,7 @@ namespace CekirdekLib.Ekranlar
                 // refreshed.
                 gView.RefreshData();
                 if (h > 0)
-                    gView.FocusedRowHandle = h;
+                    gView.FocusedRowHandle = gView.GetRowHandle(h);
                 else
                     gView.MoveLast();
             }
