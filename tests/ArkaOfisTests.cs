@@ -208,5 +208,28 @@ namespace Tests
             }
             finally { Kapat(form); }
         }
+
+        [Fact]
+        public void A_failure_after_the_commit_leaves_the_document_sent()
+        {
+            Merkez(); Ayar("0");
+            int f = Vt.Firma().Id;
+            int ch = Belgeler(f).ch;
+            cek.Sql_Sorgu_Run($"UPDATE F{f}_2026_Stok_Hareket_Baslik SET Aktarim_Kilit=1");
+            cek.Sql_Run(new VeriTransfer { Id = -1, ST_BelgeId = -1, CH_BelgeId = ch, Uzak_CH_BelgeId = 7, Uzak_ST_BelgeId = 8, KH_BelgeId = -1, Uzak_KH_BelgeId = -1 }, "I", f);
+            var form = Ac(f);
+            try
+            {
+                // Listed but not sent (TerminalModu=0); then one pass by hand into a head-office period
+                // without tables, so the invoice link written after the commit fails.
+                Assert.True(Bekle(() => Liste(form).RowCount == 1, 10));
+                Form1.timer_enable = false; Bekle(() => false, 2);
+                Ayar(); form.FirmaId = merkezFirma; form.Donem = "1999";
+                typeof(Form1).GetMethod("Veri_Gonder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.True(Kilitli(f, "Cari_Hareket_Baslik", ch));
+                Assert.Equal(0, Form1.AktarilacakVeriMiktari);
+            }
+            finally { Kapat(form); }
+        }
     }
 }

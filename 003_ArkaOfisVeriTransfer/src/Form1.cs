@@ -483,7 +483,7 @@ namespace ArkaOfisVeriTransfer
                         {
                             TRANSFER_VERI ver = Veri[0];
                             // Each pass opens one transaction for the single item at the head of
-                            // the queue; both branches roll it back on an exception.
+                            // the queue; both branches roll it back on an exception before its commit.
                             SqlTransaction tr = baglanti.BeginTransaction();
 
                             if (ver.Islem.Equals("Cari"))
@@ -568,8 +568,13 @@ namespace ArkaOfisVeriTransfer
                                         }
                                         catch (Exception)
                                         {
-                                            tr.Rollback();
-                                            ver.Aktarildi = false;
+                                            // A committed transaction (Connection null) is not rolled
+                                            // back: the document was sent and stays so.
+                                            if (tr.Connection != null)
+                                            {
+                                                tr.Rollback();
+                                                ver.Aktarildi = false;
+                                            }
                                         }
                                     }
                                 }
@@ -618,8 +623,11 @@ namespace ArkaOfisVeriTransfer
                                 }
                                 catch (Exception)
                                 {
-                                    tr.Rollback();
-                                    ver.Aktarildi = false;
+                                    if (tr.Connection != null)
+                                    {
+                                        tr.Rollback();
+                                        ver.Aktarildi = false;
+                                    }
                                 }
                             }                            
 
