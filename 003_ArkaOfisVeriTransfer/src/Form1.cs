@@ -41,8 +41,8 @@ namespace ArkaOfisVeriTransfer
         {
             InitializeComponent();
             gridControl1.DataSource = Veri;
-            // The worker thread updates the grid and reads tFirma directly, so the cross-thread
-            // check is switched off instead of marshalling through Invoke.
+            // The worker thread reads tFirma directly, so the cross-thread check is switched off;
+            // the grid, its list and tFirma are changed on the UI thread through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;            
         }
         private void Form1_Load(object sender, EventArgs e)
@@ -76,14 +76,17 @@ namespace ArkaOfisVeriTransfer
         }       
         public void Run()
         {
-            // These are control accesses from the worker thread, allowed only because of the
-            // cross-thread setting in the constructor.
-            tFirma.Properties.DataSource = Ceki.Get_Firma();
-            tFirma.EditValue = Uzanti.ObjectToInt(Ceki.RegKullanici("FirmaId", "-1"), -1);
-
-            // The loop stops only when this static flag is cleared, and nothing in this form
-            // clears it.
+            // The loop stops when this static flag is cleared (Program.Main does on exit); as a
+            // background thread it never keeps the process alive. It is set before the wait for
+            // the UI thread below, so a stop asked meanwhile holds.
             timer_enable = true;
+            // The worker thread sets tFirma through Invoke, on the UI thread.
+            Invoke((Action)(() =>
+            {
+                tFirma.Properties.DataSource = Ceki.Get_Firma();
+                tFirma.EditValue = Uzanti.ObjectToInt(Ceki.RegKullanici("FirmaId", "-1"), -1);
+            }));
+
             new Thread(() =>
             {
                 while (timer_enable)
@@ -110,14 +113,14 @@ namespace ArkaOfisVeriTransfer
                         if (Donem.Length > 0)
                         {
                             Veri_Gonder();
-                            gridView1.RefreshData();
+                            Invoke((Action)gridView1.RefreshData);
                         }
                     }
                     // The counter only increases and is not read anywhere in this form.
                     timersay++;
                     Thread.Sleep(1000);
                 }
-            }).Start();
+            }) { IsBackground = true }.Start();
         }
         public static bool IsPortOpen(string host, int port)
         {
@@ -140,14 +143,19 @@ namespace ArkaOfisVeriTransfer
         }
         private void Aktarilacak_Veri_Getir()
         {
-            Veri.Clear();
-
             // Local firm and period come from the tFirma selection. The remote FirmaId and Donem
             // are read separately from config.
-            Veri.AddRange(Ceki.Get_Transfer_Veri(Uzanti.ObjectToInt(tFirma.EditValue, -1), tFirma.GetColumnValue("DonemKodu").ObjectToString()));
-            AktarilacakVeriMiktari = Veri.Count;
+            List<TRANSFER_VERI> liste = Ceki.Get_Transfer_Veri(Uzanti.ObjectToInt(tFirma.EditValue, -1), tFirma.GetColumnValue("DonemKodu").ObjectToString());
 
-            gridView1.RefreshData();
+            // The grid-bound list is refilled on the UI thread, never while the grid paints it.
+            Invoke((Action)(() =>
+            {
+                Veri.Clear();
+                Veri.AddRange(liste);
+                AktarilacakVeriMiktari = Veri.Count;
+
+                gridView1.RefreshData();
+            }));
         }        
         public int FaturaGonder(SqlCommand cmd, int local_FirmaId = -1, string local_Donem = "", int local_BelgeId = -1, int uzakCariBelgeId = -1)
         {
@@ -635,7 +643,7 @@ namespace ArkaOfisVeriTransfer
                             // index 0 and is retried on the next one-second pass, so one item is
                             // handled per pass.
                             if (ver.Aktarildi)
-                                Veri.Remove(ver);
+                                Invoke((Action)(() => Veri.Remove(ver)));
                         }
 
                         baglanti.Close();
