@@ -51,6 +51,7 @@ namespace ArkaOfisVeriTransfer
             // makes Shown hide the form into the tray.
             RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             Object value = key.GetValue(Application.ProductName);
+            key.Close();
             if (value != null)
             {
                 sistem_ex = true;
@@ -129,9 +130,12 @@ namespace ArkaOfisVeriTransfer
                 using (var client = new TcpClient())
                 {
                     var result = client.BeginConnect(host, port, null, null);
-                    // WaitOne gives the connect a 1000 ms limit. EndConnect throws if the connect
-                    // failed or is still pending, and the catch turns that into false.
+                    // WaitOne gives the connect a 1000 ms limit; one still pending then counts as
+                    // closed. EndConnect throws if the connect failed, and the catch turns that
+                    // into false.
                     var success = result.AsyncWaitHandle.WaitOne(1000);
+                    if (!success)
+                        return false;
                     client.EndConnect(result);
                     return success;
                 }
@@ -742,11 +746,13 @@ namespace ArkaOfisVeriTransfer
                     // The path is quoted so Windows can start an executable whose path contains
                     // spaces.
                     key.SetValue(Application.ProductName, '\u0022' + Application.ExecutablePath + '\u0022');
+                    key.Close();
                 }
                 else
                 {
                     RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                     key.DeleteValue(Application.ProductName);
+                    key.Close();
                 }
             }
         }       
