@@ -41,8 +41,8 @@ namespace ArkaOfisVeriTransfer
         {
             InitializeComponent();
             gridControl1.DataSource = Veri;
-            // The worker thread updates the grid and reads tFirma directly, so the cross-thread
-            // check is switched off instead of marshalling through Invoke.
+            // The worker thread reads tFirma directly, so the cross-thread check is switched off;
+            // the grid, its list and tFirma are changed on the UI thread through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;            
         }
         private void Form1_Load(object sender, EventArgs e)
@@ -51,6 +51,7 @@ namespace ArkaOfisVeriTransfer
             // makes Shown hide the form into the tray.
             RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             Object value = key.GetValue(Application.ProductName);
+            key.Close();
             if (value != null)
             {
                 sistem_ex = true;
@@ -76,14 +77,17 @@ namespace ArkaOfisVeriTransfer
         }       
         public void Run()
         {
-            // These are control accesses from the worker thread, allowed only because of the
-            // cross-thread setting in the constructor.
-            tFirma.Properties.DataSource = Ceki.Get_Firma();
-            tFirma.EditValue = Uzanti.ObjectToInt(Ceki.RegKullanici("FirmaId", "-1"), -1);
-
-            // The loop stops only when this static flag is cleared, and nothing in this form
-            // clears it.
+            // The loop stops when this static flag is cleared (Program.Main does on exit); as a
+            // background thread it never keeps the process alive. It is set before the wait for
+            // the UI thread below, so a stop asked meanwhile holds.
             timer_enable = true;
+            // The worker thread sets tFirma through Invoke, on the UI thread.
+            Invoke((Action)(() =>
+            {
+                tFirma.Properties.DataSource = Ceki.Get_Firma();
+                tFirma.EditValue = Uzanti.ObjectToInt(Ceki.RegKullanici("FirmaId", "-1"), -1);
+            }));
+
             new Thread(() =>
             {
                 while (timer_enable)
@@ -110,14 +114,14 @@ namespace ArkaOfisVeriTransfer
                         if (Donem.Length > 0)
                         {
                             Veri_Gonder();
-                            gridView1.RefreshData();
+                            Invoke((Action)gridView1.RefreshData);
                         }
                     }
                     // The counter only increases and is not read anywhere in this form.
                     timersay++;
                     Thread.Sleep(1000);
                 }
-            }).Start();
+            }) { IsBackground = true }.Start();
         }
         public static bool IsPortOpen(string host, int port)
         {
@@ -126,9 +130,12 @@ namespace ArkaOfisVeriTransfer
                 using (var client = new TcpClient())
                 {
                     var result = client.BeginConnect(host, port, null, null);
-                    // WaitOne gives the connect a 1000 ms limit. EndConnect throws if the connect
-                    // failed or is still pending, and the catch turns that into false.
+                    // WaitOne gives the connect a 1000 ms limit; one still pending then counts as
+                    // closed. EndConnect throws if the connect failed, and the catch turns that
+                    // into false.
                     var success = result.AsyncWaitHandle.WaitOne(1000);
+                    if (!success)
+                        return false;
                     client.EndConnect(result);
                     return success;
                 }
@@ -140,14 +147,19 @@ namespace ArkaOfisVeriTransfer
         }
         private void Aktarilacak_Veri_Getir()
         {
-            Veri.Clear();
-
             // Local firm and period come from the tFirma selection. The remote FirmaId and Donem
             // are read separately from config.
-            Veri.AddRange(Ceki.Get_Transfer_Veri(Uzanti.ObjectToInt(tFirma.EditValue, -1), tFirma.GetColumnValue("DonemKodu").ObjectToString()));
-            AktarilacakVeriMiktari = Veri.Count;
+            List<TRANSFER_VERI> liste = Ceki.Get_Transfer_Veri(Uzanti.ObjectToInt(tFirma.EditValue, -1), tFirma.GetColumnValue("DonemKodu").ObjectToString());
 
-            gridView1.RefreshData();
+            // The grid-bound list is refilled on the UI thread, never while the grid paints it.
+            Invoke((Action)(() =>
+            {
+                Veri.Clear();
+                Veri.AddRange(liste);
+                AktarilacakVeriMiktari = Veri.Count;
+
+                gridView1.RefreshData();
+            }));
         }        
         public int FaturaGonder(SqlCommand cmd, int local_FirmaId = -1, string local_Donem = "", int local_BelgeId = -1, int uzakCariBelgeId = -1)
         {
@@ -483,7 +495,7 @@ namespace ArkaOfisVeriTransfer
                         {
                             TRANSFER_VERI ver = Veri[0];
                             // Each pass opens one transaction for the single item at the head of
-                            // the queue; both branches roll it back on an exception.
+                            // the queue; both branches roll it back on an exception before its commit.
                             SqlTransaction tr = baglanti.BeginTransaction();
 
                             if (ver.Islem.Equals("Cari"))
@@ -568,8 +580,13 @@ namespace ArkaOfisVeriTransfer
                                         }
                                         catch (Exception)
                                         {
-                                            tr.Rollback();
-                                            ver.Aktarildi = false;
+                                            // A committed transaction (Connection null) is not rolled
+                                            // back: the document was sent and stays so.
+                                            if (tr.Connection != null)
+                                            {
+                                                tr.Rollback();
+                                                ver.Aktarildi = false;
+                                            }
                                         }
                                     }
                                 }
@@ -618,8 +635,11 @@ namespace ArkaOfisVeriTransfer
                                 }
                                 catch (Exception)
                                 {
-                                    tr.Rollback();
-                                    ver.Aktarildi = false;
+                                    if (tr.Connection != null)
+                                    {
+                                        tr.Rollback();
+                                        ver.Aktarildi = false;
+                                    }
                                 }
                             }                            
 
@@ -627,7 +647,7 @@ namespace ArkaOfisVeriTransfer
                             // index 0 and is retried on the next one-second pass, so one item is
                             // handled per pass.
                             if (ver.Aktarildi)
-                                Veri.Remove(ver);
+                                Invoke((Action)(() => Veri.Remove(ver)));
                         }
 
                         baglanti.Close();
@@ -726,11 +746,13 @@ namespace ArkaOfisVeriTransfer
                     // The path is quoted so Windows can start an executable whose path contains
                     // spaces.
                     key.SetValue(Application.ProductName, '\u0022' + Application.ExecutablePath + '\u0022');
+                    key.Close();
                 }
                 else
                 {
                     RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                     key.DeleteValue(Application.ProductName);
+                    key.Close();
                 }
             }
         }       
