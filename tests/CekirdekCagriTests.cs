@@ -266,7 +266,7 @@ namespace Tests
             Ekle(P + "Kambiyo", new { CariId = v.Cari, BelgeNo = "K1", Belge_Tarihi = T, Kaynak_Kur = 1.0, Kaynak_Para_Birimi = 1, Hedef_Kur = 30.0, Hedef_Para_Birimi = 2, Miktar = 10.0, Tutar = 300.0 });
 
             Assert.Equal(("MERKEZ KASA", "TL"), cek.Get_Kasa(F).Select(s => (s.KasaAdi, s.Para_Birimi_Kodu)).Single());
-            Assert.Equal(new[] { $"{banka}:-1:Ziraat", "-1:1:MERKEZ KASA" }, cek.Get_Banka_Kasa().Select(s => s.ErpKasaId + ":" + s.Banka + ":" + s.Adi));
+            Assert.Equal(new[] { $"-1:{banka}:Ziraat", "1:-1:MERKEZ KASA" }, cek.Get_Banka_Kasa().Select(s => s.ErpKasaId + ":" + s.Banka + ":" + s.Adi));
             Assert.Equal(("Kira", "C"), cek.Get_Kasa_Islem_Tanimlari(F).Select(s => (s.Islem, s.GC_Kodu)).Single());
             var kh = cek.Get_Kasa_Hareket(F, D).Single();
             Assert.Equal(("MERKEZ KASA", cek.Get_Kullanici(1).Single().KullaniciKodu, v.Cari, 100.0, -1), (kh.KasaAdi, kh.KullaniciKodu, kh.CariId, kh.Tutar, kh.Transfer_KasaId));
@@ -351,6 +351,11 @@ namespace Tests
             string posta = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(http + "/_log/mail.jsonl").Split('\n').Single(s => s.Contains(ettn));
             foreach (var k in new[] { "\"eposta\":\"ali@example.com\"", "\"musteri\":\"Ali Ltd\"", "\"firma\":\"Test Firması\"", "\"tarih\":\"06.03.2026\"", "\"tutar\":\"30.00 TL\"" })
                 Assert.Contains(k, posta);
+            // An invoice whose XML does not transform: only the error is shown, and nothing is mailed.
+            string bozuk = Guid.NewGuid().ToString();
+            Ekle("GidenFatura", new { BelgeId = v.Satis, FirmaId = F, Donem = D, ETTN = bozuk, FaturaNo = "ABC2026000000002", Taslak = false, Turu = "EFATURA", Unvan = "Ali Ltd", Tarih = T, Tutar = 30.0, XML = "<Invoice>" });
+            Assert.Single(Mesajlar(() => cek.GonderFaturaPDF(bozuk)));
+            Assert.DoesNotContain(bozuk, new WebClient { Encoding = Encoding.UTF8 }.DownloadString(http + "/_log/mail.jsonl"));
         }
 
         [Fact]

@@ -187,7 +187,7 @@ namespace Tests
             var f = Vt.Firma();
             Aygit("K7");
             cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Banka_Kart (Banka_Kodu, Banka_Adi) VALUES ('B1', 'Ziraat'); INSERT INTO F{f.Id}_Banka_Kart (Banka_Kodu, Banka_Adi) VALUES ('B2', 'Vakıf')");
-            var bankalar = cek.Get_Banka_Kasa().Where(s => s.ErpKasaId > 0).Select(s => s.ErpKasaId).ToList();
+            var bankalar = cek.Get_Banka_Kasa().Where(s => s.Banka > 0).Select(s => s.Banka).ToList();
             string belge = PosBelge("K7", "8690000000028", 3, 10, 20);
             // The user types a split over the two banks and presses Tamam: first too much (refused), then within the card amount.
             var splitler = new Queue<string[]>(new[] { new[] { "15", "10" }, new[] { "12", "8" } });

@@ -140,8 +140,8 @@ namespace CekirdekLib
                 {
                     List.Add(new BankaKasa_Terminal()
                     {
-                        ErpKasaId = Uzantilar.ObjectToInt(dt_Gelen.Rows[i]["Id"]),
-                        Banka = -1,
+                        ErpKasaId = -1,
+                        Banka = Uzantilar.ObjectToInt(dt_Gelen.Rows[i]["Id"]),
                         Adi = Uzantilar.ObjectToString(dt_Gelen.Rows[i]["Banka_Adi"])
                     });
                 }
@@ -152,8 +152,8 @@ namespace CekirdekLib
                 {
                     List.Add(new BankaKasa_Terminal()
                     {
-                        ErpKasaId = -1,
-                        Banka = Uzantilar.ObjectToInt(dt_Gelen.Rows[i]["Id"]),
+                        ErpKasaId = Uzantilar.ObjectToInt(dt_Gelen.Rows[i]["Id"]),
+                        Banka = -1,
                         Adi = Uzantilar.ObjectToString(dt_Gelen.Rows[i]["KasaAdi"]),
                     });
                 }
@@ -384,7 +384,7 @@ namespace CekirdekLib
                 catch (Exception ex)
                 {
                     Ekran_Hata_Mesaji(ex.Message, "HTML TRANSFER");
-
+                    return;
                 }
 
                 Sys_Firma firma = Get_Firma("where Id=" + FirmaId.ToString()).FirstOrDefault();
@@ -462,7 +462,7 @@ namespace CekirdekLib
                     var pdfBytes = htmlToPdf.GeneratePdf(pdfsource);
 
                     string defaultPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                    SaveFileDialog dialog = new SaveFileDialog();
+                    using SaveFileDialog dialog = new SaveFileDialog();
                     dialog.Filter = "Pdf Dosyası|*.pdf";
                     dialog.InitialDirectory = defaultPath;
                     dialog.FileName = gidenfatura.FaturaNo + ".pdf";

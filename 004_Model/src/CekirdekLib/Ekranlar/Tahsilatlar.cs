@@ -24,9 +24,9 @@ namespace CekirdekLib.Ekranlar
         private void Tahsilatlar_Load(object sender, EventArgs e)
         {
             lIslemTutar.Text = "İşlem Tutarı: " + IslemTutar.ToString("n2");
-            var bankalar = CekirdekLib.Cek.Get_Banka_Kasa().Where(s => s.ErpKasaId > 0).ToList();
+            var bankalar = CekirdekLib.Cek.Get_Banka_Kasa().Where(s => s.Banka > 0).ToList();
             rBanka.DataSource = bankalar;
-            gControl.DataSource = Veri = bankalar.Select(b => new Odeme_Yontemi { BankaId = b.ErpKasaId, Tutar = 0 }).ToList();
+            gControl.DataSource = Veri = bankalar.Select(b => new Odeme_Yontemi { BankaId = b.Banka, Tutar = 0 }).ToList();
         }
 
         private void bTamam_Click(object sender, EventArgs e)
@@ -42,7 +42,7 @@ namespace CekirdekLib.Ekranlar
             this.lIslemTutar = Etiket("lIslemTutar", "", 12, 12);
             this.gControl = Kutu(new DevExpress.XtraGrid.GridControl(), "gControl", 12, 40, 396, 210);
             this.gView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.rBanka = new RepositoryItemLookUpEdit { DisplayMember = "Adi", ValueMember = "ErpKasaId" };
+            this.rBanka = new RepositoryItemLookUpEdit { DisplayMember = "Adi", ValueMember = "Banka" };
             this.bTamam = Kutu(new SimpleButton { Text = "Tamam" }, "bTamam", 298, 260, 110, 30);
             this.gControl.MainView = this.gView;
             this.gView.Columns.AddRange(new GridColumn[] {
