@@ -51,7 +51,7 @@ namespace Tests
                 "BELGE (Belge_ID nvarchar(50), Sicil_No nvarchar(20), SERVERCOMPANYID smallint, BELGETARIH datetime, Toplam float, CASHTOTAL float, CREDITTOTAL float, DISCOUNTTOTAL float, CANCELTOTAL float, Iptal int)",
                 "HAREKET (Belge_ID nvarchar(50), Barkod nvarchar(50), Urun_Adi nvarchar(100), Adet float, Fiyat float, Kdv float, Ind_Miktar float, Iptal int, Tarih datetime)",
                 "POS_ETIKET_GRUP (ID int, Grup_Sira int, Grup_Adi nvarchar(20))", "POS_BIRIM (Birim_No int, Birim nvarchar(20), Alt_Birim bit, Kayit_Tarihi datetime, SERVERCOMPANYID int)",
-                "POS_URUN (URUNID int, PLUNO nvarchar(20), Stok_Kodu nvarchar(20), Tart bit, Urun_Adi nvarchar(60), Dep_No int, SERVERCOMPANYID int, Birim nvarchar(20), Birim_No int, Kayit_Tarihi datetime, Toptan_Dep int, Fiyat_No int, Gecerlilik int, Secim_Flags int, Ind_Oran float, Puansiz bit, Promosuz bit)",
+                "POS_URUN (URUNID int, PLUNO nvarchar(20), Stok_Kodu nvarchar(20), Tart bit, Urun_Adi nvarchar(60), Dep_No int, SERVERCOMPANYID int, Birim nvarchar(20), Birim_No int NOT NULL, Kayit_Tarihi datetime, Toptan_Dep int, Fiyat_No int, Gecerlilik int, Secim_Flags int, Ind_Oran float, Puansiz bit, Promosuz bit)",
                 "POS_BARKOD (Barkod nvarchar(50), Birim_No int, Secim_Flags int, SERVERCOMPANYID int, Stok_Kodu nvarchar(20), Kayit_Tarihi datetime, Tart bit)",
                 "POS_URUNFIYAT (SERVERCOMPANYID int, Stok_Kodu nvarchar(20), URUNID int, Sube_No int, Birim_No int, Fiyat_No int, Fiyat float, Toptan_Fiyat float, Kayit_Tarihi datetime)" };
             Host("INTER_BOS", tablolar.Select(t => "DROP TABLE IF EXISTS " + t.Split(' ')[0] + "; CREATE TABLE " + t).ToArray());
@@ -137,6 +137,10 @@ namespace Tests
             cek.ENPOS_SQL_YAZ("UPDATE POS_URUN SET Puansiz = 1", "ugonder");
             var urun = cek.Sql_Tablo_Getir("SELECT U.Stok_Kodu, U.Urun_Adi, U.Birim_No, U.Dep_No, U.Puansiz, B.Barkod, F.Fiyat FROM POS_URUN U INNER JOIN POS_BARKOD B ON B.Stok_Kodu = U.Stok_Kodu INNER JOIN POS_URUNFIYAT F ON F.Stok_Kodu = U.Stok_Kodu", "INTER_BOS");
             Assert.Equal(new object[] { "S_1", "ELMA ÜRÜN ", 1, 1, true, "8690000000011", 12.5 }, urun.Rows.Cast<DataRow>().Single().ItemArray);
+            // A product in a unit the till lacks fails the batch: false, and the till keeps the products it had.
+            cek.Sql_Run(Stok("KAVUN", "8690000000035", 30, "KG"), "I");
+            Assert.False(cek.ENPOS_SQL_YAZ(gonder.POS_URUN, "urun"));
+            Assert.Equal(1, cek.Sql_Tablo_Getir("SELECT * FROM POS_URUN", "INTER_BOS").Rows.Count);
             Assert.Equal(("MEYVE", 1), cek.Get_ENPOS_ETIKET_GRUP("ORDER BY ID").Select(s => (s.Grup_Adi, s.Grup_Sira)).Single());
 
             Assert.Equal(new[] { ("E-1", false), ("E-2", false) }, cek.Get_ENPOS_BELGE("Sicil_No='S1'").Select(s => (s.Belge_ID, s.Durum)));
@@ -229,6 +233,8 @@ namespace Tests
             EnposBelge("E-1", "8690000000011", 3, 12.5);
             cek.ENPOS_SatislariIceriAl("", "E1");
             EnposBelge("E-3", "8690000000011", 4, 12.5);
+            // Past 2100 documents on the till (cancelled ones here) their links are still read, so E-1 is not imported again.
+            Host("INTER_BOS", Enumerable.Range(0, 3).Select(k => "INSERT INTO BELGE (Belge_ID, Sicil_No, Toplam, Iptal) VALUES " + string.Join(", ", Enumerable.Range(k * 1000, 1000).Select(i => $"('X{i}', 'S1', 0, 1)"))).ToArray());
             cek.ENPOS_SatislariIceriAl("", "E1");
             var faturalar = cek.Get_Stok_Hareket_Baslik(f.Id, "2026", "where Izahat='Satış Faturası' ORDER BY Id").Select(s => s.Id).ToList();
             Assert.Equal(new[] { 1.0, 2, 3, 4 }, faturalar.Select(id => cek.Get_Stok_Hareket(f.Id, "2026", "where BelgeId=" + id).Single().Miktar));

@@ -210,7 +210,7 @@ namespace CekirdekLib
             List<global::Model.ENPOS_BELGE> result = new List<global::Model.ENPOS_BELGE>();
             try
             {
-                using (SqlConnection con = new SqlConnection(CekirdekLib.BaglantiCumlesi("INTER_BOS")))
+                using (SqlConnection con = new SqlConnection(CekirdekLib.BaglantiCumlesi(Vt)))
                 {
                     // Prepare parameters
                     var p = new DynamicParameters();
@@ -269,18 +269,21 @@ namespace CekirdekLib
 
                     string formattedSql = string.Format(Sql, firmaId, donem);
 
-                    result = baglanti.Query<global::Model.Haberlesme_Aktarim>(formattedSql, new { BelgeIds = belgeIds }).AsList();
+                    // A request takes at most 2100 parameters, so the ids go in batches.
+                    for (int i = 0; i < belgeIds.Count; i += 2000)
+                        result.AddRange(baglanti.Query<global::Model.Haberlesme_Aktarim>(formattedSql, new { BelgeIds = belgeIds.Skip(i).Take(2000) }));
                 }
             }
             catch (Exception hata)
             {
                 Hata_Yaz(hata.Message, hata.ToString(), "Get_Aktarim_Toplu");
+                throw;
             }
             return result;
         }
-        public List<ENPOS_HAREKET> GetENPOSHAREKET(string sqlQuery, string Vt = "")
+        public List<ENPOS_HAREKET> GetENPOSHAREKET(string sqlQuery, string Vt = "INTER_BOS")
         {
-            using (SqlConnection con = new SqlConnection(CekirdekLib.BaglantiCumlesi("INTER_BOS")))
+            using (SqlConnection con = new SqlConnection(CekirdekLib.BaglantiCumlesi(Vt)))
             {
                 // Prepare parameters
                 var p = new DynamicParameters();
@@ -292,7 +295,8 @@ namespace CekirdekLib
             }
         }
 
-        public void ENPOS_SQL_YAZ(Object veri, string islem, string Vt = "INTER_BOS")
+        /// <summary>Replaces a host table's rows in one transaction; false (the table as it was) when the batch fails.</summary>
+        public bool ENPOS_SQL_YAZ(Object veri, string islem, string Vt = "INTER_BOS")
         {
             if (veri != null)
             {
@@ -301,7 +305,7 @@ namespace CekirdekLib
                     SQLSTRING = @"TRUNCATE TABLE {2}.dbo.POS_URUN;
                             INSERT INTO {2}.dbo.POS_URUN (URUNID, PLUNO, Stok_Kodu, Tart, Urun_Adi, Dep_No, SERVERCOMPANYID, Birim, Birim_No, Kayit_Tarihi, Toptan_Dep, Fiyat_No, Gecerlilik, Secim_Flags, Ind_Oran, Puansiz, Promosuz)
                                 SELECT b.Id, STR(b.Id), REPLACE('S_'+ STR(b.Id), ' ', ''), (CASE WHEN B.Brkd_Tipi = 'Tartılı Ürün' THEN 1 ELSE 0 END)
-                                    ,(CASE WHEN LEN(A.Stk_Adi + ' ' + B.StkAdiEki) > 60 THEN SUBSTRING(A.Stk_Adi + ' ' + B.StkAdiEki, 0,60) ELSE A.Stk_Adi + ' ' + B.StkAdiEki END) as StokAdi
+                                    ,(CASE WHEN LEN(A.Stk_Adi + ' ' + B.StkAdiEki) > 60 THEN SUBSTRING(A.Stk_Adi + ' ' + B.StkAdiEki, 1,60) ELSE A.Stk_Adi + ' ' + B.StkAdiEki END) as StokAdi
 	                                ,(select PluNo from  {3}.dbo.F{0}_Stok_Departman K where k.Id = A.Dept_Id) As DepNo, 1 as KurumId, B.BirimAdi
 	                                ,(SELECT Birim_No FROM {2}.dbo.POS_BIRIM V WHERE V.Birim = B.BirimAdi COLLATE  SQL_Latin1_General_CP1_CI_AS) BirimNo, KayitTarihi
 	                                ,(select PluNo from  {3}.dbo.F{0}_Stok_Departman K where k.Id = A.Dept_Id) As TopDepNo, 1 as FiyatNo, 1 as Gecerlilik, 0 as Flag
@@ -372,6 +376,7 @@ namespace CekirdekLib
                 {
                     string Sql = "";
                     SqlConnection baglanti = Baglanti(Vt);
+                    using (SqlTransaction islemTr = baglanti.BeginTransaction())
                     try
                     {
                         string INIPATH = Application.StartupPath + @"\db_config.ini";
@@ -379,17 +384,22 @@ namespace CekirdekLib
                         IniFile iniFile = new IniFile(INIPATH);
                         string POSDBName = iniFile.Oku("Vt", "Sunucu_Baglanti");
                         Sql = Uzantilar.SqlFormat(SQLSTRING, Vt, POSDBName);
-                        SqlCommand komut = new SqlCommand(Sql, baglanti);
+                        SqlCommand komut = new SqlCommand(Sql, baglanti, islemTr);
                         komut.ExecuteNonQuery();
+                        islemTr.Commit();
                     }
                     catch (SqlException hata)
                     {
                         Hata_Yaz(hata.Message, Sql, "ENPOS_BİLGİYAZ");
+                        islemTr.Dispose();
+                        baglanti.Close();
+                        return false;
                     }
                     if (baglanti.State == ConnectionState.Open)
                         baglanti.Close();
                 }
             }
+            return true;
         }
         #endregion
     }
