@@ -164,7 +164,7 @@ namespace Tests
                 "INSERT INTO URUN_HAREKETLERI (Evrak_Id, Urun_Id, Barkod, Evrak_Miktar, Tarih) VALUES (1, 1, '8690000000011', 4, '2026-01-02')");
             cek.BARKOPOS_SQL_YAZ(new List<Stoklar> { Stok("ELMA", "8690000000011", 12.5), Stok("KAVUN", "8690000000035", 30, "KG") }, "urun", ip, "sa", "x", "BARKOPOS");
             var urunler = cek.Get_BARKOPOS_Stoklar(ip, "sa", "x", "BARKOPOS", "ORDER BY Id");
-            Assert.Equal(new[] { ("ELMA", "ELMA ÜRÜN", 12.5, 1, true), ("8690000000035", "KAVUN ÜRÜN", 30.0, 2, true) }, urunler.Select(s => (s.StokKod, s.UrunAdi, s.Satis_Fiyat, s.Birim_Id, s.Aktif)));
+            Assert.Equal(new[] { ("ELMA", "ELMA ÜRÜN", 12.5, 1, true), ("KAVUN", "KAVUN ÜRÜN", 30.0, 2, true) }, urunler.Select(s => (s.StokKod, s.UrunAdi, s.Satis_Fiyat, s.Birim_Id, s.Aktif)));
             Assert.Equal(new[] { "ADET", "KG" }, cek.Get_BARKOPOS_Birimler(ip, "sa", "x", "BARKOPOS").Select(s => s.BirimAdi));
             Assert.Equal((4.0, new DateTime(2026, 1, 2)), cek.Get_BARKOPOS_Hareketler(ip, "sa", "x", "BARKOPOS").Select(s => (s.Evrak_Miktar, s.Tarih)).Single());
         }

@@ -13,7 +13,7 @@ namespace CekirdekLib
         {
             try
             {
-                SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
+                using SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
                 con.Open();
 
                 string SqlCumle = "";
@@ -62,7 +62,7 @@ namespace CekirdekLib
 
                             SqlCumle = SqlCumle + Environment.NewLine + @"INSERT INTO URUNLER (StokKod ,Barkod ,UrunAdi ,AlternatifUrunAdi ,Birim_Id ,Alis_Fiyat ,Satis_Fiyat ,Alis_KDV  ,Satis_KDV ,Grup_Id ,Aktif ,SeriNoTakip ,Para_Birimi_Id ,MinimumStok 
                                          ,Sube_Id ,Maximum_Stok ,Puan_Oran ,Indirim_Oran ,LotTakip,NetAlisFiyat ,AlisIndirimOran   ,Kart_Turu ,GuncellemeTarih ,Minimum_Kar_Orani ,Maximum_Kar_Orani ,Kar_Orani )
-                                    VALUES ( '" + Uzantilar.SqlStringFormat(stk.Barkod) + @"','" + Uzantilar.SqlStringFormat(stk.Barkod) + @"','" + Uzantilar.SqlStringFormat(stk.Stk_Adi) + @"' ,''," + Birim_Id + @",0," + Uzantilar.SqlDecimalFormat(stk.SatisFiyati1, 8) + "," + Uzantilar.SqlDecimalFormat(stk.KdvOrani, 8) + @"
+                                    VALUES ( '" + Uzantilar.SqlStringFormat(stk.Stk_Kodu) + @"','" + Uzantilar.SqlStringFormat(stk.Barkod) + @"','" + Uzantilar.SqlStringFormat(stk.Stk_Adi) + @"' ,''," + Birim_Id + @",0," + Uzantilar.SqlDecimalFormat(stk.SatisFiyati1, 8) + "," + Uzantilar.SqlDecimalFormat(stk.KdvOrani, 8) + @"
                                          ," + Uzantilar.SqlDecimalFormat(stk.KdvOrani, 8) + @" ,1,'" + stk.Durum + @"','False',1,0,1,0,0,0,'False',0,0,0,'" + Uzantilar.SqlTarihFormat(stk.FiyatDegisimTarihi) + @"',0 ,0,0 )";
                         }
                     }
