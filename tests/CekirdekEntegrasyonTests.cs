@@ -176,13 +176,17 @@ namespace Tests
             Aygit("K7");
             cek.AsistanStoklariIceriAl(Stok("ARMUT", "8690000000028", 10));
             Assert.Equal(10, cek.Get_Stok_Listesi(f.Id, "2026", "WHERE Barkod='8690000000028'").Single().SatisFiyati1);
+            string yok = PosBelge("K9", "8690000000028", 1, 10); // K9 has no device record: its document waits
             string belge = PosBelge("K7", "8690000000028", 3, 10);
-            cek.AsistanPOS_SatislariIceriAl(new[] { belge });
+            cek.AsistanPOS_SatislariIceriAl(new[] { yok, belge });
             var fatura = cek.Get_Stok_Hareket_Baslik(f.Id, "2026", "where Izahat='Satış Faturası'").Single();
             Assert.Equal(30, fatura.BelgeToplam, 2);
             Assert.Equal(3, cek.Get_Stok_Hareket(f.Id, "2026", "where BelgeId=" + fatura.Id).Single().Miktar);
-            Assert.Equal(fatura.Id, cek.Get_POS_BELGE("where BelgeId='" + belge + "'").Single().LocalBelgeId);
+            Assert.Equal(new[] { -1, fatura.Id }, new[] { yok, belge }.Select(b => cek.Get_POS_BELGE("where BelgeId='" + b + "'").Single().LocalBelgeId));
             Assert.Equal(30, cek.Get_Cari_Hareket_Baslik(f.Id, "2026").Single().BelgeToplam);
+            cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Stok_Gramaj (Bayrak) VALUES (27)");
+            cek.AsistanPOS_SatislariIceriAl(new[] { PosBelge("K7", "2712345", 1, 5), PosBelge("K7", "2722345", 1, 5) });
+            Assert.Equal(new[] { "TRZ12345", "TRZ22345" }, cek.Get_Stok_Listesi(f.Id, "2026", "WHERE Barkod IN ('12345', '22345')").Select(s => s.Stk_Kodu));
         }
 
         [Fact]

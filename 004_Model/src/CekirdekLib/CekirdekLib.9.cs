@@ -21,12 +21,14 @@ namespace CekirdekLib
             List<Tab_Stok_Departman> dep_list = Get_Stok_Departman();
             if (belgeid.Count() > 0)
             {
-                double tNakit = 0, tKredi = 0;
                 string Ids = string.Join("','", belgeid.Select(a => Convert.ToString(a).SqlStringFormat()));
                 List<POS_BELGE> pos_bs = Get_POS_BELGE("where BelgeId IN ('" + Ids + "')");
                 foreach (var gpos in pos_bs.Where(s => s.LocalBelgeId < 1).GroupBy(s => s.KasaNo))
                 {
+                    double tNakit = 0, tKredi = 0;
                     Tab_Haberlesme h = Get_Aygit_Listesi(FirmaId, "where PosNo='" + Convert.ToString(gpos.First().KasaNo).SqlStringFormat() + "'").FirstOrDefault();
+                    // A register with no device record has no depot or till: its documents stay for a later run.
+                    if (h == null) continue;
                     Cari_Kart c = Get_Cari(FirmaId, Donem, "where Id=" + CariId.ToString()).FirstOrDefault();
                     string sonF_No = Son_Kod("F{0}_{1}_Stok_Hareket_Baslik Where Izahat IN ('Satış Faturası','Alış Faturası','Alıştan İade','Satıştan İade', 'Stok Giriş Fişi', 'Stok Çıkış Fişi', 'Müstahsil Makbuzu', 'Hal Tipi Alış', 'Hal Tipi Satış')", "BelgeNo");
                     string Ids2 = string.Join("','", gpos.Select(a => Convert.ToString(a.BelgeId).SqlStringFormat()));
@@ -71,7 +73,7 @@ namespace CekirdekLib
                                 {
                                     Id = -1,
                                     Stk_Id = -1,
-                                    Stk_Kodu = p.Barkod.Length == 7 && p.Barkod.Substring(0, 2).Esitse(esitse_trz) ? "TRZ" + barkod.Substring(1, 4) : p.Barkod,
+                                    Stk_Kodu = p.Barkod.Length == 7 && p.Barkod.Substring(0, 2).Esitse(esitse_trz) ? "TRZ" + barkod : p.Barkod,
                                     Stk_Adi = p.UrunAdi,
                                     Durum = true,
                                     SatisFiyati1 = p.Fiyat,
@@ -148,7 +150,7 @@ namespace CekirdekLib
 
                     if (tNakit > 0 || tKredi > 0)
                     {
-                        Tahsilatlar tMod = new Tahsilatlar();
+                        using Tahsilatlar tMod = new Tahsilatlar();
                         sonF_No = Son_Kod("F{0}_{1}_Cari_Hareket_Baslik", "Belge_No");
                         string f_No = sonF_No.Length > 0 ? sonF_No.Get_Yeni_SeriNo() : "DK0000001";
                         int BaId = Sql_Run(new Tab_Cari_Hareket_Baslik
@@ -194,7 +196,7 @@ namespace CekirdekLib
                                         int OtId = Sql_Run(new global::Model.Tab_Cari_Hareket
                                         {
                                             Id = -1,
-                                            Islem = "Nakit",
+                                            Islem = "Visa",
                                             BelgeId = BaId,
                                             Aciklama = "",
                                             BankaId = OttItem.BankaId,
