@@ -145,6 +145,7 @@ namespace Tests
 
             Assert.Equal(new[] { ("E-1", false), ("E-2", false) }, cek.Get_ENPOS_BELGE("Sicil_No='S1'").Select(s => (s.Belge_ID, s.Durum)));
             Assert.Equal(2, cek.GetENPOSHAREKET("Belge_ID='E-1'").Single().Adet);
+            cek.ENPOS_SatislariIceriAl("Sicil_No='S1'", "YOK"); // no device YOK: nothing is imported, the documents wait
             cek.ENPOS_SatislariIceriAl("Sicil_No='S1'", "E1");
             var fatura = cek.Get_Stok_Hareket_Baslik(f.Id, "2026", "where Izahat='Satış Faturası'").Single();
             Assert.Equal(25, fatura.BelgeToplam, 2);
@@ -152,6 +153,12 @@ namespace Tests
             Assert.Equal(fatura.Id, cek.Get_Aktarim_Toplu(f.Id, "2026", new[] { "E-1", "E-2" }.ToList()).Single().LocalBelgeId);
             Assert.Equal((true, fatura.Id), cek.Get_ENPOS_BELGE("Belge_ID='E-1'").Select(s => (s.Durum, s.LocalBelgeId)).Single());
             Assert.Equal(25, cek.Get_Cari_Hareket_Baslik(f.Id, "2026").Single().BelgeToplam);
+            // Unknown scale items (flag 27) get cards coded by their whole five-digit item code.
+            cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Stok_Gramaj (Bayrak) VALUES (27)");
+            EnposBelge("E-3", "2712345", 1, 5);
+            EnposBelge("E-4", "2722345", 1, 5);
+            cek.ENPOS_SatislariIceriAl("Sicil_No='S1'", "E1");
+            Assert.Equal(new[] { "TRZ12345", "TRZ22345" }, cek.Get_Stok_Listesi(f.Id, "2026", "WHERE Barkod IN ('12345', '22345')").Select(s => s.Stk_Kodu));
         }
 
         [Fact]

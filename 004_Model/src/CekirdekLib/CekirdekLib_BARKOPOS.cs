@@ -34,16 +34,16 @@ namespace CekirdekLib
                 .Where(s => s.Iptal == 0).ToList();
             if (Belgeler.Count() > 0)
             {
-                double Nakitler = 0, CC = 0;
                 #region "Sanaldan Fişlerine göre"
                 // Only documents with no local document id are taken, so documents already linked
                 // to an invoice are skipped. One sales invoice is built for each Sicil_No group.
                 foreach (var belge_id in Belgeler.Where(s => s.LocalBelgeId < 1).GroupBy(s => s.Sicil_No))
                 {
+                    double Nakitler = 0, CC = 0;
                     // This runs once per group but gives the same result every time, because it
-                    // depends only on KasaNo. If no device matches, mob is null and the DepoId
-                    // read below throws.
+                    // depends only on KasaNo. If no device matches, the documents stay for a later run.
                     var mob = Get_Aygit_Listesi(FirmaId, "where PosNo='" + (KasaNo ?? "").Replace("'", "''") + "'").FirstOrDefault();
+                    if (mob == null) continue;
                     var cari = Get_Cari(
                             CekirdekLib.FirmaId, CekirdekLib.Donem,
                             "where Id=" + CariId, false).FirstOrDefault();
@@ -110,7 +110,7 @@ namespace CekirdekLib
                                 {
                                     Id = -1,
                                     Stk_Id = -1,
-                                    Stk_Kodu = (mtmsH.Barkod.Length != 7 ? mtmsH.Barkod : Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? "TRZ" + barkod.Substring(1, 4) : mtmsH.Barkod),
+                                    Stk_Kodu = (mtmsH.Barkod.Length != 7 ? mtmsH.Barkod : Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? "TRZ" + barkod : mtmsH.Barkod),
                                     Stk_Adi = mtmsH.Urun_Adi,
                                     Durum = true,
                                     SatisFiyati1 = mtmsH.Fiyat,
@@ -205,9 +205,8 @@ namespace CekirdekLib
                             item.BelgeId = belge.Id;
                             item.Id = Sql_Run(item);
                         }
-                        // Nakitler and CC are set only when the header is saved. If a later
-                        // group's header save fails, the earlier group's values are still held
-                        // here and get booked again.
+                        // Nakitler and CC are set only when the header is saved, so a group whose
+                        // header save fails books no collection.
                         Nakitler = belge_id.Sum(s => s.CASHTOTAL);
                         CC = belge_id.Sum(s => s.CREDITTOTAL);
                         foreach (var item in belge_id.ToList())
@@ -225,7 +224,7 @@ namespace CekirdekLib
                     }
                     if (Nakitler > 0 || CC > 0)
                     {
-                        var aktarim = new Tahsilatlar();
+                        using var aktarim = new Tahsilatlar();
                         // The collection voucher has its own number series, which starts at
                         // "DK0000001" when it is empty.
                         son_belge_no = Son_Kod("F{0}_{1}_Cari_Hareket_Baslik", "Belge_No");
@@ -330,13 +329,11 @@ namespace CekirdekLib
             List<BARKOPOS_Birimler> Degerler = new List<BARKOPOS_Birimler>();
             try
             {
-                // The connection is closed only on the success path. If an exception is thrown,
-                // the connection and reader are not closed here.
-                SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
+                using SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
                 con.Open();
                 string sql = $"SELECT * FROM URUN_BIRIMLER ";
-                SqlCommand komut = new SqlCommand(sql, con);
-                SqlDataReader read = komut.ExecuteReader();
+                using SqlCommand komut = new SqlCommand(sql, con);
+                using SqlDataReader read = komut.ExecuteReader();
                 while (read.Read())
                 {
                     Degerler.Add(new BARKOPOS_Birimler
@@ -363,11 +360,11 @@ namespace CekirdekLib
             List<BARKOPOS_Hareketler> Degerler = new List<BARKOPOS_Hareketler>();
             try
             {
-                SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
+                using SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
                 con.Open();
                 string sql = $"SELECT * FROM URUN_HAREKETLERI";
                 SqlCommand komut = new SqlCommand(sql, con);
-                SqlDataReader read = komut.ExecuteReader();
+                using SqlDataReader read = komut.ExecuteReader();
                 while (read.Read())
                 {
                     Degerler.Add(new BARKOPOS_Hareketler
@@ -427,11 +424,11 @@ namespace CekirdekLib
             List<BARKOPOS_Stoklar> Degerler = new List<BARKOPOS_Stoklar>();
             try
             {
-                SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
+                using SqlConnection con = new SqlConnection(Barkopos_SqlCumle(ip, kadi, sifre, vt));
                 con.Open();
                 string sql = $"SELECT * FROM URUNLER " + Sql;
                 SqlCommand komut = new SqlCommand(sql, con);
-                SqlDataReader read = komut.ExecuteReader();
+                using SqlDataReader read = komut.ExecuteReader();
                 while (read.Read())
                 {
                     Degerler.Add(new BARKOPOS_Stoklar
