@@ -310,6 +310,16 @@ namespace Tests
             zaman.Start();
             var arama = cek._Arama_Ekrani;
             Assert.Equal(("elma", false), (arama._sonuc, arama._aktif));
+
+            // The head office's statement for a period it lacks: no rows, and the failed query is in the error log.
+            string ayar = Path.Combine(Path.GetTempPath().Replace("Temp", "Dornedex Yazilim"), "config.ini"), eski = File.Exists(ayar) ? File.ReadAllText(ayar) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(ayar));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Temp"));
+            File.WriteAllText(ayar, $"[ArkaOfis]\nSunucu=127.0.0.1\nPort={Port}\nVt=TEST\nKullanici=sa\nSifre=eA==\n[Satis_Ekrani]\nTerminalModu=1\n");
+            string donem = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try { Assert.Empty(cek.Rapor_HesapEkstresi(f.Id, donem, "", true)); }
+            finally { if (eski == null) File.Delete(ayar); else File.WriteAllText(ayar, eski); }
+            Assert.Contains($"F{f.Id}_{donem}_", File.ReadAllText(Path.Combine(Application.StartupPath, "Temp", "ERR_" + DateTime.Now.ToString("yyyyMMdd") + ".txt")));
         }
     }
 }

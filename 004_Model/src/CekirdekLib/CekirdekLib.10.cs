@@ -394,7 +394,7 @@ namespace CekirdekLib
             DataTable table = new DataTable();
             try
             {
-                SqlConnection cnn = Uzak_Baglanti();
+                using SqlConnection cnn = Uzak_Baglanti();
                 if (cnn != null && cnn.State == ConnectionState.Open)
                 {
                     SqlCommand mySqlCommand = new SqlCommand(Sql, cnn);
@@ -404,9 +404,9 @@ namespace CekirdekLib
                     cnn.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Hata_Yaz(ex.Message, ex.ToString(), "Uzak_Sql_Tablo_Getir");
             }
             return table;
         }
