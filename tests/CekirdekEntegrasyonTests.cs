@@ -51,7 +51,7 @@ namespace Tests
                 "BELGE (Belge_ID nvarchar(50), Sicil_No nvarchar(20), SERVERCOMPANYID smallint, BELGETARIH datetime, Toplam float, CASHTOTAL float, CREDITTOTAL float, DISCOUNTTOTAL float, CANCELTOTAL float, Iptal int)",
                 "HAREKET (Belge_ID nvarchar(50), Barkod nvarchar(50), Urun_Adi nvarchar(100), Adet float, Fiyat float, Kdv float, Ind_Miktar float, Iptal int, Tarih datetime)",
                 "POS_ETIKET_GRUP (ID int, Grup_Sira int, Grup_Adi nvarchar(20))", "POS_BIRIM (Birim_No int, Birim nvarchar(20), Alt_Birim bit, Kayit_Tarihi datetime, SERVERCOMPANYID int)",
-                "POS_URUN (URUNID int, PLUNO nvarchar(20), Stok_Kodu nvarchar(20), Tart bit, Urun_Adi nvarchar(60), Dep_No int, SERVERCOMPANYID int, Birim nvarchar(20), Birim_No int, Kayit_Tarihi datetime, Toptan_Dep int, Fiyat_No int, Gecerlilik int, Secim_Flags int, Ind_Oran float, Puansiz bit, Promosuz bit)",
+                "POS_URUN (URUNID int, PLUNO nvarchar(20), Stok_Kodu nvarchar(20), Tart bit, Urun_Adi nvarchar(60), Dep_No int, SERVERCOMPANYID int, Birim nvarchar(20), Birim_No int NOT NULL, Kayit_Tarihi datetime, Toptan_Dep int, Fiyat_No int, Gecerlilik int, Secim_Flags int, Ind_Oran float, Puansiz bit, Promosuz bit)",
                 "POS_BARKOD (Barkod nvarchar(50), Birim_No int, Secim_Flags int, SERVERCOMPANYID int, Stok_Kodu nvarchar(20), Kayit_Tarihi datetime, Tart bit)",
                 "POS_URUNFIYAT (SERVERCOMPANYID int, Stok_Kodu nvarchar(20), URUNID int, Sube_No int, Birim_No int, Fiyat_No int, Fiyat float, Toptan_Fiyat float, Kayit_Tarihi datetime)" };
             Host("INTER_BOS", tablolar.Select(t => "DROP TABLE IF EXISTS " + t.Split(' ')[0] + "; CREATE TABLE " + t).ToArray());
@@ -137,10 +137,15 @@ namespace Tests
             cek.ENPOS_SQL_YAZ("UPDATE POS_URUN SET Puansiz = 1", "ugonder");
             var urun = cek.Sql_Tablo_Getir("SELECT U.Stok_Kodu, U.Urun_Adi, U.Birim_No, U.Dep_No, U.Puansiz, B.Barkod, F.Fiyat FROM POS_URUN U INNER JOIN POS_BARKOD B ON B.Stok_Kodu = U.Stok_Kodu INNER JOIN POS_URUNFIYAT F ON F.Stok_Kodu = U.Stok_Kodu", "INTER_BOS");
             Assert.Equal(new object[] { "S_1", "ELMA ÜRÜN ", 1, 1, true, "8690000000011", 12.5 }, urun.Rows.Cast<DataRow>().Single().ItemArray);
+            // A product in a unit the till lacks fails the batch: false, and the till keeps the products it had.
+            cek.Sql_Run(Stok("KAVUN", "8690000000035", 30, "KG"), "I");
+            Assert.False(cek.ENPOS_SQL_YAZ(gonder.POS_URUN, "urun"));
+            Assert.Equal(1, cek.Sql_Tablo_Getir("SELECT * FROM POS_URUN", "INTER_BOS").Rows.Count);
             Assert.Equal(("MEYVE", 1), cek.Get_ENPOS_ETIKET_GRUP("ORDER BY ID").Select(s => (s.Grup_Adi, s.Grup_Sira)).Single());
 
             Assert.Equal(new[] { ("E-1", false), ("E-2", false) }, cek.Get_ENPOS_BELGE("Sicil_No='S1'").Select(s => (s.Belge_ID, s.Durum)));
             Assert.Equal(2, cek.GetENPOSHAREKET("Belge_ID='E-1'").Single().Adet);
+            cek.ENPOS_SatislariIceriAl("Sicil_No='S1'", "YOK"); // no device YOK: nothing is imported, the documents wait
             cek.ENPOS_SatislariIceriAl("Sicil_No='S1'", "E1");
             var fatura = cek.Get_Stok_Hareket_Baslik(f.Id, "2026", "where Izahat='Satış Faturası'").Single();
             Assert.Equal(25, fatura.BelgeToplam, 2);
@@ -148,6 +153,12 @@ namespace Tests
             Assert.Equal(fatura.Id, cek.Get_Aktarim_Toplu(f.Id, "2026", new[] { "E-1", "E-2" }.ToList()).Single().LocalBelgeId);
             Assert.Equal((true, fatura.Id), cek.Get_ENPOS_BELGE("Belge_ID='E-1'").Select(s => (s.Durum, s.LocalBelgeId)).Single());
             Assert.Equal(25, cek.Get_Cari_Hareket_Baslik(f.Id, "2026").Single().BelgeToplam);
+            // Unknown scale items (flag 27) get cards coded by their whole five-digit item code.
+            cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Stok_Gramaj (Bayrak) VALUES (27)");
+            EnposBelge("E-3", "2712345", 1, 5);
+            EnposBelge("E-4", "2722345", 1, 5);
+            cek.ENPOS_SatislariIceriAl("Sicil_No='S1'", "E1");
+            Assert.Equal(new[] { "TRZ12345", "TRZ22345" }, cek.Get_Stok_Listesi(f.Id, "2026", "WHERE Barkod IN ('12345', '22345')").Select(s => s.Stk_Kodu));
         }
 
         [Fact]
@@ -160,7 +171,7 @@ namespace Tests
                 "INSERT INTO URUN_HAREKETLERI (Evrak_Id, Urun_Id, Barkod, Evrak_Miktar, Tarih) VALUES (1, 1, '8690000000011', 4, '2026-01-02')");
             cek.BARKOPOS_SQL_YAZ(new List<Stoklar> { Stok("ELMA", "8690000000011", 12.5), Stok("KAVUN", "8690000000035", 30, "KG") }, "urun", ip, "sa", "x", "BARKOPOS");
             var urunler = cek.Get_BARKOPOS_Stoklar(ip, "sa", "x", "BARKOPOS", "ORDER BY Id");
-            Assert.Equal(new[] { ("ELMA", "ELMA ÜRÜN", 12.5, 1, true), ("8690000000035", "KAVUN ÜRÜN", 30.0, 2, true) }, urunler.Select(s => (s.StokKod, s.UrunAdi, s.Satis_Fiyat, s.Birim_Id, s.Aktif)));
+            Assert.Equal(new[] { ("ELMA", "ELMA ÜRÜN", 12.5, 1, true), ("KAVUN", "KAVUN ÜRÜN", 30.0, 2, true) }, urunler.Select(s => (s.StokKod, s.UrunAdi, s.Satis_Fiyat, s.Birim_Id, s.Aktif)));
             Assert.Equal(new[] { "ADET", "KG" }, cek.Get_BARKOPOS_Birimler(ip, "sa", "x", "BARKOPOS").Select(s => s.BirimAdi));
             Assert.Equal((4.0, new DateTime(2026, 1, 2)), cek.Get_BARKOPOS_Hareketler(ip, "sa", "x", "BARKOPOS").Select(s => (s.Evrak_Miktar, s.Tarih)).Single());
         }
@@ -172,13 +183,17 @@ namespace Tests
             Aygit("K7");
             cek.AsistanStoklariIceriAl(Stok("ARMUT", "8690000000028", 10));
             Assert.Equal(10, cek.Get_Stok_Listesi(f.Id, "2026", "WHERE Barkod='8690000000028'").Single().SatisFiyati1);
+            string yok = PosBelge("K9", "8690000000028", 1, 10); // K9 has no device record: its document waits
             string belge = PosBelge("K7", "8690000000028", 3, 10);
-            cek.AsistanPOS_SatislariIceriAl(new[] { belge });
+            cek.AsistanPOS_SatislariIceriAl(new[] { yok, belge });
             var fatura = cek.Get_Stok_Hareket_Baslik(f.Id, "2026", "where Izahat='Satış Faturası'").Single();
             Assert.Equal(30, fatura.BelgeToplam, 2);
             Assert.Equal(3, cek.Get_Stok_Hareket(f.Id, "2026", "where BelgeId=" + fatura.Id).Single().Miktar);
-            Assert.Equal(fatura.Id, cek.Get_POS_BELGE("where BelgeId='" + belge + "'").Single().LocalBelgeId);
+            Assert.Equal(new[] { -1, fatura.Id }, new[] { yok, belge }.Select(b => cek.Get_POS_BELGE("where BelgeId='" + b + "'").Single().LocalBelgeId));
             Assert.Equal(30, cek.Get_Cari_Hareket_Baslik(f.Id, "2026").Single().BelgeToplam);
+            cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Stok_Gramaj (Bayrak) VALUES (27)");
+            cek.AsistanPOS_SatislariIceriAl(new[] { PosBelge("K7", "2712345", 1, 5), PosBelge("K7", "2722345", 1, 5) });
+            Assert.Equal(new[] { "TRZ12345", "TRZ22345" }, cek.Get_Stok_Listesi(f.Id, "2026", "WHERE Barkod IN ('12345', '22345')").Select(s => s.Stk_Kodu));
         }
 
         [Fact]
@@ -187,7 +202,7 @@ namespace Tests
             var f = Vt.Firma();
             Aygit("K7");
             cek.Sql_Sorgu_Run($"INSERT INTO F{f.Id}_Banka_Kart (Banka_Kodu, Banka_Adi) VALUES ('B1', 'Ziraat'); INSERT INTO F{f.Id}_Banka_Kart (Banka_Kodu, Banka_Adi) VALUES ('B2', 'Vakıf')");
-            var bankalar = cek.Get_Banka_Kasa().Where(s => s.ErpKasaId > 0).Select(s => s.ErpKasaId).ToList();
+            var bankalar = cek.Get_Banka_Kasa().Where(s => s.Banka > 0).Select(s => s.Banka).ToList();
             string belge = PosBelge("K7", "8690000000028", 3, 10, 20);
             // The user types a split over the two banks and presses Tamam: first too much (refused), then within the card amount.
             var splitler = new Queue<string[]>(new[] { new[] { "15", "10" }, new[] { "12", "8" } });
@@ -229,6 +244,8 @@ namespace Tests
             EnposBelge("E-1", "8690000000011", 3, 12.5);
             cek.ENPOS_SatislariIceriAl("", "E1");
             EnposBelge("E-3", "8690000000011", 4, 12.5);
+            // Past 2100 documents on the till (cancelled ones here) their links are still read, so E-1 is not imported again.
+            Host("INTER_BOS", Enumerable.Range(0, 3).Select(k => "INSERT INTO BELGE (Belge_ID, Sicil_No, Toplam, Iptal) VALUES " + string.Join(", ", Enumerable.Range(k * 1000, 1000).Select(i => $"('X{i}', 'S1', 0, 1)"))).ToArray());
             cek.ENPOS_SatislariIceriAl("", "E1");
             var faturalar = cek.Get_Stok_Hareket_Baslik(f.Id, "2026", "where Izahat='Satış Faturası' ORDER BY Id").Select(s => s.Id).ToList();
             Assert.Equal(new[] { 1.0, 2, 3, 4 }, faturalar.Select(id => cek.Get_Stok_Hareket(f.Id, "2026", "where BelgeId=" + id).Single().Miktar));
@@ -293,6 +310,16 @@ namespace Tests
             zaman.Start();
             var arama = cek._Arama_Ekrani;
             Assert.Equal(("elma", false), (arama._sonuc, arama._aktif));
+
+            // The head office's statement for a period it lacks: no rows, and the failed query is in the error log.
+            string ayar = Path.Combine(Path.GetTempPath().Replace("Temp", "Dornedex Yazilim"), "config.ini"), eski = File.Exists(ayar) ? File.ReadAllText(ayar) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(ayar));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Temp"));
+            File.WriteAllText(ayar, $"[ArkaOfis]\nSunucu=127.0.0.1\nPort={Port}\nVt=TEST\nKullanici=sa\nSifre=eA==\n[Satis_Ekrani]\nTerminalModu=1\n");
+            string donem = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try { Assert.Empty(cek.Rapor_HesapEkstresi(f.Id, donem, "", true)); }
+            finally { if (eski == null) File.Delete(ayar); else File.WriteAllText(ayar, eski); }
+            Assert.Contains($"F{f.Id}_{donem}_", File.ReadAllText(Path.Combine(Application.StartupPath, "Temp", "ERR_" + DateTime.Now.ToString("yyyyMMdd") + ".txt")));
         }
     }
 }
