@@ -56,21 +56,24 @@ namespace Tests
             cek.Sql_Run(new GidenFatura { Id = -1, BelgeId = tasinan, FirmaId = f.Id, Donem = "2025", FaturaNo = "E1", Tarih = DateTime.Now }, "I", -1, "");
 
             var donemler = cek.Get_Donem(f.Id);
-            using (var frm = new Devir { FirmaId = f.Id, DonemId = donemler.First(s => s.DonemKodu == "2025").Id })
+            Devir Ac() => new Devir { FirmaId = f.Id, DonemId = donemler.First(s => s.DonemKodu == "2025").Id };
+            void Devret(Devir frm)
             {
                 frm.Show();
                 Alan<DevExpress.XtraEditors.LookUpEdit>(frm, "tHedefDonem").EditValue = donemler.First(s => s.DonemKodu == "2026").Id;
                 Alan<DevExpress.XtraEditors.DateEdit>(frm, "tTarih").DateTime = new DateTime(2025, 12, 15);
                 foreach (var c in new[] { "tBelgeTasi", "tCariDevir", "tStokDevir" }) Alan<DevExpress.XtraEditors.CheckEdit>(frm, c).Checked = true;
                 var w = Alan<System.ComponentModel.BackgroundWorker>(frm, "wBck");
+                frm.bDevret.PerformClick();
+                var son = DateTime.Now.AddSeconds(60);
+                while (w.IsBusy && DateTime.Now < son) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            }
+            using (var frm = Ac())
                 for (int n = 0; n < 2; n++) // a second run replaces the openings
                 {
-                    frm.bDevret.PerformClick();
-                    var son = DateTime.Now.AddSeconds(60);
-                    while (w.IsBusy && DateTime.Now < son) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Devret(frm);
                     Assert.Equal("DEVİR İŞLEMİ TAMAMLANDI", Alan<DevExpress.XtraEditors.LabelControl>(frm, "tIslemBilgisi").Text);
                 }
-            }
             // the dated documents left 2025 for 2026
             Assert.Equal(new[] { "A1" }, cek.Get_Stok_Hareket_Baslik(f.Id, "2025").Select(s => s.BelgeNo));
             Assert.Empty(cek.Get_Stok_Hareket(f.Id, "2025", "WHERE BelgeId=" + tasinan));
@@ -92,6 +95,11 @@ namespace Tests
             Assert.Equal(new[] { "Dönem Devir|G|100", "Evrak Devir|C|40" }, acilis.Select(s => s.Belge_OK1 + "|" + s.GC_Kodu + "|" + s.BelgeToplam));
             Assert.All(acilis, s => Assert.Equal(cari.Id, s.CariId));
             Assert.Equal("Çek", cek.Get_Cari_Hareket(f.Id, "2026", "WHERE BelgeId=" + acilis[1].Id).Single().Islem);
+
+            // a fault inside the transfer (the target lacks a table the stock step reads) is shown when the worker ends
+            cek.Sql_Sorgu_Run("DROP TABLE F" + f.Id + "_2026_Fiyat_Degisim_Hareket");
+            using (var frm = Ac())
+                Assert.Single(Mesajlar(() => Devret(frm)));
         }
 
         [Fact]

@@ -15,10 +15,17 @@ namespace Ayarlar.Ekranlar
         public Devir()
         {
             InitializeComponent();
-            // Worker-thread code in wBck_DoWork reads and writes controls directly, and turning
-            // this check off stops WinForms from throwing when it does.
-            Control.CheckForIllegalCrossThreadCalls = false;
+            ui = System.Threading.SynchronizationContext.Current;
+            // A fault inside wBck_DoWork ends the worker and is shown here, on the form's thread.
+            wBck.RunWorkerCompleted += (s, a) => { if (a.Error != null) Program.Ceki.Ekran_Hata_Mesaji(a.Error.Message, "Hata", DialogResult.OK); };
         }
+
+        // wBck_DoWork runs on the worker's thread, so it reads and writes the controls through Ui,
+        // which runs them on the form's thread; that stays so after the form is closed, and the
+        // transfer then goes on to its end.
+        private System.Threading.SynchronizationContext ui;
+        private T Ui<T>(Func<T> f) { T v = default(T); ui.Send(_ => v = f(), null); return v; }
+        private void Ui(Action a) => ui.Send(_ => a(), null);
 
         /// <summary>
         /// Only the source-period lookup drives anything here. Whenever it changes, the target list
@@ -55,11 +62,11 @@ namespace Ayarlar.Ekranlar
         /// tTarih, then rebuild account openings, then rebuild stock openings. Each step reads from
         /// the source period and writes into the target.
         /// </summary>
-        private async void wBck_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        private void wBck_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // -1 marks an unselected lookup, and the check below rejects it.
-            int KaynakDonem = Uzantilar.ObjectToInt(tKaynakDonem.EditValue, -1);
-            int HedefDonem = Uzantilar.ObjectToInt(tHedefDonem.EditValue, -1);
+            int KaynakDonem = Ui(() => Uzantilar.ObjectToInt(tKaynakDonem.EditValue, -1));
+            int HedefDonem = Ui(() => Uzantilar.ObjectToInt(tHedefDonem.EditValue, -1));
 
             // Both periods must be chosen and must differ. Otherwise only a warning is shown and
             // nothing is written.
@@ -74,12 +81,12 @@ namespace Ayarlar.Ekranlar
                 // A code that does not parse counts as -1.
                 if (Uzantilar.ObjectToInt(kayDonem, -1) < Uzantilar.ObjectToInt(hedDonem, -1))
                 {
-                    if (tBelgeTasi.Checked)
+                    if (Ui(() => tBelgeTasi.Checked))
                     {
                         // The date filter is inclusive: documents dated exactly on tTarih are
                         // moved too.
-                        List<Model.Tab_Stok_Hareket_Baslik> Fatura = Program.Ceki.Get_Stok_Hareket_Baslik(this.FirmaId, kayDonem, "where CONVERT(Date, Belge_Tarihi, 101) >= CONVERT(Date, '" + Uzantilar.SqlTarihFormat(tTarih.DateTime) + "', 101)");
-                        List<Model.Tab_Cari_Hareket_Baslik> Belge = Program.Ceki.Get_Cari_Hareket_Baslik(this.FirmaId, kayDonem, "where CONVERT(Date, Belge_Tarihi, 101) >= CONVERT(Date, '" + Uzantilar.SqlTarihFormat(tTarih.DateTime) + "', 101)", "");
+                        List<Model.Tab_Stok_Hareket_Baslik> Fatura = Program.Ceki.Get_Stok_Hareket_Baslik(this.FirmaId, kayDonem, "where CONVERT(Date, Belge_Tarihi, 101) >= CONVERT(Date, '" + Uzantilar.SqlTarihFormat(Ui(() => tTarih.DateTime)) + "', 101)");
+                        List<Model.Tab_Cari_Hareket_Baslik> Belge = Program.Ceki.Get_Cari_Hareket_Baslik(this.FirmaId, kayDonem, "where CONVERT(Date, Belge_Tarihi, 101) >= CONVERT(Date, '" + Uzantilar.SqlTarihFormat(Ui(() => tTarih.DateTime)) + "', 101)", "");
                         
                         // Each stock header is copied into the target period first. Its lines
                         // follow, and the source copy is deleted last.
@@ -108,9 +115,9 @@ namespace Ayarlar.Ekranlar
                                     Program.Ceki.Sql_Run(eBelge, "U", FirmaId, hedDonem);
                                 }
 
-                                // Any failed line insert leaves the source header and lines
-                                // undeleted. Lines already inserted into the target stay, so the
-                                // document then exists in both periods.
+                                // Any failed line insert (Sql_Run gives -1) leaves the source
+                                // header and lines undeleted and is shown. Lines already inserted
+                                // into the target stay, so the document then exists in both periods.
                                 bool hata = false;
                                 foreach (Model.Tab_Stok_Hareket ih in Hareket)
                                 {
@@ -118,7 +125,7 @@ namespace Ayarlar.Ekranlar
                                     {
                                         ih.Id = -1;
                                         ih.BelgeId = ib.Id;
-                                        Program.Ceki.Sql_Run(ih, "I", FirmaId, hedDonem);
+                                        if (Program.Ceki.Sql_Run(ih, "I", FirmaId, hedDonem) < 0) hata = true;
                                     }
                                     catch { hata = true; }
                                 }
@@ -128,6 +135,8 @@ namespace Ayarlar.Ekranlar
                                                     DELETE F{0}_{1}_Stok_Hareket where BelgeId={2};", this.FirmaId, kayDonem, BelgeId);
                                     Program.Ceki.Sql_Sorgu_Run(Sorgu);
                                 }
+                                else
+                                    Program.Ceki.Ekran_Hata_Mesaji(ib.BelgeNo + " belgesinin satırları hedef döneme aktarılamadı, belge kaynak dönemde bırakıldı!", "Uyarı", DialogResult.OK);
                             }
                         }
                         // Account documents are moved by the same rules as stock documents above,
@@ -148,7 +157,7 @@ namespace Ayarlar.Ekranlar
                                     {
                                         ih.Id = -1;
                                         ih.BelgeId = ib.Id;
-                                        Program.Ceki.Sql_Run(ih, "I", FirmaId, hedDonem);
+                                        if (Program.Ceki.Sql_Run(ih, "I", FirmaId, hedDonem) < 0) hata = true;
                                     }
                                     catch { hata = true; }
                                 }
@@ -158,10 +167,12 @@ namespace Ayarlar.Ekranlar
                                                     DELETE F{0}_{1}_Cari_Hareket where BelgeId={2};", this.FirmaId, kayDonem, BelgeId);
                                     Program.Ceki.Sql_Sorgu_Run(Sorgu);
                                 }
+                                else
+                                    Program.Ceki.Ekran_Hata_Mesaji(ib.BelgeNo + " belgesinin satırları hedef döneme aktarılamadı, belge kaynak dönemde bırakıldı!", "Uyarı", DialogResult.OK);
                             }
                         }
                     }
-                    if (tCariDevir.Checked)
+                    if (Ui(() => tCariDevir.Checked))
                     {
                         // CARİ DEVİRDEN SONRA SİL
                         string Sorgu = @"BEGIN TRANSACTION;
@@ -185,13 +196,16 @@ namespace Ayarlar.Ekranlar
                         // CARİ DEVİRDEN BAŞLA
                         List<Model.Cari_Kart> Cari = Program.Ceki.Get_Cari_Devir_Bakiye(this.FirmaId, kayDonem);
                         // The lower bar is reset for this step and advances once per account card.
-                        this.tProg2.Properties.Maximum = Cari.Count;
-                        this.tProg2.Properties.Minimum = 0;
-                        this.tProg2.Properties.Step = 1;
-                        this.tProg2.EditValue = 0;
+                        Ui(() =>
+                        {
+                            this.tProg2.Properties.Maximum = Cari.Count;
+                            this.tProg2.Properties.Minimum = 0;
+                            this.tProg2.Properties.Step = 1;
+                            this.tProg2.EditValue = 0;
+                        });
                         foreach (Model.Cari_Kart i in Cari)
                         {
-                            this.tIslemBilgisi.Text = i.Adi + " [ " + i.Kodu + " ]";
+                            Ui(() => this.tIslemBilgisi.Text = i.Adi + " [ " + i.Kodu + " ]");
 
                             // Evrak Devir
                             List<Model.Evrak_Devir> evrak = Program.Ceki.Get_Evrak_Devir(this.FirmaId, kayDonem, i.Id);
@@ -231,7 +245,7 @@ namespace Ayarlar.Ekranlar
                                             Izahat = "Dönem Devir",
                                             GC_Kodu = ev.First().GC_Kodu,
                                             Para_Birimi = i.Para_Birimi,
-                                            Belge_Tarihi = this.tTarih.DateTime.Date,
+                                            Belge_Tarihi = Ui(() => this.tTarih.DateTime.Date),
                                             Belge_Duzenleme_Tarihi = System.DateTime.Now,
                                             KullaniciId = 1,
                                             Belge_OK1 = "Evrak Devir",
@@ -282,7 +296,7 @@ namespace Ayarlar.Ekranlar
                                             Izahat = "Dönem Devir",
                                             GC_Kodu = Bakiye < 0 ? "C" : "G",
                                             Para_Birimi = i.Para_Birimi,
-                                            Belge_Tarihi = this.tTarih.DateTime.Date,
+                                            Belge_Tarihi = Ui(() => this.tTarih.DateTime.Date),
                                             Belge_Duzenleme_Tarihi = System.DateTime.Now,
                                             KullaniciId = 1,
                                             Belge_OK1 = "Dönem Devir",
@@ -313,17 +327,17 @@ namespace Ayarlar.Ekranlar
                                 }
                             }
 
-                            this.tProg2.PerformStep();
+                            Ui(() => this.tProg2.PerformStep());
                             // Slows the loop by 100 ms per account card.
                             System.Threading.Thread.Sleep(100);
                         }
-                        this.tProg1.PerformStep();
+                        Ui(() => this.tProg1.PerformStep());
                     }
-                    if (tStokDevir.Checked)
+                    if (Ui(() => tStokDevir.Checked))
                     {
                         // The stock step follows the same pattern: clear earlier 'Devir Fişi'
                         // openings in the target, then rebuild them from the source inventory.
-                        this.tIslemBilgisi.Text = "STOKLAR HAZIRLANIYOR..";
+                        Ui(() => this.tIslemBilgisi.Text = "STOKLAR HAZIRLANIYOR..");
 
                         // STOK DEVİRDEN SONRA SİL
                         string Sorgu = @"BEGIN TRANSACTION;
@@ -343,10 +357,13 @@ namespace Ayarlar.Ekranlar
                         // STOK DEVİR ENVANTERLER
                         List<Model.Stoklar> Stoklar = Program.Ceki.Get_Stok_Kart_Listesi(this.FirmaId, kayDonem);
 
-                        this.tProg2.Properties.Maximum = Stoklar.Count();
-                        this.tProg2.Properties.Minimum = 0;
-                        this.tProg2.Properties.Step = 1;
-                        this.tProg2.EditValue = 0;
+                        Ui(() =>
+                        {
+                            this.tProg2.Properties.Maximum = Stoklar.Count();
+                            this.tProg2.Properties.Minimum = 0;
+                            this.tProg2.Properties.Step = 1;
+                            this.tProg2.EditValue = 0;
+                        });
                         // With no stock cards, no stock documents are written, and the step still
                         // ends with the completion message.
                         if (Stoklar.Count > 0)
@@ -360,7 +377,7 @@ namespace Ayarlar.Ekranlar
 
                             foreach (Model.Stoklar i in Stoklar)
                             {
-                                this.tIslemBilgisi.Text = "STK DEVİR: " + i.Stk_Adi;
+                                Ui(() => this.tIslemBilgisi.Text = "STK DEVİR: " + i.Stk_Adi);
 
                                 // DEPO BAZLI ENVANTER ÇIKARALIM
                                 List<CekirdekLib.Model.Depo_Envanter> depo_envanter = Program.Ceki.Get_DepoEnvanter(FirmaId, kayDonem, "where Id=" + i.Stk_Id.ToString());
@@ -384,10 +401,10 @@ namespace Ayarlar.Ekranlar
                                         if (d.Envanter < 0) NegatifEnvanter.Add(_hareket);
                                     }
                                 }
-                                this.tProg2.PerformStep();
+                                Ui(() => this.tProg2.PerformStep());
                             }
                             
-                            this.tIslemBilgisi.Text = "STOK ENVANTERLERİ KAYDEDİLİYOR..";
+                            Ui(() => this.tIslemBilgisi.Text = "STOK ENVANTERLERİ KAYDEDİLİYOR..");
 
                             // DEPO BAZLI TOPLAM ENVANTERLERİ KAYDEDELİM
                             foreach (System.Linq.IGrouping<int, Model.Tab_Stok_Hareket> DepoBaz in Hareket.GroupBy(s => s.DepoId))
@@ -433,16 +450,16 @@ namespace Ayarlar.Ekranlar
                                             h.Id = Program.Ceki.Sql_Run(h, "I", this.FirmaId, hedDonem);
                                             // The lower bar also steps once per saved line after
                                             // already stepping once per card.
-                                            this.tProg2.PerformStep();
+                                            Ui(() => this.tProg2.PerformStep());
                                         }
                                     }
                                 }
                             }
                             
                             // NEGATİF STOK ENVANTERLERİ DEVİR
-                            if (tStokDurumu.SelectedIndex == 0)
+                            if (Ui(() => tStokDurumu.SelectedIndex) == 0)
                             {
-                                this.tIslemBilgisi.Text = "NEGATİF STOK ENVANTERLERİ KAYDEDİLİYOR..";
+                                Ui(() => this.tIslemBilgisi.Text = "NEGATİF STOK ENVANTERLERİ KAYDEDİLİYOR..");
                                 // Negative stock is grouped the same way as positive stock, one
                                 // header per warehouse and currency, but marked 'C'.
                                 foreach (System.Linq.IGrouping<int, Model.Tab_Stok_Hareket> DepoBaz in NegatifEnvanter.GroupBy(s => s.DepoId))
@@ -491,8 +508,8 @@ namespace Ayarlar.Ekranlar
                                 }
                             }
                         }
-                        this.tProg1.PerformStep();
-                        this.tIslemBilgisi.Text = "DEVİR İŞLEMİ TAMAMLANDI";
+                        Ui(() => this.tProg1.PerformStep());
+                        Ui(() => this.tIslemBilgisi.Text = "DEVİR İŞLEMİ TAMAMLANDI");
                     }
                 }
                 else
