@@ -207,13 +207,16 @@ namespace Tests
             Assert.Empty(cari.Cariler);
             Assert.Equal(new[] { "Aktarılacak cari bilgisi yok!" }, Mesajlar(() => Tikla(cari, "bAktarimiBaslat_Click")));
 
-            cek.Sql_Run(new Cari_Kart { Id = -1, Kodu = "CH.000041", Adi = "Eski", Firma_Unvani = "Eski", Para_Birimi = 1 }, "I", f.Id);
-            cari = (IceriCariAktar)Ekran(new IceriCariAktar(), f.Id, sayfa, "Adi", "Ad", "Unvani", "Unvan");
+            // previewed before the firm is chosen, with a row whose Excel column is not chosen yet
+            cek.Sql_Run(new Cari_Kart { Id = -1, Kodu = "CH.2026000000041", Adi = "Eski", Firma_Unvani = "Eski", Para_Birimi = 1 }, "I", f.Id);
+            cari = (IceriCariAktar)Ekran(new IceriCariAktar(), -1, sayfa, "Adi", "Ad", "Unvani", "Unvan");
             Tikla(cari, "bAlanEkle_Click");
+            cari.Veri.Last().Alan = "Adresi";
             Tikla(cari, "bOnizleme_Click");
+            Alan<DevExpress.XtraEditors.LookUpEdit>(cari, "tFirma").EditValue = f.Id;
             Assert.Equal(new[] { "Ayşe", "Eksik", "Can" }, cari.Cariler.Select(s => s.Adi));
             Mesajlar(() => Tikla(cari, "bAktarimiBaslat_Click"));
-            Assert.Equal(new[] { "CH.000041|Eski", "CH.000042|Ayşe", "CH.000044|Can" }, cek.Get_Cari_Kart(f.Id, "where Id > 2").Select(s => s.Kodu + "|" + s.Adi));
+            Assert.Equal(new[] { "CH.2026000000041|Eski", "CH.2026000000042|Ayşe", "CH.2026000000044|Can" }, cek.Get_Cari_Kart(f.Id, "where Id > 2").Select(s => s.Kodu + "|" + s.Adi));
             Assert.Empty(cek.Get_Cari_Hareket_Baslik(f.Id, "2026"));
         }
 

@@ -58,10 +58,10 @@ namespace Ayarlar
             if (adet > 0)
             {
                 r1 = veri.Substring(0, (veri.Length - adet));
-                int r0 = 0;
-                if (r1 == "") r0 = int.Parse(veri) + 1;
+                long r0 = 0;
+                if (r1 == "") r0 = long.Parse(veri) + 1;
                 else
-                    r0 = int.Parse(veri.Replace(r1, string.Empty)) + 1;
+                    r0 = long.Parse(veri.Replace(r1, string.Empty)) + 1;
                 if (r0.ToString().Length < adet)
                     sonuc = r1 + new string('0', (adet - r0.ToString().Length)) + r0.ToString();
                 else
@@ -132,7 +132,7 @@ namespace Ayarlar
             if (veri != null)
             { 
                 int d = -1;
-                int.TryParse(veri.ToString(), out d);
+                if (!int.TryParse(veri.ToString(), out d)) d = varsayilan;
                 return d; 
             }
             else
@@ -140,7 +140,7 @@ namespace Ayarlar
         }
         public static double ObjectToDouble(this object veri, double varsayilan = 0)
         {
-            if (veri != null && (veri is double || veri is decimal ))
+            if (veri != null && (veri is double || veri is decimal || veri is float || veri is long || veri is int || veri is short || veri is byte))
             {
                 return Convert.ToDouble(veri); 
             }

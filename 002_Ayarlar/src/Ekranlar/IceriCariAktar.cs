@@ -72,7 +72,7 @@ namespace Ayarlar.Ekranlar
 
         private void tDosya_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            OpenFileDialog acDos = new OpenFileDialog();
+            using OpenFileDialog acDos = new OpenFileDialog();
             acDos.Filter = "Excel Dosyası|*.xls;*.xlsx;*.xlsm|Tüm Dosyalar|*.*";
 
             var mDizin = Program.Ceki.RegKullanici("SonDosyaDizini", "Masaüstü", false, "Metin_Ayarlari");
@@ -112,16 +112,11 @@ namespace Ayarlar.Ekranlar
                 // These names must match the strings looked up in bOnizleme_Click. A renamed entry
                 // would never be picked up.
                 string[] AsAlan = { "Kodu", "Adi", "Unvani", "Adresi", "Ok1", "Ok2", "Ok3", "Yetkili", "Telefon", "Fax", "Mobil", "Vd", "Vn", "Bakiye", "Il", "Ilce" };
-                StringBuilder stbAlan = new StringBuilder();
                 // The sheet's column captions become the choices for the Excel column. Those
                 // choices are later used directly as DataTable column names.
+                string[] ExAlan = new string[ozelTablo.Columns.Count];
                 for (int i = 0; i < ozelTablo.Columns.Count; i++)
-                {
-                    if (stbAlan.Length > 0)
-                        stbAlan.Append(";");
-                    stbAlan.Append(ozelTablo.Columns[i].Caption);
-                }
-                string[] ExAlan = stbAlan.ToString().Split(';');
+                    ExAlan[i] = ozelTablo.Columns[i].Caption;
 
                 gAsistanAlan.Items.Clear();
                 gAsistanAlan.Items.AddRange(AsAlan);
@@ -165,6 +160,9 @@ namespace Ayarlar.Ekranlar
                 Cariler.Clear();
 
                 DataTable ozelTablo = Program.Ceki.ExcelVerileriGetir(tDosya.Text, tSayfa.Text);
+                // A mapping row whose field or Excel column is not chosen yet is left out, as an
+                // empty one is.
+                List<VeriModel> Veri = this.Veri.Where(s => !string.IsNullOrEmpty(s.Alan) && !string.IsNullOrEmpty(s.ExcelAlan)).ToList();
                 // This is the highest existing account code for the company, ignoring rows with Id
                 // 1 and 2. It is used only when no mapping row targets "Kodu". The first imported
                 // row continues from this code, and each later row continues from the row before
@@ -222,6 +220,9 @@ namespace Ayarlar.Ekranlar
                 Sys_Firma firma = Program.Ceki.Get_Firma("").FirstOrDefault(s => s.Id == tFirma.EditValue.ObjectToInt(-1));
                 // The period picker defaults to the company's active period.
                 tDonem.EditValue = firma.AktifDonem;
+                // A preview made for no or another company is made again, so its generated codes
+                // continue from this company's last code.
+                if (Cariler.Count > 0) bOnizleme_Click(sender, e);
             }
         }
 

@@ -48,7 +48,7 @@ namespace Ayarlar.Ekranlar
         private void tDosya_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
 
-            OpenFileDialog ofd = new OpenFileDialog();
+            using OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "Excel Dosyası|*.xls;*.xlsx;*.xlsm|Tüm Dosyalar|*.*";
             string SonDosyaDizini = Program.Ceki.RegKullanici("SonDosyaDizini", "Masaüstü", false, "Metin_Ayarlari");
             ofd.InitialDirectory = (SonDosyaDizini == "Masaüstü") ? Environment.GetFolderPath(Environment.SpecialFolder.Desktop) : SonDosyaDizini;
@@ -89,16 +89,10 @@ namespace Ayarlar.Ekranlar
             {
                 DataTable dt = Program.Ceki.ExcelVerileriGetir(tDosya.Text, tSayfa.Text);
                 string[] asistan = new string[] { "Stk_Kodu", "Stk_Adi", "SatisFiyati1", "AlisFiyati", "KdvOrani", "BirimAdi", "Kalan", "Ok1", "Ok2", "Ok3", "Ok4", "Agirlik" };
-                StringBuilder exceldenGelen = new StringBuilder();
+                // Each caption is one entry, as it is the column's name in the rows read later.
+                string[] excel = new string[dt.Columns.Count];
                 for (int i = 0; i < dt.Columns.Count; i++)
-                {
-                    if (exceldenGelen.Length > 0)
-                        exceldenGelen.Append(";");
-                    exceldenGelen.Append(dt.Columns[i].Caption);
-                }
-                // Captions are joined with ';' and split again, so a caption that contains ';'
-                // becomes two entries.
-                string[] excel = exceldenGelen.ToString().Split(';');
+                    excel[i] = dt.Columns[i].Caption;
                 gAsistanAlan.Items.Clear();
                 gAsistanAlan.Items.AddRange(asistan);
                 gExcelAlan.Items.Clear();
@@ -133,6 +127,9 @@ namespace Ayarlar.Ekranlar
             {
                 Stoklar.Clear();
                 DataTable dt = Program.Ceki.ExcelVerileriGetir(tDosya.Text, tSayfa.Text);
+                // A mapping row whose field or Excel column is not chosen yet is left out, as an
+                // empty one is.
+                List<VeriModel> Veri = this.Veri.Where(s => !string.IsNullOrEmpty(s.Alan) && !string.IsNullOrEmpty(s.ExcelAlan)).ToList();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     // The Excel code fills both Stk_Kodu and Barkod. Its length alone picks the
@@ -238,9 +235,9 @@ namespace Ayarlar.Ekranlar
                             stk.Ok1 = stok.Ok1 != "" ? stok.Ok1 : stk.Ok1;
                             stk.Ok2 = stok.Ok2 != "" ? stok.Ok2 : stk.Ok2;
                             // The unit is matched by substring against the defined unit names, and
-                            // the first match wins. When nothing matches, the stored unit becomes
-                            // "ADET".
-                            stk.BirimAdi = (birimler.FirstOrDefault(s => s.BirimAdi.Contains(stok.BirimAdi)) != null) ? birimler.FirstOrDefault(s => s.BirimAdi.Contains(stok.BirimAdi)).BirimAdi : "ADET";
+                            // the first match wins. When nothing matches, or the cell is empty, the
+                            // stored unit becomes "ADET".
+                            stk.BirimAdi = (stok.BirimAdi != "" && birimler.FirstOrDefault(s => s.BirimAdi.Contains(stok.BirimAdi)) != null) ? birimler.FirstOrDefault(s => s.BirimAdi.Contains(stok.BirimAdi)).BirimAdi : "ADET";
                             stk.Para_Birimi = 1;
                             stk.Sf1_ParaBirimi = 1;
                             stk.Sf2_ParaBirimi = 1;
