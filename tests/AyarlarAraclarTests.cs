@@ -232,6 +232,7 @@ namespace Tests
             bool Var(string tablo, string kolon) => Ayarlar.Program.Sql.Get_Tablo(tablo).Any(s => s.KOLON_NAME == kolon);
 
             Assert.Equal("Test Firması", Calistir("SELECT Firma_Adi FROM Sys_Firma WHERE Id = " + f.Id));
+            Assert.Single(Mesajlar(() => Calistir("SELEC 1"))); // a faulty statement's error is shown
             Assert.Empty(Dugme("bAyrac"));
             Assert.Empty(Dugme("bOran"));
 
@@ -244,6 +245,9 @@ namespace Tests
                 cek.Sql_Run(new Tab_Stok_Hareket_Baslik { Id = -1, BelgeNo = iz, Izahat = iz, Cari_Id = 2, GC_Kodu = "G", BelgeToplam = 10, Belge_Tarihi = DateTime.Today, Para_Birimi = 1, Doviz_Kuru = 1, DepoId = 1 }, "I", f.Id, "2026");
             Assert.Equal(new[] { "İşlem Başarılı" }, Dugme("bIadeFatDuzelt"));
             Assert.Equal(new[] { "Satıştan İade", "Alıştan İade", "Alış Faturası" }, cek.Get_Stok_Hareket_Baslik(f.Id, "2026").OrderBy(s => s.Id).Select(s => s.Izahat));
+            int bos = cek.Sql_Run(new Sys_Donem { Id = -1, DonemAdi = "2099", DonemKodu = "2099", FirmaId = f.Id }, "I", -1, ""); // its tables never made
+            Assert.NotEqual("İşlem Başarılı", Assert.Single(Dugme("bIadeFatDuzelt")));
+            cek.Sql_Run(new Sys_Donem { Id = bos }, "D", -1, "");
 
             cek.Sql_Sorgu_Run("DROP VIEW V" + f.Id + "_2026_Stok_Hareket");
             string gorunum = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'V" + f.Id + "_2026_Stok_Hareket' AND COLUMN_NAME = 'GC'";

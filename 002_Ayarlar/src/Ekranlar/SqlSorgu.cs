@@ -79,21 +79,21 @@ namespace Ayarlar.Ekranlar
                         cmd.ExecuteNonQuery();
                     }
                 }
-               
-            }
-            catch (Exception ex) { Program.Ceki.Ekran_Hata_Mesaji(ex.Message, "SqlSorgu/bIdaeFatDuzelt"); }
-            finally
-            {
                 Program.Ceki.Ekran_Hata_Mesaji("İşlem Başarılı", "Tamam");
             }
+            catch (Exception ex) { Program.Ceki.Ekran_Hata_Mesaji(ex.Message, "SqlSorgu/bIdaeFatDuzelt"); }
         }
 
         private void bCalistir_Click(object sender, EventArgs e)
         {
             // ExecuteScalar yields only the first column of the first row, or null when the query
             // returns no rows.
-            SqlCommand cmd = new SqlCommand(tSorgu.Text, Program.Ceki.Baglanti(""));
-            tSorguSonuc.Text = Uzantilar.ObjectToString(cmd.ExecuteScalar());
+            try
+            {
+                SqlCommand cmd = new SqlCommand(tSorgu.Text, Program.Ceki.Baglanti(""));
+                tSorguSonuc.Text = Uzantilar.ObjectToString(cmd.ExecuteScalar());
+            }
+            catch (Exception ex) { Program.Ceki.Ekran_Hata_Mesaji(ex.Message, "Hata"); }
         }
 
         private void bGörünüm_Click(object sender, EventArgs e)
