@@ -190,6 +190,11 @@ namespace Tests
             using (Goster(ekran))
             {
                 var donem = Alan<GridView>(ekran, "gViewDonem");
+                ekran.Veri.Clear(); // an empty firm list: no period is asked for
+                Alan<GridView>(ekran, "gView").RefreshData();
+                Assert.Empty(Yanitla(() => Tikla(ekran, "bDonemEkle_Click"), d => DonemGir(d, "2028")));
+                Assert.Empty(cek.Get_Donem(-1));
+                ekran.VeriGuncelle();
                 Odakla(Alan<GridView>(ekran, "gView"), "Id", f.Id);
                 Assert.Empty(Yanitla(() => Tikla(ekran, "bDonemEkle_Click"), d => DonemGir(d, "2027")));
                 Assert.True(Var($"F{f.Id}_2027_Stok_Hareket_Baslik") && Gorunum($"V{f.Id}_2027_Cari_Hareket"));

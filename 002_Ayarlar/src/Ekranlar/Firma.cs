@@ -109,7 +109,8 @@ namespace Ayarlar.Ekranlar
             int FId = gView.GetFocusedRowCellValue("Id") == null ? -1 : int.Parse(gView.GetFocusedRowCellValue("Id").ToString());
             Donem frm = new Donem();
             frm.FirmaId = FId;
-            if (frm.ShowDialog() == DialogResult.OK)
+            // -1 marks "no focused row"; no period is asked for then.
+            if (FId > 0 && frm.ShowDialog() == DialogResult.OK)
             {
                 // An empty period name skips everything, so no record is inserted without its
                 // tables.

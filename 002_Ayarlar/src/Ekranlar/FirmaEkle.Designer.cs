@@ -528,7 +528,7 @@ namespace Ayarlar.Ekranlar
             this.bEkle,
             this.bSatirSil,
             this.bVarsayilan});
-            this.barManager1.MaxItemId = 3;
+            this.barManager1.MaxItemId = 6;
             // 
             // barDockControlTop
             // 
@@ -593,7 +593,7 @@ namespace Ayarlar.Ekranlar
             // bEkle
             // 
             this.bEkle.Caption = "Ekle";
-            this.bEkle.Id = 0;
+            this.bEkle.Id = 3;
             this.bEkle.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("bEkle.ImageOptions.Image")));
             this.bEkle.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("bEkle.ImageOptions.LargeImage")));
             this.bEkle.Name = "bEkle";
@@ -602,7 +602,7 @@ namespace Ayarlar.Ekranlar
             // bSatirSil
             // 
             this.bSatirSil.Caption = "Sil";
-            this.bSatirSil.Id = 1;
+            this.bSatirSil.Id = 4;
             this.bSatirSil.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("bSatirSil.ImageOptions.Image")));
             this.bSatirSil.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("bSatirSil.ImageOptions.LargeImage")));
             this.bSatirSil.Name = "bSatirSil";
@@ -611,7 +611,7 @@ namespace Ayarlar.Ekranlar
             // bVarsayilan
             // 
             this.bVarsayilan.Caption = "Varsayilan";
-            this.bVarsayilan.Id = 2;
+            this.bVarsayilan.Id = 5;
             this.bVarsayilan.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("bVarsayilan.ImageOptions.Image")));
             this.bVarsayilan.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("bVarsayilan.ImageOptions.LargeImage")));
             this.bVarsayilan.Name = "bVarsayilan";
@@ -896,10 +896,7 @@ namespace Ayarlar.Ekranlar
             this.pSagMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bEkle),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bSatirSil),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bVarsayilan)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3, true)});
             this.pSagMenu.Manager = this.barManager1;
             this.pSagMenu.Name = "pSagMenu";
             // 

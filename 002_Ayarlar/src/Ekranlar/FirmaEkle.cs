@@ -193,9 +193,9 @@ namespace Ayarlar.Ekranlar
                     // Only rows whose series has exactly 3 characters are written. Other rows stay
                     // in the list and keep their current Id.
                     if (item.Seri.Length == 3) item.Id = Program.Ceki.Sql_Run(item, "");
-                    // Clearing the edited flag lets the default series action run after a
-                    // successful save.
-                    item.Duzenlendi = false;
+                    // Clearing the edited flag of a written row lets the default series action run
+                    // after a successful save; an unwritten one stays edited.
+                    if (item.Seri.Length == 3) item.Duzenlendi = false;
                 }
 
 
@@ -298,7 +298,7 @@ namespace Ayarlar.Ekranlar
             {
                 ButtonEdit b = sender as ButtonEdit;
 
-                OpenFileDialog ofd1 = new OpenFileDialog();
+                using OpenFileDialog ofd1 = new OpenFileDialog();
                 ofd1.Filter = "Xslt Şablon Dosyası (*.xslt)|*.xslt";
 
                 if (ofd1.ShowDialog() == DialogResult.OK)
