@@ -56,21 +56,24 @@ namespace Tests
             cek.Sql_Run(new GidenFatura { Id = -1, BelgeId = tasinan, FirmaId = f.Id, Donem = "2025", FaturaNo = "E1", Tarih = DateTime.Now }, "I", -1, "");
 
             var donemler = cek.Get_Donem(f.Id);
-            using (var frm = new Devir { FirmaId = f.Id, DonemId = donemler.First(s => s.DonemKodu == "2025").Id })
+            Devir Ac() => new Devir { FirmaId = f.Id, DonemId = donemler.First(s => s.DonemKodu == "2025").Id };
+            void Devret(Devir frm)
             {
                 frm.Show();
                 Alan<DevExpress.XtraEditors.LookUpEdit>(frm, "tHedefDonem").EditValue = donemler.First(s => s.DonemKodu == "2026").Id;
                 Alan<DevExpress.XtraEditors.DateEdit>(frm, "tTarih").DateTime = new DateTime(2025, 12, 15);
                 foreach (var c in new[] { "tBelgeTasi", "tCariDevir", "tStokDevir" }) Alan<DevExpress.XtraEditors.CheckEdit>(frm, c).Checked = true;
                 var w = Alan<System.ComponentModel.BackgroundWorker>(frm, "wBck");
+                frm.bDevret.PerformClick();
+                var son = DateTime.Now.AddSeconds(60);
+                while (w.IsBusy && DateTime.Now < son) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            }
+            using (var frm = Ac())
                 for (int n = 0; n < 2; n++) // a second run replaces the openings
                 {
-                    frm.bDevret.PerformClick();
-                    var son = DateTime.Now.AddSeconds(60);
-                    while (w.IsBusy && DateTime.Now < son) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Devret(frm);
                     Assert.Equal("DEVİR İŞLEMİ TAMAMLANDI", Alan<DevExpress.XtraEditors.LabelControl>(frm, "tIslemBilgisi").Text);
                 }
-            }
             // the dated documents left 2025 for 2026
             Assert.Equal(new[] { "A1" }, cek.Get_Stok_Hareket_Baslik(f.Id, "2025").Select(s => s.BelgeNo));
             Assert.Empty(cek.Get_Stok_Hareket(f.Id, "2025", "WHERE BelgeId=" + tasinan));
@@ -92,6 +95,11 @@ namespace Tests
             Assert.Equal(new[] { "Dönem Devir|G|100", "Evrak Devir|C|40" }, acilis.Select(s => s.Belge_OK1 + "|" + s.GC_Kodu + "|" + s.BelgeToplam));
             Assert.All(acilis, s => Assert.Equal(cari.Id, s.CariId));
             Assert.Equal("Çek", cek.Get_Cari_Hareket(f.Id, "2026", "WHERE BelgeId=" + acilis[1].Id).Single().Islem);
+
+            // a fault inside the transfer (the target lacks a table the stock step reads) is shown when the worker ends
+            cek.Sql_Sorgu_Run("DROP TABLE F" + f.Id + "_2026_Fiyat_Degisim_Hareket");
+            using (var frm = Ac())
+                Assert.Single(Mesajlar(() => Devret(frm)));
         }
 
         [Fact]
@@ -199,13 +207,16 @@ namespace Tests
             Assert.Empty(cari.Cariler);
             Assert.Equal(new[] { "Aktarılacak cari bilgisi yok!" }, Mesajlar(() => Tikla(cari, "bAktarimiBaslat_Click")));
 
-            cek.Sql_Run(new Cari_Kart { Id = -1, Kodu = "CH.000041", Adi = "Eski", Firma_Unvani = "Eski", Para_Birimi = 1 }, "I", f.Id);
-            cari = (IceriCariAktar)Ekran(new IceriCariAktar(), f.Id, sayfa, "Adi", "Ad", "Unvani", "Unvan");
+            // previewed before the firm is chosen, with a row whose Excel column is not chosen yet
+            cek.Sql_Run(new Cari_Kart { Id = -1, Kodu = "CH.2026000000041", Adi = "Eski", Firma_Unvani = "Eski", Para_Birimi = 1 }, "I", f.Id);
+            cari = (IceriCariAktar)Ekran(new IceriCariAktar(), -1, sayfa, "Adi", "Ad", "Unvani", "Unvan");
             Tikla(cari, "bAlanEkle_Click");
+            cari.Veri.Last().Alan = "Adresi";
             Tikla(cari, "bOnizleme_Click");
+            Alan<DevExpress.XtraEditors.LookUpEdit>(cari, "tFirma").EditValue = f.Id;
             Assert.Equal(new[] { "Ayşe", "Eksik", "Can" }, cari.Cariler.Select(s => s.Adi));
             Mesajlar(() => Tikla(cari, "bAktarimiBaslat_Click"));
-            Assert.Equal(new[] { "CH.000041|Eski", "CH.000042|Ayşe", "CH.000044|Can" }, cek.Get_Cari_Kart(f.Id, "where Id > 2").Select(s => s.Kodu + "|" + s.Adi));
+            Assert.Equal(new[] { "CH.2026000000041|Eski", "CH.2026000000042|Ayşe", "CH.2026000000044|Can" }, cek.Get_Cari_Kart(f.Id, "where Id > 2").Select(s => s.Kodu + "|" + s.Adi));
             Assert.Empty(cek.Get_Cari_Hareket_Baslik(f.Id, "2026"));
         }
 
@@ -221,6 +232,7 @@ namespace Tests
             bool Var(string tablo, string kolon) => Ayarlar.Program.Sql.Get_Tablo(tablo).Any(s => s.KOLON_NAME == kolon);
 
             Assert.Equal("Test Firması", Calistir("SELECT Firma_Adi FROM Sys_Firma WHERE Id = " + f.Id));
+            Assert.Single(Mesajlar(() => Calistir("SELEC 1"))); // a faulty statement's error is shown
             Assert.Empty(Dugme("bAyrac"));
             Assert.Empty(Dugme("bOran"));
 
@@ -233,6 +245,9 @@ namespace Tests
                 cek.Sql_Run(new Tab_Stok_Hareket_Baslik { Id = -1, BelgeNo = iz, Izahat = iz, Cari_Id = 2, GC_Kodu = "G", BelgeToplam = 10, Belge_Tarihi = DateTime.Today, Para_Birimi = 1, Doviz_Kuru = 1, DepoId = 1 }, "I", f.Id, "2026");
             Assert.Equal(new[] { "İşlem Başarılı" }, Dugme("bIadeFatDuzelt"));
             Assert.Equal(new[] { "Satıştan İade", "Alıştan İade", "Alış Faturası" }, cek.Get_Stok_Hareket_Baslik(f.Id, "2026").OrderBy(s => s.Id).Select(s => s.Izahat));
+            int bos = cek.Sql_Run(new Sys_Donem { Id = -1, DonemAdi = "2099", DonemKodu = "2099", FirmaId = f.Id }, "I", -1, ""); // its tables never made
+            Assert.NotEqual("İşlem Başarılı", Assert.Single(Dugme("bIadeFatDuzelt")));
+            cek.Sql_Run(new Sys_Donem { Id = bos }, "D", -1, "");
 
             cek.Sql_Sorgu_Run("DROP VIEW V" + f.Id + "_2026_Stok_Hareket");
             string gorunum = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'V" + f.Id + "_2026_Stok_Hareket' AND COLUMN_NAME = 'GC'";
