@@ -34,7 +34,7 @@ namespace Ayarlar
         public static double KatlarinaYuvarla(this double selfVal, double kriter = 0.1)
         {
             var temp = ((selfVal / kriter) + 1) * kriter;
-            return temp - (selfVal % kriter);
+            return selfVal % kriter == 0 ? selfVal : temp - (selfVal % kriter);
         }
         public static string Get_Yeni_SeriNo(this string veri)
         { 
