@@ -391,7 +391,6 @@ namespace CekirdekLib
                     catch (SqlException hata)
                     {
                         Hata_Yaz(hata.Message, Sql, "ENPOS_BİLGİYAZ");
-                        islemTr.Dispose();
                         baglanti.Close();
                         return false;
                     }
