@@ -26,7 +26,7 @@ namespace PzryeriLib
             try
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                var request = WebRequest.Create(url_kategori) as HttpWebRequest;
+                var request = WebRequest.Create(url_kategori);
                 WebResponse response = request.GetResponse();
 
                 using (var sr = new StreamReader(response.GetResponseStream()))
@@ -81,7 +81,7 @@ namespace PzryeriLib
         {
             string SaticiId = Cfg.Oku("Trendyol_SaticiId", "Pazaryeri");
             string Key = Cfg.Oku("Trendyol_Api_Key", "Pazaryeri").Coz();
-            string Screet = Cfg.Oku("Trendyol_Api_Screet", "Pazaryeri").Coz();
+            string Secret = Cfg.Oku("Trendyol_Api_Screet", "Pazaryeri").Coz();
             string Relay = Cfg.Oku("Trendyol_Relay_Url", "Pazaryeri") is var r && r != "" ? r : "https://api-relay.example/trendyol_api.php";
 
             try
@@ -94,12 +94,11 @@ namespace PzryeriLib
                 {
                     { "url" , string.Format(Url,SaticiId) },
                     { "api_key", Key},
-                    { "api_screet", Screet},
+                    { "api_screet", Secret},
                     { "json",Json }
                 }
                 );
-                    var Sonuc_Json = Encoding.UTF8.GetString(istek_sonuc);
-                    return Sonuc_Json;
+                    return Encoding.UTF8.GetString(istek_sonuc);
                 }
             }
             catch (Exception e)

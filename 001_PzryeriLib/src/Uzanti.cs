@@ -10,15 +10,13 @@ namespace PzryeriLib
         public static string Sifrele(this string veri)
         {
             byte[] encbuff = System.Text.Encoding.ASCII.GetBytes(veri);
-            string return_veri = System.Convert.ToBase64String(encbuff);
-            return return_veri;
+            return System.Convert.ToBase64String(encbuff);
         }
 
         public static string Coz(this string veri)
         {
             byte[] decbuff = System.Convert.FromBase64String(veri);
-            string return_data = System.Text.Encoding.ASCII.GetString(decbuff);
-            return return_data;
+            return System.Text.Encoding.ASCII.GetString(decbuff);
         }
     }
 }
