@@ -240,7 +240,7 @@ namespace ArkaOfisVeriTransfer
                                             ,'{Uzanti.SqlStringFormat(bas.Aciklama)}'
                                             ,'{Uzanti.SqlTarihFormat(bas.Belge_Duzenleme_Tarihi, "en-US")}'
                                             ,'{Uzanti.SqlStringFormat(bas.Izahat)}'
-                                            ,{1}
+                                            ,1
                                             ,{uzakCariBelgeId}
                                             ,'{Uzanti.SqlStringFormat(bas.GC_Kodu)}'
                                             ,{bas.Para_Birimi}
@@ -419,7 +419,7 @@ namespace ArkaOfisVeriTransfer
                                             ,{bas.Para_Birimi}
                                             ,{Uzanti.SqlDecimalFormat(bas.Doviz_Kuru, 8)}
                                             ,'{Uzanti.SqlStringFormat(bas.Izahat)}'
-                                            ,{1}
+                                            ,1
                                             ,'{Uzanti.SqlStringFormat(bas.Oturum)}' );
                                     SET @RETURN_ID1 = SCOPE_IDENTITY();";
 
