@@ -163,9 +163,9 @@ namespace Teknik.Views.Service
                 DataSet SourceSet = Program.Ceki.Get_Servis_Report(Id);
                 // The report path is built as the design folder under the startup directory plus
                 // the form name.
-                string Text = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
-                Text += "\\Servis_Islem";
-                Program.Base.Ekran_Yazici(Text, SourceSet);
+                string dizin = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
+                dizin += "\\Servis_Islem";
+                Program.Base.Ekran_Yazici(dizin, SourceSet);
             }
         }
 
@@ -175,9 +175,9 @@ namespace Teknik.Views.Service
             if (Id > 0)
             {
                 DataSet SourceSet = Program.Ceki.Get_Servis_Report(Id);
-                string Text = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
-                Text += "\\Harici_Servis_Etiket";
-                Program.Base.Ekran_Yazici(Text, SourceSet);
+                string dizin = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
+                dizin += "\\Harici_Servis_Etiket";
+                Program.Base.Ekran_Yazici(dizin, SourceSet);
             }
         }
 
