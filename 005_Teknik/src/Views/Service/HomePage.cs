@@ -41,9 +41,9 @@ namespace Teknik.Views.Service
                 DataSet m = Program.Ceki.Get_Servis_Report(SbelgeId, 1);
                 // The report path is the Dizayn\Teknik_Servis folder under the executable, plus
                 // the design name.
-                string e__1 = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
-                e__1 += "\\Parca_Etiket";
-                Program.Base.Ekran_Yazici(e__1, m);
+                string dizin = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
+                dizin += "\\Parca_Etiket";
+                Program.Base.Ekran_Yazici(dizin, m);
             }
         }
 
@@ -53,9 +53,9 @@ namespace Teknik.Views.Service
             if (SbelgeId > 0)
             {
                 DataSet m = Program.Ceki.Get_Servis_Report(SbelgeId, 0);
-                string e__1 = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
-                e__1 += "\\Servis_Formu";
-                Program.Base.Ekran_Yazici(e__1, m);
+                string dizin = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
+                dizin += "\\Servis_Formu";
+                Program.Base.Ekran_Yazici(dizin, m);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Teknik.Views.Service
             gView.RefreshData();
         }
 
-        private void viewComplateStatus_DoubleClick(object sender, EventArgs e)
+        private void gView_DoubleClick(object sender, EventArgs e)
         {
             int SbelgeId = gView.GetFocusedRowCellValue(colsuccessId) != null ? (int)gView.GetFocusedRowCellValue(colsuccessId) : -1;
             if (SbelgeId > 0) Program.Base.GetSupportPage(SbelgeId);
@@ -147,23 +147,23 @@ namespace Teknik.Views.Service
             if (bId > 0)
             {
                 DataSet m = Program.Ceki.Get_Servis_Report(bId, 0);
-                string e__1 = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
-                e__1 += "\\Servis_Islem";
-                Program.Base.Ekran_Yazici(e__1, m);
+                string dizin = Application.StartupPath + "\\Dizayn\\Teknik_Servis\\";
+                dizin += "\\Servis_Islem";
+                Program.Base.Ekran_Yazici(dizin, m);
             }
         }
 
         private void Islem_Yap_Click(object sender, EventArgs e)
         {
-            // q comes from the grid's list and z from the database, both looked up by this same
+            // satir comes from the grid's list and belge from the database, both looked up by this same
             // Id.
             int Id = gView.GetFocusedRowCellValue("Id") != null ? (int)gView.GetFocusedRowCellValue("Id") : -1;
             if (Id > 0)
             {
                 // The status is written to both the grid row and the stored record, so the new
                 // colour shows at once instead of waiting for the next timer tick.
-                ServiceList q = Veri.FirstOrDefault(s => s.Id == Id);
-                ServisBelge z = Program.Ceki.Get_Servis_Belge("where Id=" + Id.ToString()).FirstOrDefault();
+                ServiceList satir = Veri.FirstOrDefault(s => s.Id == Id);
+                ServisBelge belge = Program.Ceki.Get_Servis_Belge("where Id=" + Id.ToString()).FirstOrDefault();
 
                 string name = (sender as ToolStripMenuItem).Name;
                 // Each handler tests the sender's Name against one menu item, so all five items
@@ -171,32 +171,32 @@ namespace Teknik.Views.Service
                 // tested in gView_RowStyle and in the footer count, or rows lose their colour.
                 if (name.Equals(ParcaBekliyor.Name))
                 {
-                    q.Durum = "Parça Bekliyor";
+                    satir.Durum = "Parça Bekliyor";
                     // Status codes 2 to 6 go with Parça Bekliyor, Garantiye Gönderildi, Harici
                     // Servis, Müşteri Onayı Bekliyor and İşlem Tamamlandı, in that order.
-                    z.DurumId = 2;
+                    belge.DurumId = 2;
                 }
                 if (name.Equals(Garantide.Name))
                 {
-                    q.Durum = "Garantiye Gönderildi";
-                    z.DurumId = 3;
+                    satir.Durum = "Garantiye Gönderildi";
+                    belge.DurumId = 3;
                 }
                 if (name.Equals(HariciServis.Name))
                 {
-                    q.Durum = "Harici Servis";
-                    z.DurumId = 4;
+                    satir.Durum = "Harici Servis";
+                    belge.DurumId = 4;
                 }
                 if (name.Equals(MusteriOnayBekliyor.Name))
                 {
-                    q.Durum = "Müşteri Onayı Bekliyor";
-                    z.DurumId = 5;
+                    satir.Durum = "Müşteri Onayı Bekliyor";
+                    belge.DurumId = 5;
                 }
                 if (name.Equals(IslemTamamlandi.Name))
                 {
-                    q.Durum = "İşlem Tamamlandı";
-                    z.DurumId = 6;
+                    satir.Durum = "İşlem Tamamlandı";
+                    belge.DurumId = 6;
                 }
-                Program.Ceki.Sql_Run(z, "", -1, "");
+                Program.Ceki.Sql_Run(belge, "", -1, "");
                 // Only the focused row is repainted. The whole list is rebuilt from the database
                 // on the next tick anyway.
                 gView.RefreshRow(gView.FocusedRowHandle);
@@ -444,7 +444,7 @@ namespace Teknik.Views.Service
             this.gView.OptionsView.ShowIndicator = false;
             this.gView.RowHeight = 22;
             this.gView.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gView_RowStyle);
-            this.gView.DoubleClick += new System.EventHandler(this.viewComplateStatus_DoubleClick);
+            this.gView.DoubleClick += new System.EventHandler(this.gView_DoubleClick);
             // 
             // colItemDesc
             // 
