@@ -67,15 +67,13 @@ namespace Teknik
         public static string Sifrele(this string veri)
         {
             byte[] item = Encoding.ASCII.GetBytes(veri);
-            string f = Convert.ToBase64String(item);
-            return f;
+            return Convert.ToBase64String(item);
         }
 
         public static string Coz(this string veri)
         {
             byte[] item = Convert.FromBase64String(veri);
-            string f = Encoding.ASCII.GetString(item);
-            return f;
+            return Encoding.ASCII.GetString(item);
         }
 
         public static string Get_Format(this double veri, int ondalik = 2)
