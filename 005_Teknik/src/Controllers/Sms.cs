@@ -37,7 +37,7 @@ namespace Teknik.Controllers
                         </INFO> ", SecurityElement.Escape(UserName), SecurityElement.Escape(UserPass));
             return GetPostData(UserInfoUrl, Xml);
         }
-        public string SendSms(string Text, string Number, string Orgin)
+        public string SendSms(string Text, string Number, string Originator)
         {
             UserName = Settings.Default.SmsKullanici;
             UserPass = Uzantilar.Coz(Settings.Default.SmsSifre);
@@ -60,7 +60,7 @@ namespace Teknik.Controllers
                         <receivers>
                         <receiver>{6}</receiver>
                         </receivers>
-                        </SMS> ", SecurityElement.Escape(UserName), SecurityElement.Escape(UserPass), SecurityElement.Escape(Orgin), Union ? "1" : "", International ? "1" : "", SecurityElement.Escape(Text), SecurityElement.Escape(Number));
+                        </SMS> ", SecurityElement.Escape(UserName), SecurityElement.Escape(UserPass), SecurityElement.Escape(Originator), Union ? "1" : "", International ? "1" : "", SecurityElement.Escape(Text), SecurityElement.Escape(Number));
 
             return GetPostData(SendSmsUrl, Xml);
         }
@@ -79,10 +79,10 @@ namespace Teknik.Controllers
                 using (System.IO.Stream Stre = Wr.GetRequestStream())
                     Stre.Write(bytedata, 0, bytedata.Length);
 
-                using (WebResponse Wrz = Wr.GetResponse())
+                using (WebResponse Response = Wr.GetResponse())
                 {
-                    Console.WriteLine(((HttpWebResponse)Wrz).StatusDescription);
-                    using (StreamReader Strm = new StreamReader(Wrz.GetResponseStream()))
+                    Console.WriteLine(((HttpWebResponse)Response).StatusDescription);
+                    using (StreamReader Strm = new StreamReader(Response.GetResponseStream()))
                         return Strm.ReadToEnd();
                 }
             }
