@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CekirdekLib.Ekranlar;
 using DevExpress.XtraEditors;
 using FastReport;
 using Microsoft.Win32;
@@ -103,15 +102,15 @@ namespace CekirdekLib.Ekranlar
 			Report.RegisterData(Veri);
 			// The saved choices are applied after the default printer and first template, so they
 			// take precedence when they match a listed item.
-			string obj = RegKullanici(SablonDosyasıYolu + "_yazici", "", Update_Data: false, "Yazici_Secimi");
-			string text = RegKullanici(SablonDosyasıYolu + "_sablon", "", Update_Data: false, "Yazici_Secimi");
-			if (obj != null && obj != "")
+			string kayitliYazici = RegKullanici(SablonDosyasıYolu + "_yazici", "", Update_Data: false, "Yazici_Secimi");
+			string kayitliSablon = RegKullanici(SablonDosyasıYolu + "_sablon", "", Update_Data: false, "Yazici_Secimi");
+			if (kayitliYazici != null && kayitliYazici != "")
 			{
-				tYazici.SelectedItem = obj.ToString();
+				tYazici.SelectedItem = kayitliYazici;
 			}
-			if (text != null && text != "")
+			if (kayitliSablon != null && kayitliSablon != "")
 			{
-				tSablon.SelectedItem = text.ToString();
+				tSablon.SelectedItem = kayitliSablon;
 			}
 		}
 
@@ -150,21 +149,21 @@ namespace CekirdekLib.Ekranlar
 				Report.PrintSettings.ShowDialog = false;
 				if (tSayfalar.SelectedIndex == 1)
 				{
-					int num = tBaslar.EditValue.ObjectToInt(-1);
-					int num2 = tBiter.EditValue.ObjectToInt(-1);
-					string text = "";
+					int sayfa = tBaslar.EditValue.ObjectToInt(-1);
+					int sonSayfa = tBiter.EditValue.ObjectToInt(-1);
+					string sayfalar = "";
 					// Expands the range into a page list, so 2 to 5 gives "2,3,4,5". A start above
 					// the end leaves the text empty.
-					while (num <= num2)
+					while (sayfa <= sonSayfa)
 					{
-						if (text.Length > 0)
+						if (sayfalar.Length > 0)
 						{
-							text += ",";
+							sayfalar += ",";
 						}
-						text += num;
-						num++;
+						sayfalar += sayfa;
+						sayfa++;
 					}
-					Report.PrintSettings.PageNumbers = text;
+					Report.PrintSettings.PageNumbers = sayfalar;
 				}
 				Report.Print();
 				// The printer and template choices are saved only after Print returns. A preview
@@ -203,8 +202,8 @@ namespace CekirdekLib.Ekranlar
 		{
 			// The range spinners work only for "Sayfa Aralığı", index 1, which is the index the
 			// print path checks.
-			tBaslar.Enabled = ((tSayfalar.SelectedIndex == 0) ? false : true);
-			tBiter.Enabled = ((tSayfalar.SelectedIndex == 0) ? false : true);
+			tBaslar.Enabled = tSayfalar.SelectedIndex != 0;
+			tBiter.Enabled = tSayfalar.SelectedIndex != 0;
 		}
 
 		private void Yazici_Ekrani_KeyDown(object sender, KeyEventArgs e)
@@ -222,42 +221,42 @@ namespace CekirdekLib.Ekranlar
 
 		public string RegKullanici(string Key, string Default_Data, bool Update_Data, string Dizin = "Yazici_Secimi")
 		{
-			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Dornedex", writable: true);
+			RegistryKey anaAnahtar = Registry.CurrentUser.OpenSubKey("Software\\Dornedex", writable: true);
 			string result = "";
 			// Reading happens only when the parent key already exists; otherwise the result stays
 			// empty unless Update_Data writes.
-			if (registryKey != null)
+			if (anaAnahtar != null)
 			{
 				try
 				{
-					using (RegistryKey registryKey2 = registryKey.CreateSubKey(Dizin))
+					using (RegistryKey anahtar = anaAnahtar.CreateSubKey(Dizin))
 					{
 						// If the value is absent, the call on the null result throws, and the catch
 						// writes Default_Data under that name and returns it.
-						result = registryKey2.GetValue(Key).ToString();
-						registryKey.Flush();
-						registryKey2.Flush();
+						result = anahtar.GetValue(Key).ToString();
+						anaAnahtar.Flush();
+						anahtar.Flush();
 					}
 				}
 				catch
 				{
-					using (RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
-					using (RegistryKey registryKey4 = registryKey3.CreateSubKey(Dizin))
+					using (RegistryKey dornedex = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
+					using (RegistryKey anahtar = dornedex.CreateSubKey(Dizin))
 					{
-						registryKey4.SetValue(Key, Default_Data);
+						anahtar.SetValue(Key, Default_Data);
 					}
 					result = Default_Data;
 				}
-				registryKey.Close();
+				anaAnahtar.Close();
 			}
 			// With Update_Data set, Default_Data is the value to store, not a fallback, and it
 			// becomes the return value.
 			if (Update_Data)
 			{
-				using (RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
-				using (RegistryKey registryKey5 = registryKey3.CreateSubKey(Dizin))
+				using (RegistryKey dornedex = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
+				using (RegistryKey anahtar = dornedex.CreateSubKey(Dizin))
 				{
-					registryKey5.SetValue(Key, Default_Data);
+					anahtar.SetValue(Key, Default_Data);
 				}
 				result = Default_Data;
 			}
