@@ -234,9 +234,9 @@ namespace Tests
                 Assert.Equal("Şube", cek.Get_Depo(f.Id, "where DepoAdi='ŞB'").Single().DepoAdresi);
                 var grid = Alan<DevExpress.XtraGrid.Views.Grid.GridView>("gView");
                 grid.FocusedRowHandle = 0;
-                Assert.Equal(new[] { "Bu depo silinemez.. \nDepoya ait hareketler mevcut!" }, Mesajlar(() => Cagir("fControl_KeyDown", new KeyEventArgs(Keys.Control | Keys.Delete))));
+                Assert.Equal(new[] { "Bu depo silinemez.. \nDepoya ait hareketler mevcut!" }, Mesajlar(() => Cagir("gControl_KeyDown", new KeyEventArgs(Keys.Control | Keys.Delete))));
                 grid.FocusedRowHandle = 1;
-                Assert.Equal(new[] { "Silme İşlemi Başarılı" }, Mesajlar(() => Cagir("fControl_KeyDown", new KeyEventArgs(Keys.Control | Keys.Delete))));
+                Assert.Equal(new[] { "Silme İşlemi Başarılı" }, Mesajlar(() => Cagir("gControl_KeyDown", new KeyEventArgs(Keys.Control | Keys.Delete))));
                 Assert.Equal(new[] { "MERKEZ" }, cek.Get_Depo(f.Id).Select(s => s.DepoAdi));
                 Assert.Single(depo);
             }

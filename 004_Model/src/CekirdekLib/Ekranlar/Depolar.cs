@@ -80,8 +80,8 @@ namespace CekirdekLib.Ekranlar
         {
             if (e.KeyCode == Keys.Insert)
             {
-                bool b = true;
-                int h = -1;
+                bool yeniSatirYok = true;
+                int yeniSatir = -1;
                 int i = 0;
                 foreach (Tab_Depo s in Depo)
                 {
@@ -89,20 +89,20 @@ namespace CekirdekLib.Ekranlar
                     // than adding a second one.
                     if (s.Id == -1)
                     {
-                        b = false;
-                        h = i;
+                        yeniSatirYok = false;
+                        yeniSatir = i;
                     }
                     i++;
                 }
-                if (b)
+                if (yeniSatirYok)
                 {
                     Depo.Add(new Tab_Depo() { Id = -1, DepoAdi = "", DepoAdresi = "" });
                 }
                 // Depo is a plain List, so the grid does not see adds or removals until it is
                 // refreshed.
                 gView.RefreshData();
-                if (h > 0)
-                    gView.FocusedRowHandle = gView.GetRowHandle(h);
+                if (yeniSatir > 0)
+                    gView.FocusedRowHandle = gView.GetRowHandle(yeniSatir);
                 else
                     gView.MoveLast();
             }
@@ -110,7 +110,7 @@ namespace CekirdekLib.Ekranlar
             if (e.KeyCode == Keys.Escape) bKapat.PerformClick();
         }
 
-        private void fControl_KeyDown(object sender, KeyEventArgs e)
+        private void gControl_KeyDown(object sender, KeyEventArgs e)
         {
             // This is the index in Depo, not the visible row, so it stays correct when the grid is
             // sorted.
@@ -119,7 +119,7 @@ namespace CekirdekLib.Ekranlar
             {
                 if (Depo.Count > 0)
                 {
-                    string i = "";
+                    string mesaj = "";
                     try
                     {
                         bool r = false;
@@ -134,19 +134,19 @@ namespace CekirdekLib.Ekranlar
                         if (!r)
                         {
                             CekirdekLib.Cek.Sql_Run(Depo[a], "D", CekirdekLib.FirmaId, "");
-                            i = "Silme İşlemi Başarılı";
+                            mesaj = "Silme İşlemi Başarılı";
                             // The row leaves the list only after the database delete returns, so a
                             // throwing delete keeps it on screen.
                             Depo.RemoveAt(a);
                         }
                         else
-                            i = "Bu depo silinemez.. \nDepoya ait hareketler mevcut!";
+                            mesaj = "Bu depo silinemez.. \nDepoya ait hareketler mevcut!";
                     }
                     catch
                     {
-                        i = "Silme İşlemi Başarısız";
+                        mesaj = "Silme İşlemi Başarısız";
                     }
-                    CekirdekLib.Cek.Ekran_Hata_Mesaji(i, "Bilgi", DialogResult.OK, null);
+                    CekirdekLib.Cek.Ekran_Hata_Mesaji(mesaj, "Bilgi", DialogResult.OK, null);
                     gView.RefreshData();
                 }
             }
@@ -190,7 +190,7 @@ namespace CekirdekLib.Ekranlar
             this.gControl.TabIndex = 41;
             this.gControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gView});
-            this.gControl.KeyDown += new KeyEventHandler(this.fControl_KeyDown);
+            this.gControl.KeyDown += new KeyEventHandler(this.gControl_KeyDown);
             // 
             // gView
             // 
