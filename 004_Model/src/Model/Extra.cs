@@ -463,12 +463,12 @@ namespace Model {
             try {
                 // A non-positive Maliyet counts as 0, which makes the next step fall back to the
                 // purchase price.
-                var maliyet = Maliyet > 0 ? Maliyet * ((KdvOrani / 100) + 1) : 0;
-                var alis = AlisFiyati > 0 ? AlisFiyati * ((KdvOrani / 100) + 1) : 0;
+                var kdvDahilMaliyet = Maliyet > 0 ? Maliyet * ((KdvOrani / 100) + 1) : 0;
+                var kdvDahilAlis = AlisFiyati > 0 ? AlisFiyati * ((KdvOrani / 100) + 1) : 0;
                 // If both Maliyet and AlisFiyati are 0 or negative, tmaliyet is 0. Double division
                 // by 0 does not throw, so KarOrani becomes Infinity or NaN rather than reaching
                 // the catch block.
-                var tmaliyet = maliyet > 0 ? maliyet : alis;
+                var tmaliyet = kdvDahilMaliyet > 0 ? kdvDahilMaliyet : kdvDahilAlis;
                 // Only SatisFiyati1 takes part. Changing SatisFiyati2, SatisFiyati3 or the
                 // discount fields does not recompute KarOrani.
                 KarOrani = ((SatisFiyati1 / tmaliyet) - 1) * 100;
