@@ -1,5 +1,3 @@
-using System.Xml.Serialization;
-
 namespace Model
 {
     /// <summary>
@@ -8,8 +6,8 @@ namespace Model
     /// </summary>
     public class Tab_Stok_Hareket
     {
-        private double fiyat;
-        private double kdvdahilmaliye;
+        private double belgeMaliyet;
+        private double kdvDahilMaliyet;
         private double satisfiyati;
         private double karorani;
 
@@ -40,10 +38,10 @@ namespace Model
         /// </summary>
         public double Belge_Maliyet
         {
-            get => fiyat;
+            get => belgeMaliyet;
             set
             {
-                fiyat = value;
+                belgeMaliyet = value;
                 Hesapla();
             }
         }
@@ -51,8 +49,8 @@ namespace Model
         public double Kdv_Haric_Birim_Fiyati { get; set; }
         public double Kdv_Dahil_Maliyet_Fiyati
         {
-            get { return kdvdahilmaliye; }
-            set { kdvdahilmaliye = value; HesaplaFiyatKarOrani(); }
+            get { return kdvDahilMaliyet; }
+            set { kdvDahilMaliyet = value; HesaplaFiyatKarOrani(); }
         }
         public int DepoId { get; set; }
         public double Birim_Miktar { get; set; }

@@ -1,8 +1,6 @@
 using CekirdekLib.Properties;
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
-using System.Xml.Serialization;
 
 namespace Model
 {
