@@ -273,7 +273,7 @@ namespace CekirdekLib.Ekranlar
 		}
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Yazici_Ekrani));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Yazici_Ekrani));
 			this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
 			this.bYazdir = new DevExpress.XtraEditors.SimpleButton();
 			this.bKapat = new DevExpress.XtraEditors.SimpleButton();
@@ -345,7 +345,7 @@ namespace CekirdekLib.Ekranlar
 			this.bYazdir.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.bYazdir.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
 			this.bYazdir.ImageOptions.ImageToTextIndent = 5;
-			this.bYazdir.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bYazdir.ImageOptions.SvgImage")));
+			this.bYazdir.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bYazdir.ImageOptions.SvgImage")));
 			this.bYazdir.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bYazdir.Location = new System.Drawing.Point(87, 3);
 			this.bYazdir.Name = "bYazdir";
@@ -360,7 +360,7 @@ namespace CekirdekLib.Ekranlar
 			this.bKapat.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.bKapat.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
 			this.bKapat.ImageOptions.ImageToTextIndent = 5;
-			this.bKapat.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bKapat.ImageOptions.SvgImage")));
+			this.bKapat.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bKapat.ImageOptions.SvgImage")));
 			this.bKapat.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bKapat.Location = new System.Drawing.Point(187, 3);
 			this.bKapat.Name = "bKapat";
@@ -558,7 +558,7 @@ namespace CekirdekLib.Ekranlar
 			// bYeniSablon
 			// 
 			this.bYeniSablon.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.bYeniSablon.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bYeniSablon.ImageOptions.SvgImage")));
+			this.bYeniSablon.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bYeniSablon.ImageOptions.SvgImage")));
 			this.bYeniSablon.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bYeniSablon.Location = new System.Drawing.Point(5, 54);
 			this.bYeniSablon.Name = "bYeniSablon";
@@ -570,7 +570,7 @@ namespace CekirdekLib.Ekranlar
 			// bSablonDuzenle
 			// 
 			this.bSablonDuzenle.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.bSablonDuzenle.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bSablonDuzenle.ImageOptions.SvgImage")));
+			this.bSablonDuzenle.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bSablonDuzenle.ImageOptions.SvgImage")));
 			this.bSablonDuzenle.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bSablonDuzenle.Location = new System.Drawing.Point(122, 54);
 			this.bSablonDuzenle.Name = "bSablonDuzenle";
@@ -582,7 +582,7 @@ namespace CekirdekLib.Ekranlar
 			// bOnizleme
 			// 
 			this.bOnizleme.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.bOnizleme.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bOnizleme.ImageOptions.SvgImage")));
+			this.bOnizleme.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bOnizleme.ImageOptions.SvgImage")));
 			this.bOnizleme.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bOnizleme.Location = new System.Drawing.Point(239, 54);
 			this.bOnizleme.Name = "bOnizleme";
@@ -718,8 +718,8 @@ namespace CekirdekLib.Ekranlar
 			this.HelpButton = true;
 			this.helpProvider1.SetHelpString(this, "Yazıcı ve Tasarım ekranı tasarım seçeneklerine sınırsız yazıcı şablonları ekleyeb" +
         "ilir ihtiyacınıza göre çıktı alabilirsiniz..");
-			this.IconOptions.Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("Yazici_Ekrani.IconOptions.Icon")));
-			this.IconOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("Yazici_Ekrani.IconOptions.SvgImage")));
+			this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("Yazici_Ekrani.IconOptions.Icon")));
+			this.IconOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("Yazici_Ekrani.IconOptions.SvgImage")));
 			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
