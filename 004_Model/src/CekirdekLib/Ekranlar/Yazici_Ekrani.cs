@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CekirdekLib.Ekranlar;
 using DevExpress.XtraEditors;
 using FastReport;
 using Microsoft.Win32;
@@ -103,15 +102,15 @@ namespace CekirdekLib.Ekranlar
 			Report.RegisterData(Veri);
 			// The saved choices are applied after the default printer and first template, so they
 			// take precedence when they match a listed item.
-			string obj = RegKullanici(SablonDosyasıYolu + "_yazici", "", Update_Data: false, "Yazici_Secimi");
-			string text = RegKullanici(SablonDosyasıYolu + "_sablon", "", Update_Data: false, "Yazici_Secimi");
-			if (obj != null && obj != "")
+			string kayitliYazici = RegKullanici(SablonDosyasıYolu + "_yazici", "", Update_Data: false, "Yazici_Secimi");
+			string kayitliSablon = RegKullanici(SablonDosyasıYolu + "_sablon", "", Update_Data: false, "Yazici_Secimi");
+			if (kayitliYazici != null && kayitliYazici != "")
 			{
-				tYazici.SelectedItem = obj.ToString();
+				tYazici.SelectedItem = kayitliYazici;
 			}
-			if (text != null && text != "")
+			if (kayitliSablon != null && kayitliSablon != "")
 			{
-				tSablon.SelectedItem = text.ToString();
+				tSablon.SelectedItem = kayitliSablon;
 			}
 		}
 
@@ -150,21 +149,21 @@ namespace CekirdekLib.Ekranlar
 				Report.PrintSettings.ShowDialog = false;
 				if (tSayfalar.SelectedIndex == 1)
 				{
-					int num = tBaslar.EditValue.ObjectToInt(-1);
-					int num2 = tBiter.EditValue.ObjectToInt(-1);
-					string text = "";
+					int sayfa = tBaslar.EditValue.ObjectToInt(-1);
+					int sonSayfa = tBiter.EditValue.ObjectToInt(-1);
+					string sayfalar = "";
 					// Expands the range into a page list, so 2 to 5 gives "2,3,4,5". A start above
 					// the end leaves the text empty.
-					while (num <= num2)
+					while (sayfa <= sonSayfa)
 					{
-						if (text.Length > 0)
+						if (sayfalar.Length > 0)
 						{
-							text += ",";
+							sayfalar += ",";
 						}
-						text += num;
-						num++;
+						sayfalar += sayfa;
+						sayfa++;
 					}
-					Report.PrintSettings.PageNumbers = text;
+					Report.PrintSettings.PageNumbers = sayfalar;
 				}
 				Report.Print();
 				// The printer and template choices are saved only after Print returns. A preview
@@ -203,8 +202,8 @@ namespace CekirdekLib.Ekranlar
 		{
 			// The range spinners work only for "Sayfa Aralığı", index 1, which is the index the
 			// print path checks.
-			tBaslar.Enabled = ((tSayfalar.SelectedIndex == 0) ? false : true);
-			tBiter.Enabled = ((tSayfalar.SelectedIndex == 0) ? false : true);
+			tBaslar.Enabled = tSayfalar.SelectedIndex != 0;
+			tBiter.Enabled = tSayfalar.SelectedIndex != 0;
 		}
 
 		private void Yazici_Ekrani_KeyDown(object sender, KeyEventArgs e)
@@ -222,42 +221,42 @@ namespace CekirdekLib.Ekranlar
 
 		public string RegKullanici(string Key, string Default_Data, bool Update_Data, string Dizin = "Yazici_Secimi")
 		{
-			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Dornedex", writable: true);
+			RegistryKey anaAnahtar = Registry.CurrentUser.OpenSubKey("Software\\Dornedex", writable: true);
 			string result = "";
 			// Reading happens only when the parent key already exists; otherwise the result stays
 			// empty unless Update_Data writes.
-			if (registryKey != null)
+			if (anaAnahtar != null)
 			{
 				try
 				{
-					using (RegistryKey registryKey2 = registryKey.CreateSubKey(Dizin))
+					using (RegistryKey anahtar = anaAnahtar.CreateSubKey(Dizin))
 					{
 						// If the value is absent, the call on the null result throws, and the catch
 						// writes Default_Data under that name and returns it.
-						result = registryKey2.GetValue(Key).ToString();
-						registryKey.Flush();
-						registryKey2.Flush();
+						result = anahtar.GetValue(Key).ToString();
+						anaAnahtar.Flush();
+						anahtar.Flush();
 					}
 				}
 				catch
 				{
-					using (RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
-					using (RegistryKey registryKey4 = registryKey3.CreateSubKey(Dizin))
+					using (RegistryKey dornedex = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
+					using (RegistryKey anahtar = dornedex.CreateSubKey(Dizin))
 					{
-						registryKey4.SetValue(Key, Default_Data);
+						anahtar.SetValue(Key, Default_Data);
 					}
 					result = Default_Data;
 				}
-				registryKey.Close();
+				anaAnahtar.Close();
 			}
 			// With Update_Data set, Default_Data is the value to store, not a fallback, and it
 			// becomes the return value.
 			if (Update_Data)
 			{
-				using (RegistryKey registryKey3 = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
-				using (RegistryKey registryKey5 = registryKey3.CreateSubKey(Dizin))
+				using (RegistryKey dornedex = Registry.CurrentUser.CreateSubKey("Software\\Dornedex"))
+				using (RegistryKey anahtar = dornedex.CreateSubKey(Dizin))
 				{
-					registryKey5.SetValue(Key, Default_Data);
+					anahtar.SetValue(Key, Default_Data);
 				}
 				result = Default_Data;
 			}
@@ -274,7 +273,7 @@ namespace CekirdekLib.Ekranlar
 		}
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Yazici_Ekrani));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Yazici_Ekrani));
 			this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
 			this.bYazdir = new DevExpress.XtraEditors.SimpleButton();
 			this.bKapat = new DevExpress.XtraEditors.SimpleButton();
@@ -346,7 +345,7 @@ namespace CekirdekLib.Ekranlar
 			this.bYazdir.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.bYazdir.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
 			this.bYazdir.ImageOptions.ImageToTextIndent = 5;
-			this.bYazdir.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bYazdir.ImageOptions.SvgImage")));
+			this.bYazdir.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bYazdir.ImageOptions.SvgImage")));
 			this.bYazdir.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bYazdir.Location = new System.Drawing.Point(87, 3);
 			this.bYazdir.Name = "bYazdir";
@@ -361,7 +360,7 @@ namespace CekirdekLib.Ekranlar
 			this.bKapat.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.bKapat.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
 			this.bKapat.ImageOptions.ImageToTextIndent = 5;
-			this.bKapat.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bKapat.ImageOptions.SvgImage")));
+			this.bKapat.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bKapat.ImageOptions.SvgImage")));
 			this.bKapat.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bKapat.Location = new System.Drawing.Point(187, 3);
 			this.bKapat.Name = "bKapat";
@@ -559,7 +558,7 @@ namespace CekirdekLib.Ekranlar
 			// bYeniSablon
 			// 
 			this.bYeniSablon.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.bYeniSablon.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bYeniSablon.ImageOptions.SvgImage")));
+			this.bYeniSablon.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bYeniSablon.ImageOptions.SvgImage")));
 			this.bYeniSablon.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bYeniSablon.Location = new System.Drawing.Point(5, 54);
 			this.bYeniSablon.Name = "bYeniSablon";
@@ -571,7 +570,7 @@ namespace CekirdekLib.Ekranlar
 			// bSablonDuzenle
 			// 
 			this.bSablonDuzenle.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.bSablonDuzenle.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bSablonDuzenle.ImageOptions.SvgImage")));
+			this.bSablonDuzenle.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bSablonDuzenle.ImageOptions.SvgImage")));
 			this.bSablonDuzenle.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bSablonDuzenle.Location = new System.Drawing.Point(122, 54);
 			this.bSablonDuzenle.Name = "bSablonDuzenle";
@@ -583,7 +582,7 @@ namespace CekirdekLib.Ekranlar
 			// bOnizleme
 			// 
 			this.bOnizleme.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.bOnizleme.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("bOnizleme.ImageOptions.SvgImage")));
+			this.bOnizleme.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("bOnizleme.ImageOptions.SvgImage")));
 			this.bOnizleme.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.bOnizleme.Location = new System.Drawing.Point(239, 54);
 			this.bOnizleme.Name = "bOnizleme";
@@ -719,8 +718,8 @@ namespace CekirdekLib.Ekranlar
 			this.HelpButton = true;
 			this.helpProvider1.SetHelpString(this, "Yazıcı ve Tasarım ekranı tasarım seçeneklerine sınırsız yazıcı şablonları ekleyeb" +
         "ilir ihtiyacınıza göre çıktı alabilirsiniz..");
-			this.IconOptions.Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("Yazici_Ekrani.IconOptions.Icon")));
-			this.IconOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(componentResourceManager.GetObject("Yazici_Ekrani.IconOptions.SvgImage")));
+			this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("Yazici_Ekrani.IconOptions.Icon")));
+			this.IconOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("Yazici_Ekrani.IconOptions.SvgImage")));
 			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
