@@ -106,7 +106,7 @@ namespace Ayarlar.Ekranlar
             this.tKaynakDonem.Properties.ValueMember = "Id";
             this.tKaynakDonem.Size = new System.Drawing.Size(99, 22);
             this.tKaynakDonem.TabIndex = 243;
-            this.tKaynakDonem.EditValueChanged += new System.EventHandler(this.Oto_Kaydet);
+            this.tKaynakDonem.EditValueChanged += new System.EventHandler(this.tKaynakDonem_EditValueChanged);
             // 
             // tHedefDonem
             // 

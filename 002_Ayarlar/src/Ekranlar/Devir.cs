@@ -31,7 +31,7 @@ namespace Ayarlar.Ekranlar
         /// Only the source-period lookup drives anything here. Whenever it changes, the target list
         /// is rebuilt without the chosen source, so the same period cannot be picked on both sides.
         /// </summary>
-        private void Oto_Kaydet(object sender, EventArgs e)
+        private void tKaynakDonem_EditValueChanged(object sender, EventArgs e)
         {
             if (sender is DevExpress.XtraEditors.LookUpEdit)
             {
@@ -49,8 +49,7 @@ namespace Ayarlar.Ekranlar
         {
             // The top bar counts only the balance and stock steps. Moving dated documents does not
             // advance it, so with neither box checked its Maximum is 0.
-            int ProgresMax = (tCariDevir.Checked ? 1 : 0) + (tStokDevir.Checked ? 1 : 0);
-            this.tProg1.Properties.Maximum = ProgresMax;
+            this.tProg1.Properties.Maximum = (tCariDevir.Checked ? 1 : 0) + (tStokDevir.Checked ? 1 : 0);
             this.tProg1.Properties.Minimum = 0;
             this.tProg1.Properties.Step = 1;
             this.tProg1.EditValue = 0;
@@ -443,8 +442,7 @@ namespace Ayarlar.Ekranlar
                                     
                                     if (Baslik.Id > 0 )
                                     {
-                                        List<Model.Tab_Stok_Hareket> har2 = ParaBaz.ToList();
-                                        foreach (Model.Tab_Stok_Hareket h in har2)
+                                        foreach (Model.Tab_Stok_Hareket h in ParaBaz)
                                         {
                                             h.BelgeId = Baslik.Id;
                                             h.Id = Program.Ceki.Sql_Run(h, "I", this.FirmaId, hedDonem);
@@ -497,8 +495,7 @@ namespace Ayarlar.Ekranlar
 
                                         if (Baslik.Id > 0)
                                         {
-                                            List<Model.Tab_Stok_Hareket> har2 = ParaBaz.ToList();
-                                            foreach (Model.Tab_Stok_Hareket h in har2)
+                                            foreach (Model.Tab_Stok_Hareket h in ParaBaz)
                                             {
                                                 h.BelgeId = Baslik.Id;
                                                 h.Id = Program.Ceki.Sql_Run(h, "I", this.FirmaId, hedDonem);
