@@ -102,21 +102,21 @@ namespace Ayarlar.Ekranlar
         {
             if (sender is TextEdit)
             {
-                TextEdit Text = sender as TextEdit;
+                TextEdit kutu = sender as TextEdit;
 
-                if (Text.Name.Equals(tKodu.Name)) Veri.Firma_Kodu = Text.Text;
-                if (Text.Name.Equals(tTelefon.Name)) Veri.Telefon = Text.Text;
-                if (Text.Name.Equals(tVergiDairesi.Name)) Veri.Vergi_Dairesi = Text.Text;
-                if (Text.Name.Equals(tVergiNo.Name)) Veri.Vergi_No = Text.Text;
-                if (Text.Name.Equals(tFaks.Name)) Veri.Faks = Text.Text;
-                if (Text.Name.Equals(tPostKodu.Name)) Veri.PostaKodu = Text.Text;
-                if (Text.Name.Equals(tNo.Name)) Veri.BinaNo = Text.Text;
-                if (Text.Name.Equals(tWeb.Name)) Veri.Web = Text.Text;
-                if (Text.Name.Equals(tEposta.Name)) Veri.Eposta = Text.Text;
-                if (Text.Name.Equals(tIl.Name)) Veri.Il = Text.Text;
-                if (Text.Name.Equals(tIlce.Name)) Veri.Ilce = Text.Text;
-                if (Text.Name.Equals(tAdi.Name)) Veri.Adi = Text.Text;
-                if (Text.Name.Equals(tSoyadi.Name)) Veri.Soyadi = Text.Text;
+                if (kutu.Name.Equals(tKodu.Name)) Veri.Firma_Kodu = kutu.Text;
+                if (kutu.Name.Equals(tTelefon.Name)) Veri.Telefon = kutu.Text;
+                if (kutu.Name.Equals(tVergiDairesi.Name)) Veri.Vergi_Dairesi = kutu.Text;
+                if (kutu.Name.Equals(tVergiNo.Name)) Veri.Vergi_No = kutu.Text;
+                if (kutu.Name.Equals(tFaks.Name)) Veri.Faks = kutu.Text;
+                if (kutu.Name.Equals(tPostKodu.Name)) Veri.PostaKodu = kutu.Text;
+                if (kutu.Name.Equals(tNo.Name)) Veri.BinaNo = kutu.Text;
+                if (kutu.Name.Equals(tWeb.Name)) Veri.Web = kutu.Text;
+                if (kutu.Name.Equals(tEposta.Name)) Veri.Eposta = kutu.Text;
+                if (kutu.Name.Equals(tIl.Name)) Veri.Il = kutu.Text;
+                if (kutu.Name.Equals(tIlce.Name)) Veri.Ilce = kutu.Text;
+                if (kutu.Name.Equals(tAdi.Name)) Veri.Adi = kutu.Text;
+                if (kutu.Name.Equals(tSoyadi.Name)) Veri.Soyadi = kutu.Text;
 
 
 
@@ -124,9 +124,9 @@ namespace Ayarlar.Ekranlar
 
             if (sender is MemoEdit)
             {
-                MemoEdit Text = sender as MemoEdit;
-                if (Text.Name.Equals(tUnvani.Name)) Veri.Firma_Adi = Text.Text;
-                if (Text.Name.Equals(tAdres.Name)) Veri.Adresi = Text.Text;
+                MemoEdit kutu = sender as MemoEdit;
+                if (kutu.Name.Equals(tUnvani.Name)) Veri.Firma_Adi = kutu.Text;
+                if (kutu.Name.Equals(tAdres.Name)) Veri.Adresi = kutu.Text;
 
             }
 
@@ -158,8 +158,7 @@ namespace Ayarlar.Ekranlar
                 // only when an existing company is edited.
                 if (Id == -1)
                 {
-                    var Sql = Program.Sql.Set_Firma_Tablosu(Veri.Id);
-                    Program.Sql.Olustur_Tablo(Sql);
+                    Program.Sql.Olustur_Tablo(Program.Sql.Set_Firma_Tablosu(Veri.Id));
                     Program.Sql.Set_Varsayilan_Data(Veri.Id);
                 }
                 else
