@@ -27,8 +27,7 @@ namespace Ayarlar
         }
         public static int GunFarki(this DateTime ilkTarih, DateTime sonTarih)
         {
-            TimeSpan vade = new TimeSpan();
-            vade = ilkTarih - sonTarih;
+            TimeSpan vade = ilkTarih - sonTarih;
             return Math.Abs(vade.Days);
         }
         public static double KatlarinaYuvarla(this double selfVal, double kriter = 0.1)
@@ -40,11 +39,9 @@ namespace Ayarlar
         { 
             char[] charArray = veri.ToCharArray();
             Array.Reverse(charArray);
-            string tersVeri = new string(charArray);
-            var s = tersVeri.ToCharArray();
 
             int adet = 0;
-            foreach (var chr in s)
+            foreach (var chr in charArray)
             {
                 if (int.TryParse(chr.ToString(), out _)) adet++;
                 else
@@ -54,7 +51,6 @@ namespace Ayarlar
             }
             string sonuc = "";
             string r1 = "";
-            string r2 = "1";
             if (adet > 0)
             {
                 r1 = veri.Substring(0, (veri.Length - adet));
@@ -68,14 +64,13 @@ namespace Ayarlar
                     sonuc = r1 + r0.ToString();
             }
             else
-                sonuc = veri + r2;
+                sonuc = veri + "1";
 
             return sonuc;
         }
         public static bool Numaramı(this string metin)
         {
-            float etiket;
-            return float.TryParse(metin, out etiket);
+            return float.TryParse(metin, out _);
         }
         public static string SqlTarihFormat(this DateTime dt)
         {
@@ -101,14 +96,12 @@ namespace Ayarlar
         public static string Sifrele(this string veri)
         {
             byte[] encbuff = System.Text.Encoding.ASCII.GetBytes(veri);
-            string encryptedbase64string = Convert.ToBase64String(encbuff);
-            return encryptedbase64string;
+            return Convert.ToBase64String(encbuff);
         }
         public static string Coz(this string veri)
         {
             byte[] encbuff = Convert.FromBase64String(veri);
-            string ortaledata = System.Text.Encoding.ASCII.GetString(encbuff);
-            return ortaledata;
+            return System.Text.Encoding.ASCII.GetString(encbuff);
         }
         public static string Get_Format(this double veri, int ondalik = 2)
         {
