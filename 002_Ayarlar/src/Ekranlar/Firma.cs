@@ -71,8 +71,7 @@ namespace Ayarlar.Ekranlar
                 tTelefon.Text = d.Telefon;
                 // The period grid is bound to a newly fetched list on every call, so it always
                 // reflects the database after inserts, updates and deletes.
-                List<Model.Sys_Donem> dnm = Program.Ceki.Get_Donem(Id);
-                gControlDonem.DataSource = dnm;
+                gControlDonem.DataSource = Program.Ceki.Get_Donem(Id);
             }
         }
 
