@@ -46,16 +46,6 @@ namespace Ayarlar.Ekranlar
 
         #endregion
 
-        #region Class
-
-        public class VeriModel
-        {
-            public string Alan { get; set; } = "";
-            public string ExcelAlan { get; set; } = "";
-        }
-
-        #endregion
-
         #region Kodlar
 
         public IceriCariAktar()
@@ -236,7 +226,7 @@ namespace Ayarlar.Ekranlar
                     int firma = tFirma.EditValue.ObjectToInt(-1);
                     // This is the period's display text (DonemKodu), not its Id, because it
                     // becomes part of the table names.
-                    string donem = (tDonem.Text);
+                    string donem = tDonem.Text;
                     foreach (Cari_Kart item in Cariler)
                     {
                         // Rows without a name, code or title are skipped silently. The success
