@@ -15,9 +15,9 @@ namespace Ayarlar.Ekranlar
 {
     public partial class FirmaEkle : DevExpress.XtraEditors.XtraForm
     {
-        public global::Model.Sys_Firma Veri;
+        public Model.Sys_Firma Veri;
         public int Id = -1;
-        public List<global::Model.Sys_EFaturaSeri> Veri_Seri = new List<global::Model.Sys_EFaturaSeri>();
+        public List<Model.Sys_EFaturaSeri> Veri_Seri = new List<Model.Sys_EFaturaSeri>();
         private List<int> Sil_Seri = new List<int>();
         public  DevExpress.XtraEditors.SimpleButton bKaydet;
         public  DevExpress.XtraEditors.SimpleButton bKapat;
@@ -60,7 +60,7 @@ namespace Ayarlar.Ekranlar
             else
             {
                 // Id -1 marks an unsaved company, so saving chooses insert.
-                Veri = new global::Model.Sys_Firma { Id = -1, AktifDonem = -1, Firma_Kodu = "", Firma_Adi = "" };
+                Veri = new Model.Sys_Firma { Id = -1, AktifDonem = -1, Firma_Kodu = "", Firma_Adi = "" };
             }
 
             
@@ -297,15 +297,15 @@ namespace Ayarlar.Ekranlar
             {
                 ButtonEdit b = sender as ButtonEdit;
 
-                using OpenFileDialog ofd1 = new OpenFileDialog();
-                ofd1.Filter = "Xslt Şablon Dosyası (*.xslt)|*.xslt";
+                using OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Filter = "Xslt Şablon Dosyası (*.xslt)|*.xslt";
 
-                if (ofd1.ShowDialog() == DialogResult.OK)
+                if (ofd.ShowDialog() == DialogResult.OK)
 
                 {
-                    if (b.Name == bEf.Name) bEf.Text = ofd1.FileName;
-                    if (b.Name == bEar.Name) bEar.Text = ofd1.FileName;
-                    if (b.Name == bEmus.Name) bEmus.Text = ofd1.FileName;
+                    if (b.Name == bEf.Name) bEf.Text = ofd.FileName;
+                    if (b.Name == bEar.Name) bEar.Text = ofd.FileName;
+                    if (b.Name == bEmus.Name) bEmus.Text = ofd.FileName;
 
                 }
             }
