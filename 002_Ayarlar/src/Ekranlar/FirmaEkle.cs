@@ -15,9 +15,9 @@ namespace Ayarlar.Ekranlar
 {
     public partial class FirmaEkle : DevExpress.XtraEditors.XtraForm
     {
-        public global::Model.Sys_Firma Veri;
+        public Model.Sys_Firma Veri;
         public int Id = -1;
-        public List<global::Model.Sys_EFaturaSeri> Veri_Seri = new List<global::Model.Sys_EFaturaSeri>();
+        public List<Model.Sys_EFaturaSeri> Veri_Seri = new List<Model.Sys_EFaturaSeri>();
         private List<int> Sil_Seri = new List<int>();
         public  DevExpress.XtraEditors.SimpleButton bKaydet;
         public  DevExpress.XtraEditors.SimpleButton bKapat;
@@ -60,7 +60,7 @@ namespace Ayarlar.Ekranlar
             else
             {
                 // Id -1 marks an unsaved company, so saving chooses insert.
-                Veri = new global::Model.Sys_Firma { Id = -1, AktifDonem = -1, Firma_Kodu = "", Firma_Adi = "" };
+                Veri = new Model.Sys_Firma { Id = -1, AktifDonem = -1, Firma_Kodu = "", Firma_Adi = "" };
             }
 
             
@@ -102,21 +102,21 @@ namespace Ayarlar.Ekranlar
         {
             if (sender is TextEdit)
             {
-                TextEdit Text = sender as TextEdit;
+                TextEdit kutu = sender as TextEdit;
 
-                if (Text.Name.Equals(tKodu.Name)) Veri.Firma_Kodu = Text.Text;
-                if (Text.Name.Equals(tTelefon.Name)) Veri.Telefon = Text.Text;
-                if (Text.Name.Equals(tVergiDairesi.Name)) Veri.Vergi_Dairesi = Text.Text;
-                if (Text.Name.Equals(tVergiNo.Name)) Veri.Vergi_No = Text.Text;
-                if (Text.Name.Equals(tFaks.Name)) Veri.Faks = Text.Text;
-                if (Text.Name.Equals(tPostKodu.Name)) Veri.PostaKodu = Text.Text;
-                if (Text.Name.Equals(tNo.Name)) Veri.BinaNo = Text.Text;
-                if (Text.Name.Equals(tWeb.Name)) Veri.Web = Text.Text;
-                if (Text.Name.Equals(tEposta.Name)) Veri.Eposta = Text.Text;
-                if (Text.Name.Equals(tIl.Name)) Veri.Il = Text.Text;
-                if (Text.Name.Equals(tIlce.Name)) Veri.Ilce = Text.Text;
-                if (Text.Name.Equals(tAdi.Name)) Veri.Adi = Text.Text;
-                if (Text.Name.Equals(tSoyadi.Name)) Veri.Soyadi = Text.Text;
+                if (kutu.Name.Equals(tKodu.Name)) Veri.Firma_Kodu = kutu.Text;
+                if (kutu.Name.Equals(tTelefon.Name)) Veri.Telefon = kutu.Text;
+                if (kutu.Name.Equals(tVergiDairesi.Name)) Veri.Vergi_Dairesi = kutu.Text;
+                if (kutu.Name.Equals(tVergiNo.Name)) Veri.Vergi_No = kutu.Text;
+                if (kutu.Name.Equals(tFaks.Name)) Veri.Faks = kutu.Text;
+                if (kutu.Name.Equals(tPostKodu.Name)) Veri.PostaKodu = kutu.Text;
+                if (kutu.Name.Equals(tNo.Name)) Veri.BinaNo = kutu.Text;
+                if (kutu.Name.Equals(tWeb.Name)) Veri.Web = kutu.Text;
+                if (kutu.Name.Equals(tEposta.Name)) Veri.Eposta = kutu.Text;
+                if (kutu.Name.Equals(tIl.Name)) Veri.Il = kutu.Text;
+                if (kutu.Name.Equals(tIlce.Name)) Veri.Ilce = kutu.Text;
+                if (kutu.Name.Equals(tAdi.Name)) Veri.Adi = kutu.Text;
+                if (kutu.Name.Equals(tSoyadi.Name)) Veri.Soyadi = kutu.Text;
 
 
 
@@ -124,9 +124,9 @@ namespace Ayarlar.Ekranlar
 
             if (sender is MemoEdit)
             {
-                MemoEdit Text = sender as MemoEdit;
-                if (Text.Name.Equals(tUnvani.Name)) Veri.Firma_Adi = Text.Text;
-                if (Text.Name.Equals(tAdres.Name)) Veri.Adresi = Text.Text;
+                MemoEdit kutu = sender as MemoEdit;
+                if (kutu.Name.Equals(tUnvani.Name)) Veri.Firma_Adi = kutu.Text;
+                if (kutu.Name.Equals(tAdres.Name)) Veri.Adresi = kutu.Text;
 
             }
 
@@ -158,8 +158,7 @@ namespace Ayarlar.Ekranlar
                 // only when an existing company is edited.
                 if (Id == -1)
                 {
-                    var Sql = Program.Sql.Set_Firma_Tablosu(Veri.Id);
-                    Program.Sql.Olustur_Tablo(Sql);
+                    Program.Sql.Olustur_Tablo(Program.Sql.Set_Firma_Tablosu(Veri.Id));
                     Program.Sql.Set_Varsayilan_Data(Veri.Id);
                 }
                 else
@@ -298,15 +297,15 @@ namespace Ayarlar.Ekranlar
             {
                 ButtonEdit b = sender as ButtonEdit;
 
-                using OpenFileDialog ofd1 = new OpenFileDialog();
-                ofd1.Filter = "Xslt Şablon Dosyası (*.xslt)|*.xslt";
+                using OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Filter = "Xslt Şablon Dosyası (*.xslt)|*.xslt";
 
-                if (ofd1.ShowDialog() == DialogResult.OK)
+                if (ofd.ShowDialog() == DialogResult.OK)
 
                 {
-                    if (b.Name == bEf.Name) bEf.Text = ofd1.FileName;
-                    if (b.Name == bEar.Name) bEar.Text = ofd1.FileName;
-                    if (b.Name == bEmus.Name) bEmus.Text = ofd1.FileName;
+                    if (b.Name == bEf.Name) bEf.Text = ofd.FileName;
+                    if (b.Name == bEar.Name) bEar.Text = ofd.FileName;
+                    if (b.Name == bEmus.Name) bEmus.Text = ofd.FileName;
 
                 }
             }
