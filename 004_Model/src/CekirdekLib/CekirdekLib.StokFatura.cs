@@ -285,7 +285,6 @@ namespace CekirdekLib
             List<Tab_Stok_Hareket> Stoklar = new List<Tab_Stok_Hareket>();
             foreach (int IdBr in Istek.BirimId)
             {
-                var Tar = Istek.Tarih;
                 var Liste = Get_Fatura_Stok_Listesi(FirmaId, "where Id=" + IdBr.ToString()).FirstOrDefault();
                 if (Liste != null)
                 {
@@ -358,58 +357,42 @@ namespace CekirdekLib
                 {
                     double kdv = 0;
                     double birimfiyat = 0;
-                    double isk1yuzde = 0;
-                    double isk2yuzde = 0;
-                    double isk3yuzde = 0;
-                    double isk4yuzde = 0;
-                    double altIskYuzde = 0;
                     double ara = 0;
-                    double miktarx = ch.Birim_Miktar == 0 ? 1 : ch.Miktar / ch.Birim_Miktar;
+                    double miktarOrani = ch.Birim_Miktar == 0 ? 1 : ch.Miktar / ch.Birim_Miktar;
                     if (ch.Stk_Id != -1)
                     {
                         kdv = ch.KdvOrani / 100 + 1;
                         birimfiyat = ch.Kdv_Haric_Birim_Fiyati;
                         ara = birimfiyat * ch.Miktar;
-                        isk1yuzde = ch.Isk1 / 100 + 1;
-                        isk2yuzde = ch.Isk2 / 100 + 1;
-                        isk3yuzde = ch.Isk3 / 100 + 1;
-                        isk4yuzde = ch.Isk4 / 100 + 1;
-                        altIskYuzde = ch.Alt_Isk / 100 + 1;
-                        double son1111 = 0;
-                        double son2222 = 0;
-                        double son3333 = 0;
-                        double son4444 = 0;
-                        double alt11 = 0;
+                        double satirIndirim = 0;
+                        double altIndirim = 0;
 
-                        if (!(isk1yuzde == 0)) son1111 = isk1yuzde * ara - ara;
-                        if (!(isk2yuzde == 0)) son2222 = isk2yuzde * ara - ara;
-                        if (!(altIskYuzde == 0)) son3333 = altIskYuzde * ara - ara;
-                        if (ara > son4444)
+                        if (ara > satirIndirim)
                         {
-                            double k1 = ara - son4444; son4444 = son4444 + k1 / 100 * ch.Isk1;
+                            double kalan = ara - satirIndirim; satirIndirim = satirIndirim + kalan / 100 * ch.Isk1;
                         }
-                        if (ara > son4444)
+                        if (ara > satirIndirim)
                         {
-                            double k2 = ara - son4444; son4444 = son4444 + k2 / 100 * ch.Isk2;
+                            double kalan = ara - satirIndirim; satirIndirim = satirIndirim + kalan / 100 * ch.Isk2;
                         }
-                        if (ara > son4444)
+                        if (ara > satirIndirim)
                         {
-                            double k3 = ara - son4444; son4444 = son4444 + k3 / 100 * ch.Isk3;
+                            double kalan = ara - satirIndirim; satirIndirim = satirIndirim + kalan / 100 * ch.Isk3;
                         }
-                        if (ara > son4444)
+                        if (ara > satirIndirim)
                         {
-                            double k4 = ara - son4444; son4444 = son4444 + k4 / 100 * ch.Isk4;
+                            double kalan = ara - satirIndirim; satirIndirim = satirIndirim + kalan / 100 * ch.Isk4;
                         }
-                        if (ara > son4444)
+                        if (ara > satirIndirim)
                         {
-                            double k5 = ara - son4444; alt11 = k5 / 100 * ch.Alt_Isk;
+                            double kalan = ara - satirIndirim; altIndirim = kalan / 100 * ch.Alt_Isk;
                         }
-                        if (!KdvDahil) faturaToplam.TopSatirIndirim += son4444;
-                        else faturaToplam.TopSatirIndirim += son4444 * kdv;
-                        if (!KdvDahil) faturaToplam.TopAltIndirim += alt11;
-                        else faturaToplam.TopAltIndirim += alt11 * kdv;
+                        if (!KdvDahil) faturaToplam.TopSatirIndirim += satirIndirim;
+                        else faturaToplam.TopSatirIndirim += satirIndirim * kdv;
+                        if (!KdvDahil) faturaToplam.TopAltIndirim += altIndirim;
+                        else faturaToplam.TopAltIndirim += altIndirim * kdv;
 
-                        ch.Belge_Maliyet = (birimfiyat - (ch.Miktar == 0 ? 0 : (son4444 + alt11) / ch.Miktar)) * miktarx;
+                        ch.Belge_Maliyet = (birimfiyat - (ch.Miktar == 0 ? 0 : (satirIndirim + altIndirim) / ch.Miktar)) * miktarOrani;
                         if (!KdvDahil)
                         {
                             faturaToplam.TopAra += ch.Belge_Maliyet * ch.Birim_Miktar;
@@ -420,14 +403,14 @@ namespace CekirdekLib
                             faturaToplam.TopAra += ch.Belge_Maliyet * kdv * ch.Birim_Miktar;
                             faturaToplam.TopTutar += birimfiyat * kdv * ch.Miktar;
                         }
-                        var x = ch.Belge_Maliyet * ch.Birim_Miktar * kdv - ch.Belge_Maliyet * ch.Birim_Miktar;
-                        var xx = x * (ch.KdvTevkifOrani / 10);
-                        var xxx = ch.Belge_Maliyet * ch.Birim_Miktar * kdv - xx;
+                        var kdvTutari = ch.Belge_Maliyet * ch.Birim_Miktar * kdv - ch.Belge_Maliyet * ch.Birim_Miktar;
+                        var tevkifat = kdvTutari * (ch.KdvTevkifOrani / 10);
+                        var odenecekTutar = ch.Belge_Maliyet * ch.Birim_Miktar * kdv - tevkifat;
                         ch.HammaliyeTutar = ch.HammaliyeMiktar * ch.HammaliyeBirimFiyati;
-                        faturaToplam.TopKdv += x;
-                        faturaToplam.TopTevkifat += xx;
-                        faturaToplam.TopKesinti += (xxx / 100) * stopaj;
-                        faturaToplam.TopGenel += (xxx) - ((xxx / 100) * stopaj);
+                        faturaToplam.TopKdv += kdvTutari;
+                        faturaToplam.TopTevkifat += tevkifat;
+                        faturaToplam.TopKesinti += (odenecekTutar / 100) * stopaj;
+                        faturaToplam.TopGenel += odenecekTutar - ((odenecekTutar / 100) * stopaj);
                         faturaToplam.TopHammaliye += (ch.HammaliyeTutar);
 
                     }

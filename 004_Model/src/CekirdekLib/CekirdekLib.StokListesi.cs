@@ -24,14 +24,14 @@ namespace CekirdekLib
         #region Sql_Listeleme
         public Sys_Doviz_Kuru Get_Sql_Doviz_Kuru(int Para_Birimi, string TarihFormat)
         {
-            Sys_Doviz_Kuru Get = null;
+            Sys_Doviz_Kuru kur = null;
             try
             {
                 string sql = string.Format("select * from Sys_Doviz_Kuru where Para_Birimi = {0} and Convert(date, Tarih, 101) = Convert(date, '{1}', 101)", Para_Birimi, TarihFormat);
                 DataTable dt = Sql_Tablo_Getir(sql);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    Get = new Sys_Doviz_Kuru
+                    kur = new Sys_Doviz_Kuru
                     {
                         Id = dt.Rows[i]["Id"].ObjectToInt(),
                         Para_Birimi = dt.Rows[i]["Para_Birimi"].ObjectToInt(),
@@ -44,7 +44,7 @@ namespace CekirdekLib
             {
                 Hata_Yaz(E.Message, E.ToString(), "CekirdekLib // Get_Sql_Doviz_Kuru");
             }
-            return Get;
+            return kur;
         }
         public List<Tab_Personel> Get_Personel(int FirmaId, string Sql = "")
         {

@@ -195,12 +195,12 @@ namespace CekirdekLib
             try
             {
                 // BABM00000002 BABM00000003 BABM00000004 BABM00000005 gibi hareket Id olarak id üretmek için aşağıdaki foo kullandım.
-                var x = $"SELECT MAX({Sutun_Adi}) BelgeNo\r\n                                " +
+                var sorgu = $"SELECT MAX({Sutun_Adi}) BelgeNo\r\n                                " +
                                 $"FROM {Tablo_Adi} {Sql_Sorgu} " +
                                 $"group by LEFT({Sutun_Adi}, (CASE PATINDEX('%[0-9]%', {Sutun_Adi}) WHEN 0 THEN " +
                                 $" LEN({Sutun_Adi}) ELSE(PATINDEX('%[0-9]%', {Sutun_Adi}) - 1) END))";
 
-                DataTable dt = Sql_Tablo_Getir(x);
+                DataTable dt = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     _Belgeno.Add(new Belge_Seri
@@ -251,7 +251,7 @@ namespace CekirdekLib
         {
             IEnumerable<MaliyetTablo> gelenler = Veri.Where(s => s.GcKodu.Equals("G") && !s.Islem.Esitse("Satıştan İade"));
             double gidenler = Veri.Where(s => s.GcKodu.Equals("C") && !s.Islem.Esitse("Alıştan İade")).Sum(s => s.Miktar);
-            double iade = 0;
+            double karsilanan = 0;
 
             IEnumerable<MaliyetTablo> Iade = Veri.Where(s => s.Islem.Equals("Satıştan İade"));
 
@@ -268,72 +268,62 @@ namespace CekirdekLib
             {
                 List<double> fifoMaliyetListesi = new List<double>();
                 double fifoSaymaHelper = 0;
-                int count = 0;
 
                 foreach (MaliyetTablo item in gelenler.OrderBy(s => s.Tarih))
                 {
-                    if (gidenler - iade > 0)
+                    if (gidenler - karsilanan > 0)
                     {
-                        double belgeninTutari = item.Miktar - (gidenler - iade);
+                        double kalanMiktar = item.Miktar - (gidenler - karsilanan);
 
-                        if (belgeninTutari > 0)
+                        if (kalanMiktar > 0)
                         {
-                            iade = gidenler;
-                            fifoSaymaHelper += belgeninTutari;
-                            fifoMaliyetListesi.Add(belgeninTutari * item.Maliyet);
+                            karsilanan = gidenler;
+                            fifoSaymaHelper += kalanMiktar;
+                            fifoMaliyetListesi.Add(kalanMiktar * item.Maliyet);
                         }
                         else
-                            iade += item.Miktar;
+                            karsilanan += item.Miktar;
                     }
                     else
                     {
                         fifoMaliyetListesi.Add(item.Maliyet * item.Miktar);
                         fifoSaymaHelper += item.Miktar;
                     }
-                    count++;
                 }
 
-                var maliyet = fifoMaliyetListesi.Count > 0 ? fifoMaliyetListesi.Sum(s => s) / fifoSaymaHelper : 0;
-
-                return maliyet;
+                return fifoMaliyetListesi.Count > 0 ? fifoMaliyetListesi.Sum(s => s) / fifoSaymaHelper : 0;
             }
             else if (HesaplamaSekli.Equals("Lifo"))
             {
                 List<double> lifoMaliyetListesi = new List<double>();
                 double lifoSayaHelper = 0;
-                int count = 0;
 
                 foreach (MaliyetTablo item in gelenler.OrderByDescending(s => s.Tarih))
                 {
-                    if (gidenler - iade > 0)
+                    if (gidenler - karsilanan > 0)
                     {
-                        var belgeninTutari = item.Miktar - (gidenler - iade);
-                        if (belgeninTutari > 0)
+                        var kalanMiktar = item.Miktar - (gidenler - karsilanan);
+                        if (kalanMiktar > 0)
                         {
-                            iade = gidenler;
-                            lifoSayaHelper += belgeninTutari;
-                            lifoMaliyetListesi.Add(belgeninTutari * item.Maliyet);
+                            karsilanan = gidenler;
+                            lifoSayaHelper += kalanMiktar;
+                            lifoMaliyetListesi.Add(kalanMiktar * item.Maliyet);
                         }
                         else
-                            iade += item.Miktar;
+                            karsilanan += item.Miktar;
                     }
                     else
                     {
                         lifoMaliyetListesi.Add(item.Maliyet * item.Miktar);
                         lifoSayaHelper += item.Miktar;
                     }
-                    count++;
                 }
 
-                var maliyet = lifoMaliyetListesi.Count > 0 ? lifoMaliyetListesi.Sum(s => s) / lifoSayaHelper : 0;
-
-                return maliyet;
+                return lifoMaliyetListesi.Count > 0 ? lifoMaliyetListesi.Sum(s => s) / lifoSayaHelper : 0;
             }
             else if (HesaplamaSekli.Equals("Orta"))
             {
-                var maliyet = gelenler.Sum(s => s.Miktar) != 0 ? gelenler.Sum(s => s.Maliyet * s.Miktar) / gelenler.Sum(s => s.Miktar) : 0;
-
-                return maliyet;
+                return gelenler.Sum(s => s.Miktar) != 0 ? gelenler.Sum(s => s.Maliyet * s.Miktar) / gelenler.Sum(s => s.Miktar) : 0;
             }
 
             return 0;
@@ -348,9 +338,9 @@ namespace CekirdekLib
 
             try
             {
-                var x = $"SELECT * FROM Sys_EFaturaSeri WHERE FirmaId={FirmaId} {AndSql}";
+                var sorgu = $"SELECT * FROM Sys_EFaturaSeri WHERE FirmaId={FirmaId} {AndSql}";
 
-                DataTable dt = Sql_Tablo_Getir(x);
+                DataTable dt = Sql_Tablo_Getir(sorgu);
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
