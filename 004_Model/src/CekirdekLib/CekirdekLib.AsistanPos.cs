@@ -335,19 +335,19 @@ namespace CekirdekLib
             var BellekTablo = new List<VeriTransfer>();
             try
             {
-                string cT = string.Format("SELECT * FROM F{0}_Veri_Transfer {1}", firmId, Sql);
-                var Cayi = Sql_Tablo_Getir(cT);
-                for (int i = 0; i < Cayi.Rows.Count; i++)
+                string sorgu = string.Format("SELECT * FROM F{0}_Veri_Transfer {1}", firmId, Sql);
+                var dt = Sql_Tablo_Getir(sorgu);
+                for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     BellekTablo.Add(new VeriTransfer
                     {
-                        Id = Cayi.Rows[i]["Id"].ObjectToInt(-1),
-                        ST_BelgeId = Cayi.Rows[i]["ST_BelgeId"].ObjectToInt(-1),
-                        Uzak_ST_BelgeId = Cayi.Rows[i]["Uzak_ST_BelgeId"].ObjectToInt(-1),
-                        CH_BelgeId = Cayi.Rows[i]["CH_BelgeId"].ObjectToInt(-1),
-                        Uzak_CH_BelgeId = Cayi.Rows[i]["Uzak_CH_BelgeId"].ObjectToInt(-1),
-                        KH_BelgeId = Cayi.Rows[i]["KH_BelgeId"].ObjectToInt(-1),
-                        Uzak_KH_BelgeId = Cayi.Rows[i]["Uzak_KH_BelgeId"].ObjectToInt(-1)
+                        Id = dt.Rows[i]["Id"].ObjectToInt(-1),
+                        ST_BelgeId = dt.Rows[i]["ST_BelgeId"].ObjectToInt(-1),
+                        Uzak_ST_BelgeId = dt.Rows[i]["Uzak_ST_BelgeId"].ObjectToInt(-1),
+                        CH_BelgeId = dt.Rows[i]["CH_BelgeId"].ObjectToInt(-1),
+                        Uzak_CH_BelgeId = dt.Rows[i]["Uzak_CH_BelgeId"].ObjectToInt(-1),
+                        KH_BelgeId = dt.Rows[i]["KH_BelgeId"].ObjectToInt(-1),
+                        Uzak_KH_BelgeId = dt.Rows[i]["Uzak_KH_BelgeId"].ObjectToInt(-1)
                     });
                 }
             }
@@ -363,19 +363,19 @@ namespace CekirdekLib
             var BellekTablo = new List<TRANSFER_VERI>();
             try
             {
-                string cT = string.Format("SELECT A.Id, 'Fatura' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, A.Cari_BelgeId\r\n                                FROM F{0}_{1}_Stok_Hareket_Baslik A\r\n                                INNER JOIN F{2}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )                               \r\n                                UNION ALL\r\n                                SELECT A.Id, 'Cari' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, -1 Cari_BelgeId\r\n                                FROM F{3}_{4}_Cari_Hareket_Baslik A\r\n                                INNER JOIN F{5}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )", firmId, dnm, firmId, firmId, dnm, firmId);
-                var Cayi = Sql_Tablo_Getir(cT);
-                for (int i = 0; i < Cayi.Rows.Count; i++)
+                string sorgu = string.Format("SELECT A.Id, 'Fatura' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, A.Cari_BelgeId\r\n                                FROM F{0}_{1}_Stok_Hareket_Baslik A\r\n                                INNER JOIN F{2}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )                               \r\n                                UNION ALL\r\n                                SELECT A.Id, 'Cari' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, -1 Cari_BelgeId\r\n                                FROM F{3}_{4}_Cari_Hareket_Baslik A\r\n                                INNER JOIN F{5}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )", firmId, dnm, firmId, firmId, dnm, firmId);
+                var dt = Sql_Tablo_Getir(sorgu);
+                for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     BellekTablo.Add(new TRANSFER_VERI
                     {
-                        Id = Cayi.Rows[i]["Id"].ObjectToInt(-1),
-                        CariBelgeId = Cayi.Rows[i]["Cari_BelgeId"].ObjectToInt(-1),
-                        Cari = Cayi.Rows[i]["Adi"].ObjectToString(),
-                        Islem = Cayi.Rows[i]["Islem"].ObjectToString(),
-                        Izahat = Cayi.Rows[i]["Izahat"].ObjectToString(),
-                        Tarih = Cayi.Rows[i]["Belge_Tarihi"].ObjectToDateTime(),
-                        Tutar = Cayi.Rows[i]["BelgeToplam"].ObjectToDouble(0),
+                        Id = dt.Rows[i]["Id"].ObjectToInt(-1),
+                        CariBelgeId = dt.Rows[i]["Cari_BelgeId"].ObjectToInt(-1),
+                        Cari = dt.Rows[i]["Adi"].ObjectToString(),
+                        Islem = dt.Rows[i]["Islem"].ObjectToString(),
+                        Izahat = dt.Rows[i]["Izahat"].ObjectToString(),
+                        Tarih = dt.Rows[i]["Belge_Tarihi"].ObjectToDateTime(),
+                        Tutar = dt.Rows[i]["BelgeToplam"].ObjectToDouble(0),
                         Aktarildi = false
                     });
                 }

@@ -12,7 +12,7 @@ namespace CekirdekLib
 
         public string CariKart_SonIslemTarihiSQL(int FirmaId, string Donem)
         {
-            string CariKart_SonIslemTarihiSQL = string.Format("(SELECT TOP 1 Belge_Tarihi FROM (SELECT Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A WHERE (Cari_Id > 2)\r\n" +
+            return string.Format("(SELECT TOP 1 Belge_Tarihi FROM (SELECT Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A WHERE (Cari_Id > 2)\r\n" +
                           "                          UNION ALL\r\n" +
                           "                          SELECT B.Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Cari_Hareket_Baslik AS A \r\n" +
                           "\t\t\t\t\t\t  INNER JOIN dbo.F{0}_{1}_Cari_Hareket AS B ON A.Id = B.BelgeId AND A.Izahat = 'Virman'\r\n                          WHERE (B.Cari_Id > 2)\r\n" +
@@ -24,8 +24,6 @@ namespace CekirdekLib
                           "                          SELECT Borc_HesapId AS Cari_Id, A.IslemTarihi FROM dbo.F{0}_{1}_Gider_Hareket AS A WHERE (Borc_HesapTuru = 2) AND (Borc_HesapId > 0)\r\n" +
                           "                          UNION ALL\r\n" +
                           "                          SELECT Cari_Id, A.Belge_Tarihi FROM dbo.F{0}_{1}_Stok_Hareket_Baslik AS A WHERE (Cari_Id > 2) AND (Hareket = 0)) T1 WHERE Cari_Id = T.Id ORDER BY Belge_Tarihi Desc)", FirmaId, Donem);
-
-            return CariKart_SonIslemTarihiSQL;
         }
 
         public List<global::Model.Cari_Kart> Get_Cari_Kart(int FirmaId, string Sql = "")
@@ -372,7 +370,7 @@ namespace CekirdekLib
         {
             List<global::Model.KdvToplam> sonuc = new List<global::Model.KdvToplam>();
             List<global::Model.Tab_Stok_Hareket> data = (List<global::Model.Tab_Stok_Hareket>)veri;
-            double total = 0;
+            double kdvCarpani = 0;
             double kdv = 0;
             double matrah = 0;
 
@@ -381,9 +379,9 @@ namespace CekirdekLib
             {
                 foreach (var k in d.GroupBy(s => s.KdvMuafiyetKodu))
                 {
-                    total = (k.First().KdvOrani / 100) + 1;
+                    kdvCarpani = (k.First().KdvOrani / 100) + 1;
                     matrah = k.Sum(s => s.Belge_Maliyet * s.Birim_Miktar);
-                    kdv = (matrah * total) - matrah;
+                    kdv = (matrah * kdvCarpani) - matrah;
 
                     sonuc.Add(new KdvToplam
                     {

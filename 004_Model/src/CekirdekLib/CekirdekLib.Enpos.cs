@@ -28,13 +28,13 @@ namespace CekirdekLib
                 string[] data = Uzantilar.ObjectToString(dt.Rows[0][0]).Split(';');
                 return new BaglantiIstek
                 {
-                    Domain = (data.Length).Equals(2),
+                    Domain = data.Length.Equals(2),
                     Sunucu = data[0],
-                    Vt = ((data.Length).Equals(2)) ? data[1] : data[3],
-                    Sifre = ((data.Length).Equals(2)) ? "" : data[2],
-                    Kullanici = ((data.Length).Equals(2)) ? "" : data[1],
+                    Vt = (data.Length.Equals(2)) ? data[1] : data[3],
+                    Sifre = (data.Length.Equals(2)) ? "" : data[2],
+                    Kullanici = (data.Length.Equals(2)) ? "" : data[1],
                     Tur = "MSSQL",
-                    Port = ((data.Length).Equals(2)) ? "1433" : data[4],
+                    Port = (data.Length.Equals(2)) ? "1433" : data[4],
                 };
             }
             else
@@ -102,7 +102,7 @@ namespace CekirdekLib
 
         public double Get_ENPOS_Ciro_Toplam(string Vt = "INTER_BOS")
         {
-            double Kasalar = 0;
+            double ciro = 0;
             try
             {
                 string Sql = @"DECLARE @ACTIVEDATE DATETIME;
@@ -125,14 +125,14 @@ namespace CekirdekLib
                 DataTable dt = Sql_Tablo_Getir(Sql, Vt);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    Kasalar += Uzantilar.ObjectToDouble(dt.Rows[i]["TOTAL"], 0);
+                    ciro += Uzantilar.ObjectToDouble(dt.Rows[i]["TOTAL"], 0);
                 }
             }
             catch (Exception hata)
             {
                 Hata_Yaz(hata.Message, hata.ToString(), "CekirdekLib/Get_ENPOS_KASALAR");
             }
-            return Kasalar;
+            return ciro;
         }
 
         public List<ENPOS_ETIKET_GRUP> Get_ENPOS_ETIKET_GRUP(string Sql = "", string Vt = "INTER_BOS")
@@ -290,8 +290,7 @@ namespace CekirdekLib
                 p.Add("@whereSql", (sqlQuery == "" ? "" : "where " + sqlQuery));
 
                 // Execute SP and get data
-                var proje = con.Query<global::Model.ENPOS_HAREKET>("GetENPOSHAREKET", p, commandTimeout: 300, commandType: CommandType.StoredProcedure).AsList();
-                return proje;
+                return con.Query<global::Model.ENPOS_HAREKET>("GetENPOSHAREKET", p, commandTimeout: 300, commandType: CommandType.StoredProcedure).AsList();
             }
         }
 
@@ -301,7 +300,7 @@ namespace CekirdekLib
             if (veri != null)
             {
                 string SQLSTRING = "";
-                if ((islem.Equals("urun")))
+                if (islem.Equals("urun"))
                     SQLSTRING = @"TRUNCATE TABLE {2}.dbo.POS_URUN;
                             INSERT INTO {2}.dbo.POS_URUN (URUNID, PLUNO, Stok_Kodu, Tart, Urun_Adi, Dep_No, SERVERCOMPANYID, Birim, Birim_No, Kayit_Tarihi, Toptan_Dep, Fiyat_No, Gecerlilik, Secim_Flags, Ind_Oran, Puansiz, Promosuz)
                                 SELECT b.Id, STR(b.Id), REPLACE('S_'+ STR(b.Id), ' ', ''), (CASE WHEN B.Brkd_Tipi = 'Tartılı Ürün' THEN 1 ELSE 0 END)
@@ -314,7 +313,7 @@ namespace CekirdekLib
                                 INNER JOIN {3}.dbo.F{0}_Stok_Birim B ON B.Stk_Id = A.Id
                                 WHERE Durum=1 and SatisFiyati1 > 0";
 
-                if ((islem.Equals("birim")))
+                if (islem.Equals("birim"))
                 {
                     SQLSTRING = "TRUNCATE TABLE POS_BIRIM;";
                     List<global::Model.ENPOS_Birim> BirimListem = (List<global::Model.ENPOS_Birim>)veri;
@@ -336,7 +335,7 @@ namespace CekirdekLib
                     }
                 }
 
-                if ((islem.Equals("barkod")))
+                if (islem.Equals("barkod"))
                     SQLSTRING = @"TRUNCATE TABLE {2}.dbo.POS_BARKOD;
                             INSERT INTO {2}.dbo.POS_BARKOD (Barkod, Birim_No, Secim_Flags, SERVERCOMPANYID, Stok_Kodu, Kayit_Tarihi, Tart)
                             SELECT (CASE WHEN Brkd_Tipi = 'Tartılı Ürün' THEN (SELECT TOP 1 convert(nvarchar(2), Bayrak)  FROM {3}.dbo.F{0}_Stok_Gramaj G) ELSE
@@ -351,13 +350,13 @@ namespace CekirdekLib
                                     INNER JOIN {3}.dbo.F{0}_Stok_Ortak_Barkod C ON C.Stk_Id = A.Id
                                     WHERE Durum = 1 and SatisFiyati1 > 0) T;";
 
-                if ((islem.Equals("fiyat")))
+                if (islem.Equals("fiyat"))
                     SQLSTRING = @"TRUNCATE TABLE {2}.dbo.POS_URUNFIYAT;
                             INSERT INTO {2}.dbo.POS_URUNFIYAT (SERVERCOMPANYID, Stok_Kodu, URUNID, Sube_No, Birim_No, Fiyat_No, Fiyat, Toptan_Fiyat, Kayit_Tarihi)
                             SELECT 1, Kodu, Id, 1 ,(SELECT Birim_No FROM {2}.dbo.POS_BIRIM V WHERE V.Birim = BirimAdi COLLATE SQL_Latin1_General_CP1_CI_AS), 1, SatisFiyati1
 		                            ,(CASE WHEN SatisFiyati2 > 0 THEN SatisFiyati2 ELSE SatisFiyati1 END) , KayitTarihi 
                             FROM	(SELECT B.Id,REPLACE('S_'+ STR(b.Id), ' ', '') as Kodu, BirimAdi, KayitTarihi, SatisFiyati1, SatisFiyati2 FROM {3}.dbo.F{0}_Stok_Kart A,  {3}.dbo.F{0}_Stok_Birim B where B.Stk_Id = A.Id and Durum = 1 and SatisFiyati1 > 0) T";
-                if ((islem.Equals("kisayolgrup")))
+                if (islem.Equals("kisayolgrup"))
                 {
                     global::Model.Tab_Haberlesme item = (global::Model.Tab_Haberlesme)veri;
                     var grupAdi = item.Kisayol.Contains("1") ? "OK1" :

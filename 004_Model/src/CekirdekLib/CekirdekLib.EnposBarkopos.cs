@@ -37,7 +37,7 @@ namespace CekirdekLib
                 #region "Sanaldan Fişlerine göre"
                 // Only documents with no local document id are taken, so documents already linked
                 // to an invoice are skipped. One sales invoice is built for each Sicil_No group.
-                foreach (var belge_id in Belgeler.Where(s => s.LocalBelgeId < 1).GroupBy(s => s.Sicil_No))
+                foreach (var kasaBelgeleri in Belgeler.Where(s => s.LocalBelgeId < 1).GroupBy(s => s.Sicil_No))
                 {
                     double Nakitler = 0, CC = 0;
                     // This runs once per group but gives the same result every time, because it
@@ -51,7 +51,7 @@ namespace CekirdekLib
                     // types share one BelgeNo series. It is read inside the loop so that each new
                     // invoice continues from the one saved in the previous pass.
                     var son_belge_no = Son_Kod("F{0}_{1}_Stok_Hareket_Baslik Where Izahat IN ('Satış Faturası','Alış Faturası','Alıştan İade','Satıştan İade', 'Stok Giriş Fişi', 'Stok Çıkış Fişi', 'Müstahsil Makbuzu', 'Hal Tipi Alış', 'Hal Tipi Satış')", "BelgeNo");
-                    var Hareket_List = GetENPOSHAREKET("Belge_ID IN ('" + string.Join("','", belge_id.Select(a => a.Belge_ID?.Replace("'", "''"))) + "')");
+                    var Hareket_List = GetENPOSHAREKET("Belge_ID IN ('" + string.Join("','", kasaBelgeleri.Select(a => a.Belge_ID?.Replace("'", "''"))) + "')");
 
                     var belge = new Tab_Stok_Hareket_Baslik
                     {
@@ -63,17 +63,17 @@ namespace CekirdekLib
                         Fatura_Cari_Vn = cari.TcKimlik.Length > 0 ? cari.TcKimlik : cari.Vn,
                         Fatura_Cari_Vd = cari.Vd,
                         Fatura_Cari_Unvani = cari.Firma_Unvani,
-                        Belge_Tarihi = belge_id.Last().Tarih,
+                        Belge_Tarihi = kasaBelgeleri.Last().Tarih,
                         GC_Kodu = "C",
                         Izahat = "Satış Faturası",
-                        OdemeGunu = belge_id.Last().Tarih,
-                        Sevk_Tarihi = belge_id.Last().Tarih,
+                        OdemeGunu = kasaBelgeleri.Last().Tarih,
+                        Sevk_Tarihi = kasaBelgeleri.Last().Tarih,
                         Doviz_Kuru = 1,
                         DepoId = mob.DepoId,
                         Para_Birimi = 1,
                         FaturaNo = "",
                         BelgeNo = son_belge_no.Length > 0 ? Uzantilar.Get_Yeni_SeriNo(son_belge_no) : "A000001",
-                        Belge_Duzenleme_Tarihi = belge_id.Last().Tarih
+                        Belge_Duzenleme_Tarihi = kasaBelgeleri.Last().Tarih
                     };
 
 
@@ -83,15 +83,15 @@ namespace CekirdekLib
                     // barcode and a duplicate card gets created.
                     var trz_barkodlar = string.Join("','", Hareket_List.Select(a => (a.Barkod.Length != 7 ? a.Barkod : Uzantilar.Esitse(a.Barkod.Substring(0, 2), esitse_trz) ? a.Barkod.Substring(2, 5) : a.Barkod).Replace("'", "''")));
                     var Stoklar = Get_Stok_Listesi(FirmaId, Donem, "WHERE Barkod IN ('" + trz_barkodlar + "')");
-                    foreach (var mtmsH in Hareket_List)
+                    foreach (var satir in Hareket_List)
                     {
                         // Cancelled lines are skipped here even though cancelled documents were
                         // already filtered out above.
-                        if (!mtmsH.Iptal.Equals(0)) { continue; }
+                        if (!satir.Iptal.Equals(0)) { continue; }
                         // A 7-digit barcode whose first two digits match a scale flag code is cut
                         // to its five middle digits, which are the item code; other barcodes are
                         // used whole. Example: with flag "27", "2712345" becomes "12345".
-                        var barkod = mtmsH.Barkod.Length != 7 ? mtmsH.Barkod : Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? mtmsH.Barkod.Substring(2, 5) : mtmsH.Barkod;
+                        var barkod = satir.Barkod.Length != 7 ? satir.Barkod : Uzantilar.Esitse(satir.Barkod.Substring(0, 2), esitse_trz) ? satir.Barkod.Substring(2, 5) : satir.Barkod;
                         var stk = Stoklar.FirstOrDefault(s => s.Barkod == barkod);
 
                         if (stk == null)
@@ -105,15 +105,15 @@ namespace CekirdekLib
                                 // gramaj keeps the two-digit scale flag only for scale barcodes.
                                 // It decides between KG and ADET by checking it against the
                                 // device's Gramaj list.
-                                var gramaj = mtmsH.Barkod.Length != 7 ? "" : Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? mtmsH.Barkod.Substring(0, 2) : "";
+                                var gramaj = satir.Barkod.Length != 7 ? "" : Uzantilar.Esitse(satir.Barkod.Substring(0, 2), esitse_trz) ? satir.Barkod.Substring(0, 2) : "";
                                 var new_stk = new global::Model.Stoklar
                                 {
                                     Id = -1,
                                     Stk_Id = -1,
-                                    Stk_Kodu = (mtmsH.Barkod.Length != 7 ? mtmsH.Barkod : Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? "TRZ" + barkod : mtmsH.Barkod),
-                                    Stk_Adi = mtmsH.Urun_Adi,
+                                    Stk_Kodu = (satir.Barkod.Length != 7 ? satir.Barkod : Uzantilar.Esitse(satir.Barkod.Substring(0, 2), esitse_trz) ? "TRZ" + barkod : satir.Barkod),
+                                    Stk_Adi = satir.Urun_Adi,
                                     Durum = true,
-                                    SatisFiyati1 = mtmsH.Fiyat,
+                                    SatisFiyati1 = satir.Fiyat,
                                     SatisFiyati2 = 0,
                                     SatisFiyati3 = 0,
                                     Sf1_ParaBirimi = 1,
@@ -126,21 +126,21 @@ namespace CekirdekLib
                                     DepoSeviye = 0,
                                     KritikSeviye = 0,
                                     Indirim = 0,
-                                    Sf2_KdvOrani = mtmsH.Kdv,
+                                    Sf2_KdvOrani = satir.Kdv,
                                     Stk_Tipi = "Emtia",
                                     AlisFiyati = 0,
-                                    AlisKdvOrani = mtmsH.Kdv,
+                                    AlisKdvOrani = satir.Kdv,
                                     Barkod = barkod,
                                     BirimAdi = Uzantilar.Esitse(gramaj, mob.Gramaj.Split(',')) ? "KG" : "ADET",
                                     BirimCarpan = 1,
-                                    Brkd_Tipi = (mtmsH.Barkod.Length == 8 ? "EAN-8" : mtmsH.Barkod.Length == 13 ? "EAN-13" :
-                                    (mtmsH.Barkod.Length == 7 && Uzantilar.Esitse(mtmsH.Barkod.Substring(0, 2), esitse_trz) ? (Uzantilar.Esitse(gramaj, mob.Gramaj.Split(',')) ? "Tartılı Ürün" : "Adetli Ürün") : "Tanımsız")),
-                                    Dept_Id = (Departmanlar.FirstOrDefault(s => s.KdvOrani == mtmsH.Kdv) != null ? Departmanlar.FirstOrDefault(s => s.KdvOrani == mtmsH.Kdv).Id : 1),
+                                    Brkd_Tipi = (satir.Barkod.Length == 8 ? "EAN-8" : satir.Barkod.Length == 13 ? "EAN-13" :
+                                    (satir.Barkod.Length == 7 && Uzantilar.Esitse(satir.Barkod.Substring(0, 2), esitse_trz) ? (Uzantilar.Esitse(gramaj, mob.Gramaj.Split(',')) ? "Tartılı Ürün" : "Adetli Ürün") : "Tanımsız")),
+                                    Dept_Id = (Departmanlar.FirstOrDefault(s => s.KdvOrani == satir.Kdv) != null ? Departmanlar.FirstOrDefault(s => s.KdvOrani == satir.Kdv).Id : 1),
                                     DuzenlemeTarihi = DateTime.Now,
                                     FiyatDegisimTarihi = DateTime.Now,
                                     KayitTarihi = DateTime.Now,
                                     KdvDahil = true,
-                                    KdvOrani = mtmsH.Kdv,
+                                    KdvOrani = satir.Kdv,
                                     Maliyet = 0,
                                     Ok1 = "AKTARILAN KART",
                                     Ok2 = "",
@@ -169,11 +169,11 @@ namespace CekirdekLib
                             KdvDahil = true,
                             Fiyat = 1,
                             AltIsk = 0,
-                            KdvDahilBirimFiyati = mtmsH.Fiyat,
-                            Miktar = mtmsH.Adet,
+                            KdvDahilBirimFiyati = satir.Fiyat,
+                            Miktar = satir.Adet,
                             Kur = 1,
                             Mustahsil = false,
-                            Tarih = mtmsH.Tarih,
+                            Tarih = satir.Tarih,
                             TevkifatOrani = 0
                         }, CariId).FirstOrDefault();
 
@@ -183,7 +183,7 @@ namespace CekirdekLib
                         {
                             // The register's discount amount is written to Isk1 after the line is
                             // calculated.
-                            hareket.Isk1 = mtmsH.Ind_Miktar;
+                            hareket.Isk1 = satir.Ind_Miktar;
                             Hareketleri.Add(hareket);
                         }
                     }
@@ -207,9 +207,9 @@ namespace CekirdekLib
                         }
                         // Nakitler and CC are set only when the header is saved, so a group whose
                         // header save fails books no collection.
-                        Nakitler = belge_id.Sum(s => s.CASHTOTAL);
-                        CC = belge_id.Sum(s => s.CREDITTOTAL);
-                        foreach (var item in belge_id.ToList())
+                        Nakitler = kasaBelgeleri.Sum(s => s.CASHTOTAL);
+                        CC = kasaBelgeleri.Sum(s => s.CREDITTOTAL);
+                        foreach (var item in kasaBelgeleri.ToList())
                         {
                             // Each source document is linked to the new invoice. This link is what
                             // stops it from being imported a second time.

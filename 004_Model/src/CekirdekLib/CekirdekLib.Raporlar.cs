@@ -21,8 +21,8 @@ namespace CekirdekLib
             List<TeklifBaslik> result = new List<TeklifBaslik>();
             try
             {
-                string text = $"SELECT * FROM F{firmaId}_{donem}_Teklif_Baslik {Sql}";
-                DataTable dataTable = Sql_Tablo_Getir(text);
+                string sorgu = $"SELECT * FROM F{firmaId}_{donem}_Teklif_Baslik {Sql}";
+                DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     result.Add(new TeklifBaslik
@@ -56,8 +56,8 @@ namespace CekirdekLib
             List<TeklifHareket> result = new List<TeklifHareket>();
             try
             {
-                string text = $"SELECT * FROM F{firmaId}_{donem}_Teklif_Hareket {Sql}";
-                DataTable dataTable = Sql_Tablo_Getir(text);
+                string sorgu = $"SELECT * FROM F{firmaId}_{donem}_Teklif_Hareket {Sql}";
+                DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     result.Add(new TeklifHareket
@@ -88,8 +88,8 @@ namespace CekirdekLib
             List<PazaryeriKategori> list = new List<PazaryeriKategori>();
             try
             {
-                string text = $"SELECT * FROM F{FirmaId}_Pazaryeri_Kategori {sql}";
-                DataTable dataTable = Sql_Tablo_Getir(text);
+                string sorgu = $"SELECT * FROM F{FirmaId}_Pazaryeri_Kategori {sql}";
+                DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     list.Add(new PazaryeriKategori
@@ -113,8 +113,8 @@ namespace CekirdekLib
             List<MusteriKarti> list = new List<MusteriKarti>();
             try
             {
-                string text = $"SELECT * FROM F{FirmaId}_Musteri_Karti {Sql}";
-                DataTable dataTable = Sql_Tablo_Getir(text);
+                string sorgu = $"SELECT * FROM F{FirmaId}_Musteri_Karti {Sql}";
+                DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     list.Add(new MusteriKarti
@@ -179,8 +179,8 @@ namespace CekirdekLib
             List<Rapor_Stok_Hareket> list = new List<Rapor_Stok_Hareket>();
             try
             {
-                string text = string.Format("SELECT\tT.*, B.Ok1, B.Ok2, B.Ok3, B.Ok4, B.Ok5, B.Ok6, B.Ok7, B.Ok8, D.DepoAdi \r\n\t\t                                ,CASE WHEN T.Cari_Id > 0 THEN C.Adi ELSE\r\n\t\t\t                                CASE WHEN T.Cari_Id = -1 THEN 'SAYIM' ELSE 'DEPO HAREKET' END END CariAdi\r\n\r\n                                FROM \r\n                                (\r\n\t\t                                SELECT\t A.Id, A.BelgeId, B.Cari_Id, A.DepoId, B.Belge_Tarihi IslemTarihi ,B.Izahat IslemTuru ,A.Stk_Id, A.Stk_Kodu, A.Stk_Adi, A.Birim_Miktar Miktar\r\n\t\t\t\t                                ,(CASE WHEN B.KdvDahil = 1 THEN A.Belge_Maliyet / ((A.KdvOrani/100) + 1) ELSE A.Belge_Maliyet END) BelgeMaliyet\r\n\t\t\t\t                                ,(CASE WHEN B.KdvDahil = 0 THEN A.Belge_Maliyet * ((A.KdvOrani/100) + 1) ELSE A.Belge_Maliyet END) KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,(CASE WHEN B.GC_Kodu = 'G' THEN 'Giren' ELSE 'Çıkan' END) Tipi\r\n\t\t                                FROM F{0}_{1}_Stok_Hareket A\r\n\t\t                                INNER JOIN F{2}_{3}_Stok_Hareket_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                UNION ALL\r\n\t\t                                SELECT\tA.Id, A.BelgeId, -1 Cari_Id, B.DepoId, B.Belge_Tarihi IslemTarihi ,B.Izahat IslemTuru ,A.Stk_Id, A.Stk_Kodu, A.Stk_Adi, A.Miktar\r\n\t\t\t\t                                ,A.Kdv_Haric_Birim_Fiyati BelgeMaliyet\r\n\t\t\t\t                                ,(A.Kdv_Haric_Birim_Fiyati * ((A.KdvOrani/100) + 1)) KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,(CASE WHEN B.GC_Kodu = 'G' THEN 'Giren' ELSE 'Çıkan' END) Tipi\r\n\t\t                                FROM F{4}_{5}_Sayim_Hareket A\r\n\t\t                                INNER JOIN F{6}_{7}_Sayim_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                UNION ALL\r\n\t\t                                SELECT\tA.Id, A.BelgeId, -2 Cari_Id, B.KaynakDepoId DepoId, B.SevkTarihi IslemTarihi, 'Depo Hareket' IslemTuru, A.Stk_Id, A.Stk_Kodu ,A.Stk_Adi ,A.BirimMiktar Miktar\r\n\t\t\t\t                                ,(A.BirimFiyati / ((S.KdvOrani/100) + 1)) BelgeMaliyet\r\n\t\t\t\t                                ,A.BirimFiyati KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,'Çıkan' Tipi\r\n\t\t                                FROM F{8}_{9}_Depo_Hareket A\r\n\t\t                                INNER JOIN F{10}_{11}_Depo_Hareket_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                INNER JOIN \r\n\t\t                                (\r\n\t\t\t                                SELECT B.KdvOrani, A.Id\r\n\t\t\t                                FROM F{16}_Stok_Kart A\r\n\t\t\t                                INNER JOIN F{17}_Stok_Departman B ON A.Dept_Id = B.Id\r\n\t\t                                ) S ON A.Stk_Id = S.Id\r\n\t\t                                UNION ALL\r\n\t\t                                SELECT\tA.Id, A.BelgeId, -2 Cari_Id, B.HedefDepoId DepoId, B.SevkTarihi IslemTarihi, 'Depo Hareket' IslemTuru, A.Stk_Id, A.Stk_Kodu ,A.Stk_Adi , A.BirimMiktar Miktar\r\n\t\t\t\t                                ,(A.BirimFiyati / ((S.KdvOrani/100) + 1)) BelgeMaliyet\r\n\t\t\t\t                                ,A.BirimFiyati KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,'Giren' Tipi\r\n\t\t                                FROM F{12}_{13}_Depo_Hareket A\r\n\t\t                                INNER JOIN F{14}_{15}_Depo_Hareket_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                INNER JOIN \r\n\t\t                                (\r\n\t\t\t                                SELECT B.KdvOrani, A.Id\r\n\t\t\t                                FROM F{16}_Stok_Kart A\r\n\t\t\t                                INNER JOIN F{17}_Stok_Departman B ON A.Dept_Id = B.Id\r\n\t\t                                ) S ON A.Stk_Id = S.Id\r\n                                ) T\r\n                                INNER JOIN F{18}_Stok_Kart B ON T.Stk_Id = B.Id\r\n                                LEFT JOIN F{19}_Cari_Kart C ON T.Cari_Id = C.Id\r\n                                LEFT JOIN F{20}_Depo D ON T.DepoId = D.Id\r\n                                {21} ORDER BY IslemTarihi Asc", firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, firmaNo, firmaNo, firmaNo, firmaNo, Sql);
-                DataTable dataTable = Sql_Tablo_Getir(text);
+                string sorgu = string.Format("SELECT\tT.*, B.Ok1, B.Ok2, B.Ok3, B.Ok4, B.Ok5, B.Ok6, B.Ok7, B.Ok8, D.DepoAdi \r\n\t\t                                ,CASE WHEN T.Cari_Id > 0 THEN C.Adi ELSE\r\n\t\t\t                                CASE WHEN T.Cari_Id = -1 THEN 'SAYIM' ELSE 'DEPO HAREKET' END END CariAdi\r\n\r\n                                FROM \r\n                                (\r\n\t\t                                SELECT\t A.Id, A.BelgeId, B.Cari_Id, A.DepoId, B.Belge_Tarihi IslemTarihi ,B.Izahat IslemTuru ,A.Stk_Id, A.Stk_Kodu, A.Stk_Adi, A.Birim_Miktar Miktar\r\n\t\t\t\t                                ,(CASE WHEN B.KdvDahil = 1 THEN A.Belge_Maliyet / ((A.KdvOrani/100) + 1) ELSE A.Belge_Maliyet END) BelgeMaliyet\r\n\t\t\t\t                                ,(CASE WHEN B.KdvDahil = 0 THEN A.Belge_Maliyet * ((A.KdvOrani/100) + 1) ELSE A.Belge_Maliyet END) KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,(CASE WHEN B.GC_Kodu = 'G' THEN 'Giren' ELSE 'Çıkan' END) Tipi\r\n\t\t                                FROM F{0}_{1}_Stok_Hareket A\r\n\t\t                                INNER JOIN F{2}_{3}_Stok_Hareket_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                UNION ALL\r\n\t\t                                SELECT\tA.Id, A.BelgeId, -1 Cari_Id, B.DepoId, B.Belge_Tarihi IslemTarihi ,B.Izahat IslemTuru ,A.Stk_Id, A.Stk_Kodu, A.Stk_Adi, A.Miktar\r\n\t\t\t\t                                ,A.Kdv_Haric_Birim_Fiyati BelgeMaliyet\r\n\t\t\t\t                                ,(A.Kdv_Haric_Birim_Fiyati * ((A.KdvOrani/100) + 1)) KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,(CASE WHEN B.GC_Kodu = 'G' THEN 'Giren' ELSE 'Çıkan' END) Tipi\r\n\t\t                                FROM F{4}_{5}_Sayim_Hareket A\r\n\t\t                                INNER JOIN F{6}_{7}_Sayim_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                UNION ALL\r\n\t\t                                SELECT\tA.Id, A.BelgeId, -2 Cari_Id, B.KaynakDepoId DepoId, B.SevkTarihi IslemTarihi, 'Depo Hareket' IslemTuru, A.Stk_Id, A.Stk_Kodu ,A.Stk_Adi ,A.BirimMiktar Miktar\r\n\t\t\t\t                                ,(A.BirimFiyati / ((S.KdvOrani/100) + 1)) BelgeMaliyet\r\n\t\t\t\t                                ,A.BirimFiyati KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,'Çıkan' Tipi\r\n\t\t                                FROM F{8}_{9}_Depo_Hareket A\r\n\t\t                                INNER JOIN F{10}_{11}_Depo_Hareket_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                INNER JOIN \r\n\t\t                                (\r\n\t\t\t                                SELECT B.KdvOrani, A.Id\r\n\t\t\t                                FROM F{16}_Stok_Kart A\r\n\t\t\t                                INNER JOIN F{17}_Stok_Departman B ON A.Dept_Id = B.Id\r\n\t\t                                ) S ON A.Stk_Id = S.Id\r\n\t\t                                UNION ALL\r\n\t\t                                SELECT\tA.Id, A.BelgeId, -2 Cari_Id, B.HedefDepoId DepoId, B.SevkTarihi IslemTarihi, 'Depo Hareket' IslemTuru, A.Stk_Id, A.Stk_Kodu ,A.Stk_Adi , A.BirimMiktar Miktar\r\n\t\t\t\t                                ,(A.BirimFiyati / ((S.KdvOrani/100) + 1)) BelgeMaliyet\r\n\t\t\t\t                                ,A.BirimFiyati KdvDahilBelgeMaliyet\r\n\t\t\t\t                                ,'Giren' Tipi\r\n\t\t                                FROM F{12}_{13}_Depo_Hareket A\r\n\t\t                                INNER JOIN F{14}_{15}_Depo_Hareket_Baslik B ON A.BelgeId = B.Id\r\n\t\t                                INNER JOIN \r\n\t\t                                (\r\n\t\t\t                                SELECT B.KdvOrani, A.Id\r\n\t\t\t                                FROM F{16}_Stok_Kart A\r\n\t\t\t                                INNER JOIN F{17}_Stok_Departman B ON A.Dept_Id = B.Id\r\n\t\t                                ) S ON A.Stk_Id = S.Id\r\n                                ) T\r\n                                INNER JOIN F{18}_Stok_Kart B ON T.Stk_Id = B.Id\r\n                                LEFT JOIN F{19}_Cari_Kart C ON T.Cari_Id = C.Id\r\n                                LEFT JOIN F{20}_Depo D ON T.DepoId = D.Id\r\n                                {21} ORDER BY IslemTarihi Asc", firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, donemNo, firmaNo, firmaNo, firmaNo, firmaNo, firmaNo, Sql);
+                DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     DateTime dateTime = Uzantilar.ObjectToDateTime(dataTable.Rows[i]["IslemTarihi"]);
@@ -282,8 +282,8 @@ namespace CekirdekLib
             List<Kambiyo> list = new List<Kambiyo>();
             try
             {
-                string text = $"SELECT * FROM F{firmaId}_{donem}_Kambiyo {Sql}";
-                DataTable dataTable = Sql_Tablo_Getir(text);
+                string sorgu = $"SELECT * FROM F{firmaId}_{donem}_Kambiyo {Sql}";
+                DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     list.Add(new Kambiyo
@@ -314,14 +314,14 @@ namespace CekirdekLib
         }
         public List<MesajSablonu> Get_MesajSablonlari(string Sql = "")
         {
-            List<MesajSablonu> ks = new List<MesajSablonu>();
+            List<MesajSablonu> list = new List<MesajSablonu>();
             try
             {
                 string sql = "Select * from MesajSablonu " + Sql;
                 DataTable dt = Sql_Tablo_Getir(sql);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    ks.Add(new MesajSablonu
+                    list.Add(new MesajSablonu
                     {
                         Id = Uzantilar.ObjectToInt(dt.Rows[i]["Id"]),
                         Sablon = Uzantilar.ObjectToString(dt.Rows[i]["Sablon"]),
@@ -333,19 +333,19 @@ namespace CekirdekLib
             {
                 XtraMessageBox.Show("SMS SABLON HATASI: " + ex.Message, "Uyarı");
             }
-            return ks;
+            return list;
         }
 
         public List<Terminal_Veri> Get_Terminal_Veri(string Sql = "")
         {
-            List<Terminal_Veri> ks = new List<Terminal_Veri>();
+            List<Terminal_Veri> list = new List<Terminal_Veri>();
             try
             {
                 string sql = "SELECT * FROM Terminal_Veri " + Sql;
                 DataTable dt = Sql_Tablo_Getir(sql);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    ks.Add(new Terminal_Veri
+                    list.Add(new Terminal_Veri
                     {
                         Id = Uzantilar.ObjectToInt(dt.Rows[i]["Id"]),
                         Musteri = Uzantilar.ObjectToString(dt.Rows[i]["Musteri"]),
@@ -363,7 +363,7 @@ namespace CekirdekLib
             {
                 Hata_Yaz(ex.Message, ex.ToString(), "CekirdekLib // Get_Terminal_Veri");
             }
-            return ks;
+            return list;
         }
 
         public DataTable Sql_Tablo_Getir(string Sql = "", string Vt = "")

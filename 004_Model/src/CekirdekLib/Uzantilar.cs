@@ -28,12 +28,12 @@ namespace CekirdekLib
             string sonuc;
             if (adet > 0)
             {
-                string r1 = veri.Substring(0, veri.Length - adet);
-                long r0 = long.Parse(veri.Substring(veri.Length - adet)) + 1;
-                if (r0.ToString().Length < adet)
-                    sonuc = r1 + new string('0', adet - r0.ToString().Length) + r0.ToString();
+                string onEk = veri.Substring(0, veri.Length - adet);
+                long yeniNo = long.Parse(veri.Substring(veri.Length - adet)) + 1;
+                if (yeniNo.ToString().Length < adet)
+                    sonuc = onEk + new string('0', adet - yeniNo.ToString().Length) + yeniNo.ToString();
                 else
-                    sonuc = r1 + r0.ToString();
+                    sonuc = onEk + yeniNo.ToString();
             }
             else
                 sonuc = veri + "1";
@@ -43,13 +43,13 @@ namespace CekirdekLib
         {
             return Convert.ToString(dt, CultureInfo.CreateSpecificCulture("en-US"));
         }
-        public static string SqlStringFormat(this string dt)
+        public static string SqlStringFormat(this string metin)
         {
-            return Regex.Replace(dt == null ? "" : dt, "'", "''");
+            return Regex.Replace(metin == null ? "" : metin, "'", "''");
         }
-        public static string SqlDecimalFormat(this double dt, int ondalik = -1)
+        public static string SqlDecimalFormat(this double sayi, int ondalik = -1)
         {
-            return Convert.ToString(ondalik >= 0 ? Math.Round(dt, ondalik) : dt, CultureInfo.CreateSpecificCulture("en-US"));
+            return Convert.ToString(ondalik >= 0 ? Math.Round(sayi, ondalik) : sayi, CultureInfo.CreateSpecificCulture("en-US"));
         }
         public static bool Esitse(this string s, params string[] icerik)
         {
