@@ -21,17 +21,17 @@ namespace CekirdekLib
             List<Tab_Stok_Departman> dep_list = Get_Stok_Departman();
             if (belgeid.Count() > 0)
             {
-                string Ids = string.Join("','", belgeid.Select(a => Convert.ToString(a).SqlStringFormat()));
+                string Ids = string.Join("','", belgeid.Select(a => a.SqlStringFormat()));
                 List<POS_BELGE> pos_bs = Get_POS_BELGE("where BelgeId IN ('" + Ids + "')");
                 foreach (var gpos in pos_bs.Where(s => s.LocalBelgeId < 1).GroupBy(s => s.KasaNo))
                 {
                     double tNakit = 0, tKredi = 0;
-                    Tab_Haberlesme h = Get_Aygit_Listesi(FirmaId, "where PosNo='" + Convert.ToString(gpos.First().KasaNo).SqlStringFormat() + "'").FirstOrDefault();
+                    Tab_Haberlesme h = Get_Aygit_Listesi(FirmaId, "where PosNo='" + gpos.First().KasaNo.SqlStringFormat() + "'").FirstOrDefault();
                     // A register with no device record has no depot or till: its documents stay for a later run.
                     if (h == null) continue;
                     Cari_Kart c = Get_Cari(FirmaId, Donem, "where Id=" + CariId.ToString()).FirstOrDefault();
                     string sonF_No = Son_Kod("F{0}_{1}_Stok_Hareket_Baslik Where Izahat IN ('Satış Faturası','Alış Faturası','Alıştan İade','Satıştan İade', 'Stok Giriş Fişi', 'Stok Çıkış Fişi', 'Müstahsil Makbuzu', 'Hal Tipi Alış', 'Hal Tipi Satış')", "BelgeNo");
-                    string Ids2 = string.Join("','", gpos.Select(a => Convert.ToString(a.BelgeId).SqlStringFormat()));
+                    string Ids2 = string.Join("','", gpos.Select(a => a.BelgeId.SqlStringFormat()));
                     List<POS_HAREKET> pos_hs = Get_POS_HAREKET("where BelgeId IN ('" + Ids2 + "')");
                     Tab_Stok_Hareket_Baslik ss = new Tab_Stok_Hareket_Baslik
                     {

@@ -142,8 +142,8 @@ namespace CekirdekLib
 
             try
             {
-                string Sqlx = "SELECT * FROM POS_ETIKET_GRUP " + Sql;
-                DataTable dt = Sql_Tablo_Getir(Sqlx, Vt);
+                string sorgu = "SELECT * FROM POS_ETIKET_GRUP " + Sql;
+                DataTable dt = Sql_Tablo_Getir(sorgu, Vt);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     Gruplar.Add(new ENPOS_ETIKET_GRUP
@@ -171,7 +171,7 @@ namespace CekirdekLib
 
                 List<global::Model.ENPOS_Birim> birimler = new List<global::Model.ENPOS_Birim>();
                 List<global::Model.ENPOS_Urunler> urunler = new List<global::Model.ENPOS_Urunler>();
-                List<global::Model.ENPOS_Barkod> barkodlarx = new List<global::Model.ENPOS_Barkod>();
+                List<global::Model.ENPOS_Barkod> posBarkodlar = new List<global::Model.ENPOS_Barkod>();
                 List<global::Model.ENPOS_UrunFiyat> urunfiyat = new List<global::Model.ENPOS_UrunFiyat>();
 
                 int BirimNo = 1;
@@ -192,7 +192,7 @@ namespace CekirdekLib
                 return new global::Model.ENPOS_URUNLERI_GONDER
                 {
 
-                    POS_BARKOD = barkodlarx,
+                    POS_BARKOD = posBarkodlar,
                     POS_URUN = urunler,
                     POS_BIRIM = birimler,
                     POS_URUN_FIYAT = urunfiyat,

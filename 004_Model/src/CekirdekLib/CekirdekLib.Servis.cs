@@ -32,8 +32,8 @@ namespace CekirdekLib
                     {
                         BankaAdi = table.Rows[i]["Banka_Adi"].ObjectToString(),
                         CariAdi = table.Rows[i]["CariAdi"].ObjectToString(),
-                        Belge_Tarihi = (table.Rows[i]["Belge_Tarihi"]).ObjectToDateTime(),
-                        Saat = (table.Rows[i]["Belge_Tarihi"]).ObjectToDateTime().TimeOfDay,
+                        Belge_Tarihi = table.Rows[i]["Belge_Tarihi"].ObjectToDateTime(),
+                        Saat = table.Rows[i]["Belge_Tarihi"].ObjectToDateTime().TimeOfDay,
                         Giren = table.Rows[i]["Giren"].ObjectToDouble(),
                         Cikan = table.Rows[i]["Cikan"].ObjectToDouble(),
                     });
@@ -62,16 +62,16 @@ namespace CekirdekLib
                     {
                         Id = table.Rows[i]["Id"].ObjectToInt(-1),
                         Turu = table.Rows[i]["Turu"].ObjectToInt(-1),
-                        BasTarih = (table.Rows[i]["BasTarih"]).ObjectToDateTime(),
-                        BitTarih = (table.Rows[i]["BitTarih"]).ObjectToDateTime(),
+                        BasTarih = table.Rows[i]["BasTarih"].ObjectToDateTime(),
+                        BitTarih = table.Rows[i]["BitTarih"].ObjectToDateTime(),
                         TumGun = table.Rows[i]["TumGun"].ObjectToBool(),
                         Konu = table.Rows[i]["Konu"].ObjectToString(),
                         Yer = table.Rows[i]["Yer"].ObjectToString(),
                         Aciklama = table.Rows[i]["Aciklama"].ObjectToString(),
                         Durum = table.Rows[i]["Durum"].ObjectToInt(-1),
                         Baslik = table.Rows[i]["Baslik"].ObjectToInt(-1),
-                        KaynakId = (table.Rows[i]["KaynakId"]).ObjectToInt(-1),
-                        Kaynaklar = (table.Rows[i]["Kaynaklar"]).ObjectToString(),
+                        KaynakId = table.Rows[i]["KaynakId"].ObjectToInt(-1),
+                        Kaynaklar = table.Rows[i]["Kaynaklar"].ObjectToString(),
                         Hatirlatma = table.Rows[i]["Hatirlatma"].ObjectToString(),
                         Yenileme = table.Rows[i]["Yenileme"].ObjectToString(),
                         ZamanBolgeId = table.Rows[i]["ZamanBolgeId"].ObjectToString(),
@@ -141,9 +141,9 @@ namespace CekirdekLib
                         Cikan = table.Rows[i]["Cikan"].ObjectToDouble(),
                         KunyeNo = table.Rows[i]["KunyeNo"].ObjectToString(),
                         CariAdi = table.Rows[i]["CariAdi"].ObjectToString(),
-                        CariId = (table.Rows[i]["CariId"]).ObjectToInt(-1),
-                        UrunAdi = (table.Rows[i]["UrunAdi"]).ObjectToString(),
-                        KunyeId = (table.Rows[i]["KunyeId"]).ObjectToInt(-1),
+                        CariId = table.Rows[i]["CariId"].ObjectToInt(-1),
+                        UrunAdi = table.Rows[i]["UrunAdi"].ObjectToString(),
+                        KunyeId = table.Rows[i]["KunyeId"].ObjectToInt(-1),
                         AlisFiyati = table.Rows[i]["AlisFiyati"].ObjectToDouble(),
                     });
                 }
@@ -232,15 +232,15 @@ namespace CekirdekLib
                         Id = table.Rows[i]["Id"].ObjectToInt(),
                         CariId = table.Rows[i]["CariId"].ObjectToInt(),
                         IslemNo = table.Rows[i]["IslemNo"].ObjectToString(),
-                        Tarih = (table.Rows[i]["Tarih"]).ObjectToDateTime(),
+                        Tarih = table.Rows[i]["Tarih"].ObjectToDateTime(),
                         Aciklama = table.Rows[i]["Aciklama"].ObjectToString(),
                         Toplam = table.Rows[i]["Toplam"].ObjectToDouble(),
                         DurumId = table.Rows[i]["DurumId"].ObjectToInt(),
                         KullaniciId = table.Rows[i]["KullaniciId"].ObjectToInt(-1),
                         ServisKullaniciId = table.Rows[i]["ServisKullaniciId"].ObjectToInt(-1),
-                        ServisTuru = (table.Rows[i]["ServisTuru"]).ObjectToInt(-1),
-                        IslemAciklama = (table.Rows[i]["IslemAciklama"]).ObjectToString(),
-                        ParcaAciklama = (table.Rows[i]["ParcaAciklama"]).ObjectToString()
+                        ServisTuru = table.Rows[i]["ServisTuru"].ObjectToInt(-1),
+                        IslemAciklama = table.Rows[i]["IslemAciklama"].ObjectToString(),
+                        ParcaAciklama = table.Rows[i]["ParcaAciklama"].ObjectToString()
                     });
                 }
             }
@@ -274,10 +274,10 @@ namespace CekirdekLib
                         Marka = table.Rows[i]["Marka"].ObjectToString(),
                         Model = table.Rows[i]["Model"].ObjectToString(),
                         Kodu = table.Rows[i]["Kodu"].ObjectToString(),
-                        Yil = (table.Rows[i]["Yil"]).ObjectToString(),
-                        SeriNo = (table.Rows[i]["SeriNo"]).ObjectToString(),
-                        BakimTarihi = (table.Rows[i]["BakimTarihi"]).ObjectToDateTime(),
-                        ParcaId = (table.Rows[i]["ParcaId"]).ObjectToInt(-1),
+                        Yil = table.Rows[i]["Yil"].ObjectToString(),
+                        SeriNo = table.Rows[i]["SeriNo"].ObjectToString(),
+                        BakimTarihi = table.Rows[i]["BakimTarihi"].ObjectToDateTime(),
+                        ParcaId = table.Rows[i]["ParcaId"].ObjectToInt(-1),
                     });
                 }
             }
@@ -309,7 +309,7 @@ namespace CekirdekLib
                         CariId = table.Rows[i]["CariId"].ObjectToInt(),
                         Miktar = table.Rows[i]["Miktar"].ObjectToDouble(),
                         BirimFiyati = table.Rows[i]["BirimFiyati"].ObjectToDouble(),
-                        Tutar = (table.Rows[i]["Tutar"]).ObjectToDouble(),
+                        Tutar = table.Rows[i]["Tutar"].ObjectToDouble(),
                     });
                 }
             }
@@ -368,7 +368,7 @@ namespace CekirdekLib
                         Gonderildi = table.Rows[i]["Gonderildi"].ObjectToBool(),
                         MesajTarihi = table.Rows[i]["MesajTarihi"].ObjectToDateTime(),
                         KullaniciId = table.Rows[i]["KullaniciId"].ObjectToInt(),
-                        Mesaj = (table.Rows[i]["Mesaj"]).ObjectToString(),
+                        Mesaj = table.Rows[i]["Mesaj"].ObjectToString(),
                     });
                 }
             }
@@ -430,8 +430,8 @@ namespace CekirdekLib
                     {
                         Id = table.Rows[i]["Id"].ObjectToInt(),
                         Uyari = table.Rows[i]["Uyari"].ObjectToBool(),
-                        BakimTarihi = (table.Rows[i]["BakimTarihi"]).ObjectToDateTime(),
-                        SeriNo = (table.Rows[i]["SeriNo"]).ObjectToString(),
+                        BakimTarihi = table.Rows[i]["BakimTarihi"].ObjectToDateTime(),
+                        SeriNo = table.Rows[i]["SeriNo"].ObjectToString(),
                         Kodu = table.Rows[i]["Kodu"].ObjectToString(),
                         Marka = table.Rows[i]["Marka"].ObjectToString(),
                         Model = table.Rows[i]["Model"].ObjectToString(),
