@@ -141,7 +141,7 @@ namespace CekirdekLib
                 DataTable dataTable;
                 if (!ArkaOfis)
                 {
-                    dataTable = Sql_Tablo_Getir($"{sql}".SqlFormat(Sql));
+                    dataTable = Sql_Tablo_Getir(sql.SqlFormat(Sql));
                 }
                 else
                 {
@@ -183,15 +183,15 @@ namespace CekirdekLib
                 DataTable dataTable = Sql_Tablo_Getir(sorgu);
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    DateTime dateTime = Uzantilar.ObjectToDateTime(dataTable.Rows[i]["IslemTarihi"]);
+                    DateTime islemTarihi = Uzantilar.ObjectToDateTime(dataTable.Rows[i]["IslemTarihi"]);
                     list.Add(new Rapor_Stok_Hareket
                     {
                         Id = Uzantilar.ObjectToInt(dataTable.Rows[i]["Id"]),
                         DepoId = Uzantilar.ObjectToInt(dataTable.Rows[i]["DepoId"]),
                         Stk_Id = Uzantilar.ObjectToInt(dataTable.Rows[i]["Stk_Id"]),
                         Cari_Id = Uzantilar.ObjectToInt(dataTable.Rows[i]["Cari_Id"]),
-                        IslemTarihi = dateTime,
-                        Saat = dateTime.TimeOfDay,
+                        IslemTarihi = islemTarihi,
+                        Saat = islemTarihi.TimeOfDay,
                         Stk_Adi = Uzantilar.ObjectToString(dataTable.Rows[i]["Stk_Adi"]),
                         Stk_Kodu = Uzantilar.ObjectToString(dataTable.Rows[i]["Stk_Kodu"]),
                         CariAdi = Uzantilar.ObjectToString(dataTable.Rows[i]["CariAdi"]),

@@ -169,7 +169,7 @@ namespace CekirdekLib
                             Cikan = dt.Rows[i]["Cikan"].ObjectToDouble(),
                             Kalan = dt.Rows[i]["Kalan"].ObjectToDouble(),
                             OrtakBarkod = dt.Rows[i]["OrtakBarkod"].ObjectToString(),
-                            HareketGormus = dt.Rows[i]["HareketGormus"].ObjectToInt() > 0 ? true : false,
+                            HareketGormus = dt.Rows[i]["HareketGormus"].ObjectToInt() > 0,
                             Agirlik = dt.Rows[i]["Agirlik"].ObjectToDouble(),
                             Sf1_TL = dt.Rows[i]["Sf1_TL"].ObjectToDouble(),
                             Sf2_TL = dt.Rows[i]["Sf2_TL"].ObjectToDouble(),
