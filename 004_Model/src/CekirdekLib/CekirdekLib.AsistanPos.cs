@@ -21,17 +21,17 @@ namespace CekirdekLib
             List<Tab_Stok_Departman> dep_list = Get_Stok_Departman();
             if (belgeid.Count() > 0)
             {
-                string Ids = string.Join("','", belgeid.Select(a => Convert.ToString(a).SqlStringFormat()));
+                string Ids = string.Join("','", belgeid.Select(a => a.SqlStringFormat()));
                 List<POS_BELGE> pos_bs = Get_POS_BELGE("where BelgeId IN ('" + Ids + "')");
                 foreach (var gpos in pos_bs.Where(s => s.LocalBelgeId < 1).GroupBy(s => s.KasaNo))
                 {
                     double tNakit = 0, tKredi = 0;
-                    Tab_Haberlesme h = Get_Aygit_Listesi(FirmaId, "where PosNo='" + Convert.ToString(gpos.First().KasaNo).SqlStringFormat() + "'").FirstOrDefault();
+                    Tab_Haberlesme h = Get_Aygit_Listesi(FirmaId, "where PosNo='" + gpos.First().KasaNo.SqlStringFormat() + "'").FirstOrDefault();
                     // A register with no device record has no depot or till: its documents stay for a later run.
                     if (h == null) continue;
                     Cari_Kart c = Get_Cari(FirmaId, Donem, "where Id=" + CariId.ToString()).FirstOrDefault();
                     string sonF_No = Son_Kod("F{0}_{1}_Stok_Hareket_Baslik Where Izahat IN ('Satış Faturası','Alış Faturası','Alıştan İade','Satıştan İade', 'Stok Giriş Fişi', 'Stok Çıkış Fişi', 'Müstahsil Makbuzu', 'Hal Tipi Alış', 'Hal Tipi Satış')", "BelgeNo");
-                    string Ids2 = string.Join("','", gpos.Select(a => Convert.ToString(a.BelgeId).SqlStringFormat()));
+                    string Ids2 = string.Join("','", gpos.Select(a => a.BelgeId.SqlStringFormat()));
                     List<POS_HAREKET> pos_hs = Get_POS_HAREKET("where BelgeId IN ('" + Ids2 + "')");
                     Tab_Stok_Hareket_Baslik ss = new Tab_Stok_Hareket_Baslik
                     {
@@ -335,19 +335,19 @@ namespace CekirdekLib
             var BellekTablo = new List<VeriTransfer>();
             try
             {
-                string cT = string.Format("SELECT * FROM F{0}_Veri_Transfer {1}", firmId, Sql);
-                var Cayi = Sql_Tablo_Getir(cT);
-                for (int i = 0; i < Cayi.Rows.Count; i++)
+                string sorgu = string.Format("SELECT * FROM F{0}_Veri_Transfer {1}", firmId, Sql);
+                var dt = Sql_Tablo_Getir(sorgu);
+                for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     BellekTablo.Add(new VeriTransfer
                     {
-                        Id = Cayi.Rows[i]["Id"].ObjectToInt(-1),
-                        ST_BelgeId = Cayi.Rows[i]["ST_BelgeId"].ObjectToInt(-1),
-                        Uzak_ST_BelgeId = Cayi.Rows[i]["Uzak_ST_BelgeId"].ObjectToInt(-1),
-                        CH_BelgeId = Cayi.Rows[i]["CH_BelgeId"].ObjectToInt(-1),
-                        Uzak_CH_BelgeId = Cayi.Rows[i]["Uzak_CH_BelgeId"].ObjectToInt(-1),
-                        KH_BelgeId = Cayi.Rows[i]["KH_BelgeId"].ObjectToInt(-1),
-                        Uzak_KH_BelgeId = Cayi.Rows[i]["Uzak_KH_BelgeId"].ObjectToInt(-1)
+                        Id = dt.Rows[i]["Id"].ObjectToInt(-1),
+                        ST_BelgeId = dt.Rows[i]["ST_BelgeId"].ObjectToInt(-1),
+                        Uzak_ST_BelgeId = dt.Rows[i]["Uzak_ST_BelgeId"].ObjectToInt(-1),
+                        CH_BelgeId = dt.Rows[i]["CH_BelgeId"].ObjectToInt(-1),
+                        Uzak_CH_BelgeId = dt.Rows[i]["Uzak_CH_BelgeId"].ObjectToInt(-1),
+                        KH_BelgeId = dt.Rows[i]["KH_BelgeId"].ObjectToInt(-1),
+                        Uzak_KH_BelgeId = dt.Rows[i]["Uzak_KH_BelgeId"].ObjectToInt(-1)
                     });
                 }
             }
@@ -363,19 +363,19 @@ namespace CekirdekLib
             var BellekTablo = new List<TRANSFER_VERI>();
             try
             {
-                string cT = string.Format("SELECT A.Id, 'Fatura' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, A.Cari_BelgeId\r\n                                FROM F{0}_{1}_Stok_Hareket_Baslik A\r\n                                INNER JOIN F{2}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )                               \r\n                                UNION ALL\r\n                                SELECT A.Id, 'Cari' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, -1 Cari_BelgeId\r\n                                FROM F{3}_{4}_Cari_Hareket_Baslik A\r\n                                INNER JOIN F{5}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )", firmId, dnm, firmId, firmId, dnm, firmId);
-                var Cayi = Sql_Tablo_Getir(cT);
-                for (int i = 0; i < Cayi.Rows.Count; i++)
+                string sorgu = string.Format("SELECT A.Id, 'Fatura' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, A.Cari_BelgeId\r\n                                FROM F{0}_{1}_Stok_Hareket_Baslik A\r\n                                INNER JOIN F{2}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )                               \r\n                                UNION ALL\r\n                                SELECT A.Id, 'Cari' Islem, C.Adi, A.Izahat, A.BelgeToplam, A.Belge_Tarihi, -1 Cari_BelgeId\r\n                                FROM F{3}_{4}_Cari_Hareket_Baslik A\r\n                                INNER JOIN F{5}_Cari_Kart C ON A.Cari_Id = C.Id\r\n                                WHERE ( A.Aktarim_Kilit = 0 or A.Aktarim_Kilit is null )", firmId, dnm, firmId, firmId, dnm, firmId);
+                var dt = Sql_Tablo_Getir(sorgu);
+                for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     BellekTablo.Add(new TRANSFER_VERI
                     {
-                        Id = Cayi.Rows[i]["Id"].ObjectToInt(-1),
-                        CariBelgeId = Cayi.Rows[i]["Cari_BelgeId"].ObjectToInt(-1),
-                        Cari = Cayi.Rows[i]["Adi"].ObjectToString(),
-                        Islem = Cayi.Rows[i]["Islem"].ObjectToString(),
-                        Izahat = Cayi.Rows[i]["Izahat"].ObjectToString(),
-                        Tarih = Cayi.Rows[i]["Belge_Tarihi"].ObjectToDateTime(),
-                        Tutar = Cayi.Rows[i]["BelgeToplam"].ObjectToDouble(0),
+                        Id = dt.Rows[i]["Id"].ObjectToInt(-1),
+                        CariBelgeId = dt.Rows[i]["Cari_BelgeId"].ObjectToInt(-1),
+                        Cari = dt.Rows[i]["Adi"].ObjectToString(),
+                        Islem = dt.Rows[i]["Islem"].ObjectToString(),
+                        Izahat = dt.Rows[i]["Izahat"].ObjectToString(),
+                        Tarih = dt.Rows[i]["Belge_Tarihi"].ObjectToDateTime(),
+                        Tutar = dt.Rows[i]["BelgeToplam"].ObjectToDouble(0),
                         Aktarildi = false
                     });
                 }
